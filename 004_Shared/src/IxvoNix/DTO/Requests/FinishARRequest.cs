@@ -1,0 +1,16 @@
+using Shared.Setup.Config;
+
+namespace IxvoNix.DTO.Requests
+{
+	/// <summary>
+	/// Carries only the user and the ARKey; unset values serialise as null.
+	/// </summary>
+	public class FinishARRequest
+	{
+		public User User { get; set; }
+
+		public string ARKey { get; set; }
+
+
+	}
+}

@@ -1,0 +1,15 @@
+using Shared.Setup.Config;
+
+namespace IxvoNix.DTO.Requests
+{
+	/// <summary>
+	/// Carries only the user and the OrderKey; unset values serialise as null.
+	/// </summary>
+	public class FinishOrderRequest
+	{
+		public User User { get; set; }
+
+		public string OrderKey { get; set; }
+
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using Shared.Ordering.Auxiliary;
+using Shared.Setup.Config;
+
+namespace IxvoNix.DTO.Requests
+{
+	public class OrderTypeRequest
+	{
+		public User User { get; set; }
+
+		public List<Customer> Customers { get; set; }
+		public List<Shared.Ordering.Auxiliary.Type> OrderTypes { get; set; }
+
+	}
+}

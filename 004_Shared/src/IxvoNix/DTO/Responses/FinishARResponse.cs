@@ -1,0 +1,17 @@
+using IxvoNix.DTO.Responses.Base;
+
+namespace IxvoNix.DTO.Responses
+{
+	public class FinishARResponse : Response
+	{
+		public FinishARResponse()
+		{
+		}
+
+		/// <summary>
+		/// Stays null unless the reply includes a confirmation number.
+		/// </summary>
+		public string ConfirmationNumber { get; set; }
+
+	}
+}

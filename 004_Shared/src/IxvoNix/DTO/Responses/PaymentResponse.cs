@@ -1,0 +1,14 @@
+using System;
+using IxvoNix.DTO.Responses.Base;
+using Shared.Extension;
+
+namespace IxvoNix.DTO.Responses
+{
+	public class PaymentResponse : Response
+	{
+		/// <summary>
+		/// Carries only a customer id on top of the base Status and Message.
+		/// </summary>
+		public String CustomerId { get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+using IxvoNix.DTO.Responses.Base;
+
+namespace IxvoNix.DTO.Responses
+{
+	/// <summary>
+	/// Adds nothing to Response; only Status and Message come back.
+	/// </summary>
+	public class SendItemResponse : Response
+	{
+
+
+		public SendItemResponse()
+		{
+		}
+
+
+	}
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.Controls.ItemTiles
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class StandardTile : AbsoluteLayout
+    {
+        public StandardTile()
+        {
+            InitializeComponent();
+        }
+    }
+}

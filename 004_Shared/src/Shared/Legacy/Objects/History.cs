@@ -1,0 +1,33 @@
+using SQLite;
+using System;
+using Newtonsoft.Json;
+
+namespace Shared.Legacy.Objects
+{
+    public class History
+    {
+        public History() { }
+
+        public History(System.Collections.Generic.Dictionary<string, object> row)
+        {
+            // The "invoice" key fills OrderInvoice. A missing "qty" gives -1, an unparseable one
+            // 0.
+            OrderInvoice = Convert.ToString(row, "invoice");
+            Date = Convert.ToString(row, "date");
+            Qty = Convert.ToInt32(row, "qty");
+        }
+
+        [PrimaryKey, AutoIncrement]
+        public long ID { get; set; }
+
+        public long ItemDetailId { get; set; }
+        public string OrderInvoice { get; set; }
+
+        public string Date { get; set; }
+
+        public int Qty { get; set; }
+
+        [Ignore, JsonIgnore]
+        public ItemDetail ItemDetail { get; set; }
+    }
+}

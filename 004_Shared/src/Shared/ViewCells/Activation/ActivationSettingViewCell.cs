@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.ViewCells.Activation
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class ActivationSettingViewCell : ViewCell
+    {
+		public ActivationSettingViewCell()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.ViewCells.Customers
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CustomerHtmlViewCell : ViewCell
+    {
+        public CustomerHtmlViewCell()
+        {
+            InitializeComponent();
+        }
+    }
+}

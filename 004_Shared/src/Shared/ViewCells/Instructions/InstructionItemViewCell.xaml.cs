@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.ViewCells.Instructions
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class InstructionItemViewCell : ViewCell
+	{
+		public InstructionItemViewCell()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Shared.Models;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.ViewCells.Options
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class OptionItemViewCell : ViewCell
+    {
+        public OptionItemViewCell()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.ViewCells.Options {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class OptionSubstituteViewCell : ViewCell {
+        public OptionSubstituteViewCell () {
+            InitializeComponent ();
+        }
+    }
+}

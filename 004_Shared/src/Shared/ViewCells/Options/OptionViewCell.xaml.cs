@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Shared.ViewCells.Options
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class OptionViewCell : ViewCell
+    {
+        public OptionViewCell()
+        {
+            InitializeComponent();
+        }
+    }
+}

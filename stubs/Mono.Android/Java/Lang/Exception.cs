@@ -1,0 +1,7 @@
+// Stand-in for Mono.Android's Java.Lang.Exception.
+namespace Java.Lang
+{
+	public class Exception : Throwable
+	{
+	}
+}

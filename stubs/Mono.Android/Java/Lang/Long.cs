@@ -1,0 +1,15 @@
+// Stand-in for Mono.Android's Java.Lang.Long: a boxed long (here only passed and wrapped).
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register("java/lang/Long", DoNotGenerateAcw = true)]
+	public sealed class Long : Object
+	{
+		Long(IntPtr handle, JniHandleOwnership transfer)
+			: base(handle, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Mono.Android's Java.Lang.RuntimeException.
+namespace Java.Lang
+{
+	public class RuntimeException : Exception
+	{
+	}
+}

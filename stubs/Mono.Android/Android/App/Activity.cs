@@ -1,0 +1,37 @@
+// Stand-in for Mono.Android's Android.App.Activity. The host runs OnCreate through PerformCreate; SetContentView
+// puts a view in the window (attaches it).
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+	[Register("android/app/Activity", DoNotGenerateAcw = true)]
+	public class Activity : Context
+	{
+		View contentView;
+
+		public Activity()
+		{
+		}
+
+		public bool IsFinishing { get; private set; }
+
+		// Host side: what the system does when it creates the activity.
+		public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+
+		protected virtual void OnCreate(Bundle savedInstanceState) { }
+
+		public virtual void SetContentView(View view)
+		{
+			contentView?.DispatchDetachedFromWindow();
+			contentView = view;
+			view?.DispatchAttachedToWindow();
+		}
+
+		public virtual void OnBackPressed() => Finish();
+
+		public virtual void Finish() => IsFinishing = true;
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for Mono.Android's Android.OS.IParcelable.
+using Android.Runtime;
+
+namespace Android.OS
+{
+	public interface IParcelable : IJavaObject
+	{
+	}
+}

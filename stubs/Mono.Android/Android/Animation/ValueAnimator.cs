@@ -1,12 +1,10 @@
 // Stand-in for Mono.Android's Android.Animation.ValueAnimator: Start runs one frame per 16 ms of duration
 // through the interpolator, raising Update for each, then AnimationEnd.
 using System;
-using Android.Runtime;
 using Android.Views.Animations;
 
 namespace Android.Animation
 {
-	[Register("android/animation/ValueAnimator", DoNotGenerateAcw = true)]
 	public class ValueAnimator : Animator
 	{
 		const long FrameMillis = 16;
@@ -20,25 +18,22 @@ namespace Android.Animation
 
 		public static ValueAnimator OfFloat(params float[] values) => new ValueAnimator { values = values, value = values[0] };
 
-		public override long Duration => duration;
-		public float AnimatedFraction { get; private set; }
 		public Java.Lang.Object AnimatedValue => new Java.Lang.Float(value);
 
-		public override ValueAnimator SetDuration(long duration)
+		public ValueAnimator SetDuration(long duration)
 		{
 			this.duration = duration;
 			return this;
 		}
 
-		public override void SetInterpolator(ITimeInterpolator value) => interpolator = value ?? new LinearInterpolator();
+		public void SetInterpolator(ITimeInterpolator value) => interpolator = value ?? new LinearInterpolator();
 
 		public override void Start()
 		{
 			var frames = Math.Max(1, duration / FrameMillis);
 			for (var frame = 1; frame <= frames; frame++)
 			{
-				AnimatedFraction = interpolator.GetInterpolation((float)frame / frames);
-				value = ValueAt(AnimatedFraction);
+				value = ValueAt(interpolator.GetInterpolation((float)frame / frames));
 				Update?.Invoke(this, new AnimatorUpdateEventArgs(this));
 			}
 			OnAnimationEnd();

@@ -2,21 +2,13 @@
 // puts a view in the window (attaches it).
 using Android.Content;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.App
 {
-	[Register("android/app/Activity", DoNotGenerateAcw = true)]
 	public class Activity : Context
 	{
 		View contentView;
-
-		public Activity()
-		{
-		}
-
-		public bool IsFinishing { get; private set; }
 
 		// Host side: what the system does when it creates the activity.
 		public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
@@ -29,9 +21,5 @@ namespace Android.App
 			contentView = view;
 			view?.DispatchAttachedToWindow();
 		}
-
-		public virtual void OnBackPressed() => Finish();
-
-		public virtual void Finish() => IsFinishing = true;
 	}
 }

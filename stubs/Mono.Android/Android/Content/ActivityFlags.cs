@@ -6,7 +6,6 @@ namespace Android.Content
 	[Flags]
 	public enum ActivityFlags
 	{
-		GrantReadUriPermission = 1,
 		GrantWriteUriPermission = 2,
 		NotExported = 4,
 	}

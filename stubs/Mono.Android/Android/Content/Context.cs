@@ -1,26 +1,17 @@
 // Stand-in for Mono.Android's Android.Content.Context. A broadcast reaches, at once, every registered receiver
 // whose filter has its action, whichever context registered it.
-using System;
 using System.Collections.Generic;
 using Android.Content.Res;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.Content
 {
-	[Register("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract class Context : Java.Lang.Object
 	{
 		public const string WindowService = "window";
 
 		static readonly Resources resources = new Resources();
 		static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter, Context Context)> receivers = new List<(BroadcastReceiver, IntentFilter, Context)>();
-
-		protected Context()
-		{
-		}
-
-		protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public virtual Resources Resources => resources;
 
@@ -34,12 +25,6 @@ namespace Android.Content
 		}
 
 		public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter, ActivityFlags flags) => RegisterReceiver(receiver, filter);
-
-		public virtual void UnregisterReceiver(BroadcastReceiver receiver)
-		{
-			lock (receivers)
-				receivers.RemoveAll(r => r.Receiver == receiver);
-		}
 
 		public virtual void SendBroadcast(Intent intent)
 		{

@@ -1,10 +1,8 @@
 // Stand-in for Mono.Android's Android.Content.Intent: an action and the extras it holds.
 using Android.OS;
-using Android.Runtime;
 
 namespace Android.Content
 {
-	[Register("android/content/Intent", DoNotGenerateAcw = true)]
 	public class Intent : Java.Lang.Object
 	{
 		readonly Bundle extras = new Bundle();

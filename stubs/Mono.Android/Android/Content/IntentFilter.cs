@@ -1,10 +1,8 @@
 // Stand-in for Mono.Android's Android.Content.IntentFilter: the actions a receiver takes.
 using System.Collections.Generic;
-using Android.Runtime;
 
 namespace Android.Content
 {
-	[Register("android/content/IntentFilter", DoNotGenerateAcw = true)]
 	public class IntentFilter : Java.Lang.Object
 	{
 		readonly List<string> actions = new List<string>();

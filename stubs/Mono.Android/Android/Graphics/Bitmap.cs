@@ -4,23 +4,16 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using Android.Runtime;
 
 namespace Android.Graphics
 {
-	[Register("android/graphics/Bitmap", DoNotGenerateAcw = true)]
 	public sealed class Bitmap : Java.Lang.Object
 	{
 		static readonly byte[] Magic = Encoding.ASCII.GetBytes("RAWARGB1");
 
 		readonly int[] pixels;
 
-		internal Bitmap(int width, int height, int[] pixels)
-		{
-			Width = width;
-			Height = height;
-			this.pixels = pixels;
-		}
+		internal Bitmap(int width, int height, int[] pixels) => (Width, Height, this.pixels) = (width, height, pixels);
 
 		public int Width { get; }
 		public int Height { get; }
@@ -92,8 +85,6 @@ namespace Android.Graphics
 				return null;
 			var reader = new BinaryReader(new MemoryStream(data, offset + Magic.Length, length - Magic.Length));
 			int width = reader.ReadInt32(), height = reader.ReadInt32();
-			if (width <= 0 || height <= 0 || (long)width * height * 4 > length - Magic.Length - 8)
-				return null;
 			var argb = new int[width * height];
 			for (var i = 0; i < argb.Length; i++)
 				argb[i] = reader.ReadInt32();

@@ -1,10 +1,8 @@
 // Stand-in for Mono.Android's Android.Graphics.BitmapFactory: reads the raw container Bitmap.Compress and
 // YuvImage.CompressToJpeg write; anything else gives null, as undecodable data does.
-using Android.Runtime;
 
 namespace Android.Graphics
 {
-	[Register("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
 	public class BitmapFactory : Java.Lang.Object
 	{
 		public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => Bitmap.Read(data, offset, length);

@@ -1,9 +1,7 @@
 // Stand-in for Mono.Android's Android.Graphics.Color: a packed ARGB colour.
-using System;
-
 namespace Android.Graphics
 {
-	public struct Color : IEquatable<Color>
+	public struct Color
 	{
 		readonly int argb;
 
@@ -33,9 +31,7 @@ namespace Android.Graphics
 		public static bool operator ==(Color left, Color right) => left.argb == right.argb;
 		public static bool operator !=(Color left, Color right) => left.argb != right.argb;
 
-		public bool Equals(Color other) => argb == other.argb;
-		public override bool Equals(object obj) => obj is Color other && Equals(other);
+		public override bool Equals(object obj) => obj is Color other && other.argb == argb;
 		public override int GetHashCode() => argb;
-		public override string ToString() => $"#{argb:X8}";
 	}
 }

@@ -3,11 +3,7 @@ namespace Android.Graphics
 {
 	public enum Format
 	{
-		Translucent = -3,
-		Transparent = -2,
-		Opaque = -1,
 		Unknown = 0,
-		Rgba8888 = 1,
 		Rgb565 = 4,
 	}
 }

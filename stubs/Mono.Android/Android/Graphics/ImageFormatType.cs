@@ -5,6 +5,5 @@ namespace Android.Graphics
 	{
 		Unknown = 0,
 		Nv21 = 17,
-		Jpeg = 256,
 	}
 }

@@ -1,18 +1,12 @@
 // Stand-in for Mono.Android's Android.Graphics.Matrix: a 2-D affine transform.
 using System;
-using Android.Runtime;
 
 namespace Android.Graphics
 {
-	[Register("android/graphics/Matrix", DoNotGenerateAcw = true)]
 	public class Matrix : Java.Lang.Object
 	{
 		// x' = a*x + b*y + c, y' = d*x + e*y + f
 		double a = 1, b, c, d, e = 1, f;
-
-		public Matrix()
-		{
-		}
 
 		public bool PostRotate(float degrees)
 		{

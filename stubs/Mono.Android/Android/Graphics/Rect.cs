@@ -1,18 +1,9 @@
 // Stand-in for Mono.Android's Android.Graphics.Rect.
-using Android.Runtime;
-
 namespace Android.Graphics
 {
-	[Register("android/graphics/Rect", DoNotGenerateAcw = true)]
 	public sealed class Rect : Java.Lang.Object
 	{
-		public Rect(int left, int top, int right, int bottom)
-		{
-			Left = left;
-			Top = top;
-			Right = right;
-			Bottom = bottom;
-		}
+		public Rect(int left, int top, int right, int bottom) => (Left, Top, Right, Bottom) = (left, top, right, bottom);
 
 		public int Left { get; set; }
 		public int Top { get; set; }

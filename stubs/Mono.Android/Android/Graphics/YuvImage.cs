@@ -2,11 +2,9 @@
 // ARGB pixels in the raw container that BitmapFactory reads (not real JPEG).
 using System;
 using System.IO;
-using Android.Runtime;
 
 namespace Android.Graphics
 {
-	[Register("android/graphics/YuvImage", DoNotGenerateAcw = true)]
 	public class YuvImage : Java.Lang.Object
 	{
 		readonly byte[] data;
@@ -16,14 +14,12 @@ namespace Android.Graphics
 			if (format != ImageFormatType.Nv21)
 				throw new ArgumentException("only support ImageFormat.NV21 for now");
 			data = yuv;
-			YuvFormat = format;
 			Width = width;
 			Height = height;
 		}
 
-		public ImageFormatType YuvFormat { get; }
-		public int Width { get; }
-		public int Height { get; }
+		int Width { get; }
+		int Height { get; }
 
 		public bool CompressToJpeg(Rect rectangle, int quality, Stream stream)
 		{

@@ -8,7 +8,6 @@ using Android.Views;
 
 namespace Android.Hardware
 {
-	[Register("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public class Camera : Java.Lang.Object
 	{
 		static readonly HashSet<int> opened = new HashSet<int>();
@@ -18,20 +17,14 @@ namespace Android.Hardware
 		IPreviewCallback previewCallback;
 		bool previewing;
 
-		Camera(int cameraId)
-		{
-			this.cameraId = cameraId;
-		}
+		Camera(int cameraId) => this.cameraId = cameraId;
 
 		public static int NumberOfCameras { get; set; } = 1;
 
 		public static Camera Open(int cameraId)
 		{
-			lock (opened)
-			{
-				if (cameraId < 0 || cameraId >= NumberOfCameras || !opened.Add(cameraId))
-					throw new Java.Lang.RuntimeException("Fail to connect to camera service");
-			}
+			if (cameraId < 0 || cameraId >= NumberOfCameras || !opened.Add(cameraId))
+				throw new Java.Lang.RuntimeException("Fail to connect to camera service");
 			return new Camera(cameraId);
 		}
 
@@ -51,8 +44,7 @@ namespace Android.Hardware
 		{
 			previewing = false;
 			previewCallback = null;
-			lock (opened)
-				opened.Remove(cameraId);
+			opened.Remove(cameraId);
 		}
 
 		// Host side: hands one NV21 frame (PreviewSize, 3/2 bytes a pixel) to the preview callback, as the HAL does
@@ -66,7 +58,6 @@ namespace Android.Hardware
 			return true;
 		}
 
-		[Register("android/hardware/Camera$Parameters", DoNotGenerateAcw = true)]
 		public sealed class Parameters : Java.Lang.Object
 		{
 			static readonly IList<Size> supported = new List<Size> { new Size(320, 240), new Size(640, 480), new Size(1280, 720), new Size(1920, 1080) }.AsReadOnly();
@@ -80,23 +71,14 @@ namespace Android.Hardware
 			public ImageFormatType PreviewFormat { get; set; } = ImageFormatType.Nv21;
 			public int MaxNumFocusAreas => 1;
 
-			public void SetPreviewSize(int width, int height)
-			{
-				previewWidth = width;
-				previewHeight = height;
-			}
+			public void SetPreviewSize(int width, int height) => (previewWidth, previewHeight) = (width, height);
 
 			internal Parameters Copy() => new Parameters { previewWidth = previewWidth, previewHeight = previewHeight, PreviewFormat = PreviewFormat };
 		}
 
-		[Register("android/hardware/Camera$Size", DoNotGenerateAcw = true)]
 		public class Size : Java.Lang.Object
 		{
-			internal Size(int width, int height)
-			{
-				Width = width;
-				Height = height;
-			}
+			internal Size(int width, int height) => (Width, Height) = (width, height);
 
 			public int Width { get; set; }
 			public int Height { get; set; }

@@ -1,9 +1,6 @@
 // Stand-in for Mono.Android's Android.OS.Build: the device's maker and API level, settable for the host.
-using Android.Runtime;
-
 namespace Android.OS
 {
-	[Register("android/os/Build", DoNotGenerateAcw = true)]
 	public class Build : Java.Lang.Object
 	{
 		public static string Manufacturer { get; set; } = "unknown";

@@ -4,6 +4,5 @@ namespace Android.OS
 	public enum BuildVersionCodes
 	{
 		Tiramisu = 33,
-		UpsideDownCake = 34,
 	}
 }

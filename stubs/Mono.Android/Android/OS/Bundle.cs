@@ -1,22 +1,14 @@
 // Stand-in for Mono.Android's Android.OS.Bundle: a map of keys to the values put in it.
 using System.Collections.Generic;
-using Android.Runtime;
 
 namespace Android.OS
 {
-	[Register("android/os/Bundle", DoNotGenerateAcw = true)]
 	public sealed class Bundle : Java.Lang.Object, IParcelable
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-		public Bundle()
-		{
-		}
-
 		public bool IsEmpty => values.Count == 0;
-		public int Size() => values.Count;
 		public ICollection<string> KeySet() => values.Keys;
-		public bool ContainsKey(string key) => values.ContainsKey(key);
 
 		public void PutString(string key, string value) => values[key] = value;
 		public void PutInt(string key, int value) => values[key] = value;

@@ -1,9 +1,6 @@
 // Stand-in for Mono.Android's Android.Util.DisplayMetrics.
-using Android.Runtime;
-
 namespace Android.Util
 {
-	[Register("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
 	public class DisplayMetrics : Java.Lang.Object
 	{
 		public int WidthPixels { get; set; }

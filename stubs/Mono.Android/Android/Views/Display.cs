@@ -1,9 +1,6 @@
 // Stand-in for Mono.Android's Android.Views.Display: the one screen; its rotation is settable for the host.
-using Android.Runtime;
-
 namespace Android.Views
 {
-	[Register("android/view/Display", DoNotGenerateAcw = true)]
 	public class Display : Java.Lang.Object
 	{
 		internal static readonly Display Default = new Display();

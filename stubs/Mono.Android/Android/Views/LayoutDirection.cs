@@ -5,7 +5,5 @@ namespace Android.Views
 	{
 		Ltr = 0,
 		Rtl = 1,
-		Inherit = 2,
-		Locale = 3,
 	}
 }

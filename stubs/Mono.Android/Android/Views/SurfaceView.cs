@@ -3,18 +3,14 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
-using Android.Runtime;
 
 namespace Android.Views
 {
-	[Register("android/view/SurfaceView", DoNotGenerateAcw = true)]
 	public class SurfaceView : View
 	{
 		readonly SurfaceHolder holder = new SurfaceHolder();
 
 		public SurfaceView(Context context) : base(context) { }
-
-		protected SurfaceView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public ISurfaceHolder Holder => holder;
 

@@ -8,11 +8,9 @@ using Android.Util;
 
 namespace Android.Views
 {
-	[Register("android/view/View", DoNotGenerateAcw = true)]
 	public class View : Java.Lang.Object
 	{
 		readonly Context context;
-		int minimumWidth, minimumHeight;
 
 		public View(Context context)
 		{
@@ -20,10 +18,6 @@ namespace Android.Views
 		}
 
 		public View(Context context, IAttributeSet attrs) : this(context) { }
-
-		public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
-
-		public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context) { }
 
 		protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
@@ -40,6 +34,8 @@ namespace Android.Views
 		public int Height => Bottom - Top;
 		public int MeasuredWidth { get; private set; }
 		public int MeasuredHeight { get; private set; }
+		protected int SuggestedMinimumWidth => 0;
+		protected int SuggestedMinimumHeight => 0;
 
 		public int PaddingLeft { get; private set; }
 		public int PaddingTop { get; private set; }
@@ -50,57 +46,39 @@ namespace Android.Views
 		public LayoutDirection LayoutDirection { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public Color BackgroundColor { get; private set; }
-		public bool IsLayoutRequested { get; private set; } = true;
 
 		public event EventHandler Click;
 
 		public virtual void SetBackgroundColor(Color color) => BackgroundColor = color;
 
-		public void SetPadding(int left, int top, int right, int bottom)
-		{
-			PaddingLeft = left;
-			PaddingTop = top;
-			PaddingRight = right;
-			PaddingBottom = bottom;
-		}
-
-		public void SetMinimumWidth(int minWidth) => minimumWidth = minWidth;
-		public void SetMinimumHeight(int minHeight) => minimumHeight = minHeight;
-		protected int SuggestedMinimumWidth => minimumWidth;
-		protected int SuggestedMinimumHeight => minimumHeight;
+		public void SetPadding(int left, int top, int right, int bottom) => (PaddingLeft, PaddingTop, PaddingRight, PaddingBottom) = (left, top, right, bottom);
 
 		public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
 		public void Layout(int l, int t, int r, int b)
 		{
 			var changed = l != Left || t != Top || r != Right || b != Bottom;
-			Left = l;
-			Top = t;
-			Right = r;
-			Bottom = b;
-			IsLayoutRequested = false;
+			(Left, Top, Right, Bottom) = (l, t, r, b);
 			OnLayout(changed, l, t, r, b);
 		}
 
-		public virtual void RequestLayout() => IsLayoutRequested = true;
+		public virtual void RequestLayout() { }
 
 		public void Invalidate() { }
 
+		// A tap: raises Click.
 		public bool PerformClick()
 		{
 			Click?.Invoke(this, EventArgs.Empty);
 			return Click != null;
 		}
 
-		protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
-		{
-			MeasuredWidth = measuredWidth;
-			MeasuredHeight = measuredHeight;
-		}
+		protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) => (MeasuredWidth, MeasuredHeight) = (measuredWidth, measuredHeight);
 
 		protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
 		{
-			SetMeasuredDimension(GetDefaultSize(SuggestedMinimumWidth, widthMeasureSpec), GetDefaultSize(SuggestedMinimumHeight, heightMeasureSpec));
+			int DefaultSize(int spec) => MeasureSpec.GetMode(spec) == MeasureSpecMode.Unspecified ? 0 : MeasureSpec.GetSize(spec);
+			SetMeasuredDimension(DefaultSize(widthMeasureSpec), DefaultSize(heightMeasureSpec));
 		}
 
 		protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
@@ -125,23 +103,11 @@ namespace Android.Views
 			OnDetachedFromWindow();
 		}
 
-		public static int GetDefaultSize(int size, int measureSpec)
-		{
-			return MeasureSpec.GetMode(measureSpec) == MeasureSpecMode.Unspecified ? size : MeasureSpec.GetSize(measureSpec);
-		}
-
 		public static int ResolveSize(int size, int measureSpec)
 		{
+			var mode = MeasureSpec.GetMode(measureSpec);
 			var specSize = MeasureSpec.GetSize(measureSpec);
-			switch (MeasureSpec.GetMode(measureSpec))
-			{
-				case MeasureSpecMode.AtMost:
-					return Math.Min(size, specSize);
-				case MeasureSpecMode.Exactly:
-					return specSize;
-				default:
-					return size;
-			}
+			return mode == MeasureSpecMode.Exactly ? specSize : mode == MeasureSpecMode.AtMost ? Math.Min(size, specSize) : size;
 		}
 
 		public static class MeasureSpec

@@ -3,22 +3,14 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Runtime;
-using Android.Util;
 
 namespace Android.Views
 {
-	[Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
 	public abstract class ViewGroup : View, IViewParent
 	{
 		readonly List<View> children = new List<View>();
 
 		public ViewGroup(Context context) : base(context) { }
-
-		public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-
-		public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
 
 		protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
@@ -27,7 +19,6 @@ namespace Android.Views
 		public bool ClipToPadding { get; private set; } = true;
 
 		public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
-		public int IndexOfChild(View child) => children.IndexOf(child);
 
 		public void SetClipChildren(bool clipChildren) => ClipChildren = clipChildren;
 		public void SetClipToPadding(bool clipToPadding) => ClipToPadding = clipToPadding;
@@ -36,8 +27,6 @@ namespace Android.Views
 
 		public virtual void AddView(View child, int index)
 		{
-			if (child == null)
-				throw new ArgumentException("Cannot add a null child view to a ViewGroup");
 			if (child.Parent != null)
 				throw new Java.Lang.RuntimeException("The specified child already has a parent. You must call removeView() on the child's parent first.");
 			child.LayoutParameters ??= GenerateDefaultLayoutParams();

@@ -5,20 +5,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.Content;
-using Android.Runtime;
 using Android.Views;
 using Java.Interop;
 
 namespace Android.Webkit
 {
-	[Register("android/webkit/WebView", DoNotGenerateAcw = true)]
 	public class WebView : ViewGroup
 	{
 		readonly Dictionary<string, Java.Lang.Object> interfaces = new Dictionary<string, Java.Lang.Object>();
 
 		public WebView(Context context) : base(context) { }
-
-		protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public WebSettings Settings { get; } = new WebSettings();
 		public string Url { get; private set; }
@@ -26,8 +22,6 @@ namespace Android.Webkit
 		public virtual void LoadUrl(string url) => Url = url;
 
 		public virtual void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => interfaces[interfaceName] = obj;
-
-		public virtual void RemoveJavascriptInterface(string name) => interfaces.Remove(name);
 
 		// Host side: the page calls interfaceName.methodName(args). Only methods marked [JavascriptInterface] are seen,
 		// under their [Export] name, and only while JavaScript is enabled.

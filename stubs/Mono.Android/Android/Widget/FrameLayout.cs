@@ -7,16 +7,15 @@ using Android.Views;
 
 namespace Android.Widget
 {
-	[Register("android/widget/FrameLayout", DoNotGenerateAcw = true)]
 	public class FrameLayout : ViewGroup
 	{
 		public FrameLayout(Context context) : base(context) { }
 
-		public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		public FrameLayout(Context context, IAttributeSet attrs) : base(context) { }
 
-		public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+		public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context) { }
 
-		public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+		public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context) { }
 
 		protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 

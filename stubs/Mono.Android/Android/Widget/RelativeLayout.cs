@@ -6,7 +6,6 @@ using Android.Views;
 
 namespace Android.Widget
 {
-	[Register("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
 	public class RelativeLayout : ViewGroup
 	{
 		public RelativeLayout(Context context) : base(context) { }

@@ -2,23 +2,16 @@
 using System;
 using Android.Content;
 using Android.Graphics;
-using Android.Runtime;
-using Android.Util;
 using Android.Views;
 
 namespace Android.Widget
 {
-	[Register("android/widget/TextView", DoNotGenerateAcw = true)]
 	public class TextView : View
 	{
 		public TextView(Context context) : base(context)
 		{
 			TextSize = 14 * Resources.DisplayMetrics.Density;
 		}
-
-		public TextView(Context context, IAttributeSet attrs) : this(context) { }
-
-		protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public string Text { get; set; } = string.Empty;
 		public float TextSize { get; set; }
@@ -30,7 +23,7 @@ namespace Android.Widget
 		{
 			var width = (int)Math.Ceiling((Text ?? string.Empty).Length * TextSize * 0.6f) + PaddingLeft + PaddingRight;
 			var height = (int)Math.Ceiling(TextSize * 1.2f) + PaddingTop + PaddingBottom;
-			SetMeasuredDimension(ResolveSize(Math.Max(width, SuggestedMinimumWidth), widthMeasureSpec), ResolveSize(Math.Max(height, SuggestedMinimumHeight), heightMeasureSpec));
+			SetMeasuredDimension(ResolveSize(width, widthMeasureSpec), ResolveSize(height, heightMeasureSpec));
 		}
 	}
 }

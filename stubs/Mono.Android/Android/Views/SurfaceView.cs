@@ -1,5 +1,4 @@
 // Stand-in for Mono.Android's Android.Views.SurfaceView: its surface is created on attach, changed on layout, destroyed on detach.
-using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;

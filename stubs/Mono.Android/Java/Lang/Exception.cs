@@ -3,5 +3,13 @@ namespace Java.Lang
 {
 	public class Exception : Throwable
 	{
+		public Exception()
+		{
+		}
+
+		public Exception(string message)
+			: base(message)
+		{
+		}
 	}
 }

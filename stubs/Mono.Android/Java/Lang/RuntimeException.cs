@@ -3,5 +3,13 @@ namespace Java.Lang
 {
 	public class RuntimeException : Exception
 	{
+		public RuntimeException()
+		{
+		}
+
+		public RuntimeException(string message)
+			: base(message)
+		{
+		}
 	}
 }

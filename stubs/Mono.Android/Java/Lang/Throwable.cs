@@ -3,5 +3,13 @@ namespace Java.Lang
 {
 	public class Throwable : System.Exception
 	{
+		public Throwable()
+		{
+		}
+
+		public Throwable(string message)
+			: base(message)
+		{
+		}
 	}
 }

@@ -1,0 +1,11 @@
+// Stand-in for Rg.Plugins.Popup's PopupPage: a content page that PopupNavigation shows above the current page.
+using Rg.Plugins.Popup.Animations;
+using Xamarin.Forms;
+
+namespace Rg.Plugins.Popup.Pages
+{
+	public class PopupPage : ContentPage
+	{
+		public ScaleAnimation Animation { get; set; }
+	}
+}

@@ -1,4 +1,5 @@
 // Stand-in for the Forms Android activity: loads the application and has the renderers of its shown pages created.
+using Android.Widget;
 using AndroidX.AppCompat.App;
 
 namespace Xamarin.Forms.Platform.Android
@@ -9,18 +10,24 @@ namespace Xamarin.Forms.Platform.Android
 
 		public static int ToolbarResource { get; set; }
 
-		// A page shown later (set as MainPage, pushed) joins the application's tree, and its elements get their renderers then.
+		// The root holds the renderers' views in the window. A page shown later (a new MainPage, a pushed page)
+		// joins the application's tree, and its elements get their renderers then; a modal page is shown when pushed.
 		protected void LoadApplication(Application application)
 		{
+			var root = new FrameLayout(this);
+			SetContentView(root);
 			Application.Current = application;
-			application.DescendantAdded += (sender, e) => Platform.Render(e.Element, this, false);
-			application.DescendantRemoved += (sender, e) =>
+			application.DescendantAdded += (sender, e) => Platform.Render(e.Element, root, false);
+			application.DescendantRemoved += (sender, e) => Platform.Remove(e.Element, root, false);
+			application.ModalPushed += (sender, e) => Platform.ShowPage(e.Modal, root);
+			application.ModalPopped += (sender, e) => Platform.Remove(e.Modal, root, true);
+			application.PropertyChanged += (sender, e) =>
 			{
-				if (e.Element is VisualElement visual)
-					Platform.GetRenderer(visual)?.Dispose();
+				if (e.PropertyName == nameof(Application.MainPage) && application.MainPage != null)
+					Platform.ShowPage(application.MainPage, root);
 			};
 			if (application.MainPage != null)
-				Platform.ShowPage(application.MainPage, this);
+				Platform.ShowPage(application.MainPage, root);
 		}
 	}
 }

@@ -33,13 +33,22 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			TElement oldElement = Element;
 			if (oldElement != null)
-				oldElement.PropertyChanged -= OnElementPropertyChanged;
+				oldElement.PropertyChanged -= OnPropertyChanged;
 			Element = element;
 			if (element != null)
-				element.PropertyChanged += OnElementPropertyChanged;
+				element.PropertyChanged += OnPropertyChanged;
 			if (Tracker == null)
 				Tracker = new VisualElementTracker(this);
 			OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
+		}
+
+		// A change of the element's bounds moves the native view, then the renderer hears of the change.
+		void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == VisualElement.XProperty.PropertyName || e.PropertyName == VisualElement.YProperty.PropertyName
+				|| e.PropertyName == VisualElement.WidthProperty.PropertyName || e.PropertyName == VisualElement.HeightProperty.PropertyName)
+				Tracker.UpdateLayout();
+			OnElementPropertyChanged(sender, e);
 		}
 
 		protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
@@ -58,7 +67,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (disposing && Element != null)
 			{
-				Element.PropertyChanged -= OnElementPropertyChanged;
+				Element.PropertyChanged -= OnPropertyChanged;
 				if (Platform.GetRenderer(Element) == this)
 					Platform.SetRenderer(Element, null);
 			}

@@ -1,20 +1,15 @@
 // Stand-in for Mono.Android's Android.Views.SurfaceView: its surface is created on attach, changed on layout, destroyed on detach.
-using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
-using Android.Runtime;
 
 namespace Android.Views
 {
-	[Register("android/view/SurfaceView", DoNotGenerateAcw = true)]
 	public class SurfaceView : View
 	{
 		readonly SurfaceHolder holder = new SurfaceHolder();
 
 		public SurfaceView(Context context) : base(context) { }
-
-		protected SurfaceView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public ISurfaceHolder Holder => holder;
 

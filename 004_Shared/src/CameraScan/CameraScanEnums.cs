@@ -11,8 +11,8 @@ namespace CameraScan
     }
 
     /// <summary>
-    /// Members are ranked by value from None (0) to High (3), so a numeric comparison orders them
-    /// by quality.
+    /// Members are ranked by value from None (0) to Highest (4), so a numeric comparison orders
+    /// them by quality.
     /// </summary>
     public enum ScanConfigurationQuality
     {
@@ -20,5 +20,6 @@ namespace CameraScan
         Low = 1,
         Medium = 2,
         High = 3,
+        Highest = 4,
     }
 }

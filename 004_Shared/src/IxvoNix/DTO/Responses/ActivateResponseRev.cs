@@ -1,7 +1,6 @@
 using IxvoNix.DTO.Responses.Base;
 using Rg.Plugins.Popup.Contracts;
 using Rg.Plugins.Popup.Pages;
-using Shared.Extension;
 using Shared.Setup.Config;
 
 namespace IxvoNix.DTO.Responses

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using IxvoNix.DTO.Responses.Base;
 using Shared.Legacy.Objects;
 using Shared.Ordering.Auxiliary;
+using Group = Shared.Ordering.Auxiliary.Group;
 
 namespace IxvoNix.DTO.Responses
 {

@@ -1,6 +1,5 @@
 using System;
 using IxvoNix.DTO.Responses.Base;
-using Shared.Extension;
 
 namespace IxvoNix.DTO.Responses
 {

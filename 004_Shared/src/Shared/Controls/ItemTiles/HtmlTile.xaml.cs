@@ -1,15 +1,6 @@
 using Shared.Controls.ItemTiles;
-using Shared.Controls.Popups.FullPopups;
-using Shared.Models;
-using Shared.Services;
-using Shared.Dialog;
 using Shared.ViewModels;
-using Shared.ViewModels.SPK;
 using Shared.Views;
-using Shared.Views.GeneralAtributes;
-using Shared.Views.MR;
-using Shared.Views.MS;
-using Shared.Views.SPK;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,7 +2,6 @@ using System;
 using Shared.Controls.Buttons;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Shared.Controls.Views.Shared;
 
 namespace Shared.Controls.Keyboards
 {

@@ -1,5 +1,4 @@
 using System;
-using Shared.Helpers;
 using Shared.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

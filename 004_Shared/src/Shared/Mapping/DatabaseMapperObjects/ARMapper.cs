@@ -1,10 +1,10 @@
 using System.Threading.Tasks;
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Headers;
-using Shared.Payloader;
 
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Headers;
+
     /// <summary>
     /// Converts one legacy receivable payment, with its customers, types and parameters, into the
     /// new header.

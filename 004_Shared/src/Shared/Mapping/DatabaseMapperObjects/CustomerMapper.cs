@@ -1,8 +1,8 @@
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Auxiliary;
-
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Auxiliary;
+
     /// <summary>
     /// Field-for-field copy of a legacy customer; nothing is validated or reformatted.
     /// </summary>

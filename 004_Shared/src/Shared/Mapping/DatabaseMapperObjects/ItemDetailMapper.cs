@@ -1,8 +1,8 @@
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Elements.Auxiliary;
-
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Elements.Auxiliary;
+
     /// <summary>
     /// Copies a legacy item detail, including its serialized blobs, into the new model.
     /// </summary>

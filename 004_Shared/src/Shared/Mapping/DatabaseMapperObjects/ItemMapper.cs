@@ -1,11 +1,12 @@
 using System.Linq;
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Elements.Auxiliary;
 using Shared.Ordering.Headers;
 using Shared.Ordering.Elements;
 
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Elements.Auxiliary;
+
     /// <summary>
     /// Converts one legacy order line and its details, re-attaching saved option answers.
     /// </summary>

@@ -1,12 +1,13 @@
 using System;
 using System.Threading.Tasks;
-using Legacy = Shared.Legacy.Objects;
 using Shared.Legacy.Objects.DataStructures;
-using App = Shared.Ordering.Headers;
 using Shared.Ordering.Helpers;
 
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Headers;
+
     /// <summary>
     /// Converts a legacy order with its children and lines, then recalculates totals.
     /// </summary>

@@ -1,8 +1,8 @@
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Auxiliary;
-
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Auxiliary;
+
     /// <summary>
     /// Copies a legacy order parameter's key and value unchanged.
     /// </summary>

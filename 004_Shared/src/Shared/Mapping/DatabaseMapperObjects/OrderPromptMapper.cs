@@ -1,9 +1,10 @@
 using System.Linq;
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Auxiliary;
 
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Auxiliary;
+
     /// <summary>
     /// Copies a legacy order prompt and its choice list into a new instruction.
     /// </summary>

@@ -1,8 +1,8 @@
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Ordering.Auxiliary;
-
 namespace Shared.Mapping.DatabaseMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Ordering.Auxiliary;
+
     /// <summary>
     /// Copies a legacy total line; Sequence keeps the display order and Value is replaced when the
     /// order recalculates.

@@ -1,10 +1,11 @@
 using System;
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Setup.Config;
 using Properties = Shared.Setup.Config.Properties;
 
 namespace Shared.Mapping.SettingMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Setup.Config;
+
     /// <summary>
     /// Rebuilds the activation configuration, copying the assets, user info, parameters and help
     /// entries.

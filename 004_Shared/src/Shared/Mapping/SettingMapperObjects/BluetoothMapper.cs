@@ -1,9 +1,10 @@
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Setup.Config;
 using Printing = Shared.Printing;
 
 namespace Shared.Mapping.SettingMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Setup.Config;
+
     /// <summary>
     /// Copies printer selection and the optional label and receipt formats.
     /// </summary>

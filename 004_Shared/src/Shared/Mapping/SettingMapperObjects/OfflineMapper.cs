@@ -1,9 +1,10 @@
 using System.Collections.Generic;
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Setup.Config;
 
 namespace Shared.Mapping.SettingMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Setup.Config;
+
     /// <summary>
     /// Copies offline download state, so asset download times carry over and the same data is not
     /// treated as new.

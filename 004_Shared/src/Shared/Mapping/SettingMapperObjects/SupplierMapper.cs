@@ -1,8 +1,8 @@
-using App = Shared.Setup.Config;
-using Legacy = Shared.Legacy.Objects;
-
 namespace Shared.Mapping.SettingMapperObjects
 {
+    using App = Shared.Setup.Config;
+    using Legacy = Shared.Legacy.Objects;
+
     /// <summary>
     /// Only the service URL carries over; the other supplier fields start from their defaults.
     /// </summary>

@@ -1,8 +1,8 @@
-using Legacy = Shared.Legacy.Objects;
-using App = Shared.Setup.Config;
-
 namespace Shared.Mapping.SettingMapperObjects
 {
+    using Legacy = Shared.Legacy.Objects;
+    using App = Shared.Setup.Config;
+
     /// <summary>
     /// Copies the supplier code and each user property, including its hidden flag.
     /// </summary>

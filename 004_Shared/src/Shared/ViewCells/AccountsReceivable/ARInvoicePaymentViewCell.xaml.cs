@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Shared.Data;
-using Shared.Models;
 
 namespace Shared.ViewCells.AccountsReceivable {
     [XamlCompilation(XamlCompilationOptions.Compile)]

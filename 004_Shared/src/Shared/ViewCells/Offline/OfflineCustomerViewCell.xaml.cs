@@ -1,8 +1,4 @@
 using Shared.Enums;
-using Shared.Extensions;
-using Shared.Models;
-using Shared.Services;
-using Shared.Styles;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using Shared.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

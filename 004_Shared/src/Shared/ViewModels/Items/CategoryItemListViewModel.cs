@@ -6,7 +6,6 @@ using Shared.Ordering.Headers;
 using Shared.ViewCellModels.Items;
 using Shared.WebApi;
 using Shared.WebApi.Objects;
-using Shared.Messagers;
 
 using System;
 using System.ComponentModel;

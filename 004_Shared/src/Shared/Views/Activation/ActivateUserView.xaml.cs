@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 using Shared.Setup;
 using Shared.Legacy.Objects;
 using Shared.ViewModels.Activation;
-using Shared.Constants;
 using Shared.Controls.Pages;
 
 namespace Shared.Views.Activation

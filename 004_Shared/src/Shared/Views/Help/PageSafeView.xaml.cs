@@ -15,7 +15,7 @@ namespace Shared.Views.Help
         {
             InitializeComponent();
             // The header panel in the top grid row takes the place of the hidden navigation bar.
-            NavigationPage.SetHasNavigationBar(this, false);
+            Xamarin.Forms.NavigationPage.SetHasNavigationBar(this, false);
             // The page's BackCommand and each button's visibility bind to this view model.
             BindingContext = new PageSafeViewModel(Navigation, startupFailure, startupError, lastMessage);
         }

@@ -4,14 +4,12 @@ using Shared.Behaviors;
 using Shared.Delegates;
 using static Shared.Delegates.Delegates;
 using Shared.Ordering.Headers.Base;
-using Shared.ViewCells.Templates.Base;
 using Shared.Controls.Panels;
 using Shared.Controls.Pages;
 using Shared.Ordering.Auxiliary;
 using Shared.TemplateSelectors.Headers;
 using Shared.ViewModels.Base;
 using Shared.Views.Instructions.Interfaces;
-using Shared.Controls.Tables;
 using Shared.Controls.Buttons;
 using Shared.ViewModels.Instructions;
 

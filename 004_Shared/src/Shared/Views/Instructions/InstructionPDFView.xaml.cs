@@ -7,7 +7,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Shared.ServiceInterfaces;
 using Shared.ViewModels.Instructions;
-using Shared.Extensions;
 
 namespace Shared.Views.Instructions
 {

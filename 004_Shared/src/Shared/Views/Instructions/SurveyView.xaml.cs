@@ -1,7 +1,5 @@
 using Shared.Delegates;
-using Shared.Helpers.Singletons;
 using Shared.Ordering.Headers.Base;
-using Shared.Ordering.Instructions;
 using Shared.ViewModels.Creation;
 using Shared.ViewModels.Instructions;
 using Xamarin.Forms;

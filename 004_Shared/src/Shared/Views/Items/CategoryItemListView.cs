@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements.Auxiliary;
 using Shared.Ordering.Headers;
-using Shared.Delegates.Delegates;
+using static Shared.Delegates.Delegates;
 using Shared.ViewModels.Items;
 using Shared.WebApi.Objects;
 

@@ -6,6 +6,7 @@ namespace Shared.WebApi.Offline
     using IxvoNix.DTO.Responses;
     using Shared.Legacy.Objects;
     using Shared.Ordering.Auxiliary;
+    using Customer = Shared.Ordering.Auxiliary.Customer;
     using Shared.Serializers;
     using Shared.WebApi.Offline.DB;
 

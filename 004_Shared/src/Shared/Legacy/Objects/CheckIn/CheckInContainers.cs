@@ -1,4 +1,3 @@
-using Shared.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

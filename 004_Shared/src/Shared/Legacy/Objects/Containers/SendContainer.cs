@@ -1,4 +1,3 @@
-using Shared.Helpers;
 using Shared.Legacy.Interfaces;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -1,0 +1,13 @@
+namespace Shared.Legacy.Objects.Printing
+{
+    /// <summary>
+    /// A named print template kept in the Bluetooth settings.
+    /// </summary>
+    public class ReceiptFormat
+    {
+        public ReceiptFormat() { }
+
+        public string Name { get; set; }
+        public string Format { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Shared.ServiceInterfaces
+{
+    public interface IAudio
+    {
+        void KeyboardClick();
+    }
+}

@@ -29,11 +29,17 @@ namespace Android.Runtime
 
 		public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => JniHandles.MethodID(kls, name, signature);
 
-		public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms = null) => JniHandles.CallMethod(jmethod, (long*)parms);
+		public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod) => CallVoidMethod(jobject, jmethod, null);
 
-		public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms = null) => JniHandles.CallMethod(jmethod, (long*)parms);
+		public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => CallObjectMethod(jobject, jmethod, null);
 
-		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms = null)
+		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => CallBooleanMethod(jobject, jmethod, null);
+
+		public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms);
+
+		public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms);
+
+		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
 		{
 			JniHandles.CallMethod(jmethod, (long*)parms);
 			return false;

@@ -7,9 +7,15 @@ namespace Java.Lang
 	[Register("java/lang/Long", DoNotGenerateAcw = true)]
 	public sealed class Long : Object
 	{
+		readonly long value;
+
+		public Long(long value) => this.value = value;
+
 		Long(IntPtr handle, JniHandleOwnership transfer)
 			: base(handle, transfer)
 		{
 		}
+
+		public long LongValue() => value;
 	}
 }

@@ -1,0 +1,24 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Evsanix.Datacapture.Core.Internal.Module.Source {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.module.source']/class[@name='NativeNoiseReduction']"
+	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/internal/module/source/NativeNoiseReduction", DoNotGenerateAcw=true)]
+	public sealed class NativeNoiseReduction : global::Java.Lang.Enum {
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/internal/module/source/NativeNoiseReduction", typeof (NativeNoiseReduction));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal NativeNoiseReduction (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

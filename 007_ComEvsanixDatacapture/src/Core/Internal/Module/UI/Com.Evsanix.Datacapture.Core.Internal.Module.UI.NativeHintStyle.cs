@@ -24,8 +24,8 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Module.UI {
 		/// The base invocation helpers resolve method IDs through this table, so it must be the
 		/// same static instance the getters use.
 		/// </summary>
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 			get { return _members; }
 		}
@@ -34,8 +34,8 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Module.UI {
 		/// Names the managed type this peer stands for; the binding runtime reads it when deciding
 		/// how to dispatch calls.
 		/// </summary>
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 			get { return _members.ManagedPeerType; }
 		}

@@ -20,7 +20,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Module.UI {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public NativeHintStyle () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe NativeHintStyle () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means a Java instance already exists for this object,
 			// so creating another would give it two Java peers.

@@ -1,0 +1,15 @@
+// Stand-in for Mono.Android's Java.Lang.Exception.
+namespace Java.Lang
+{
+	public class Exception : Throwable
+	{
+		public Exception()
+		{
+		}
+
+		public Exception(string message)
+			: base(message)
+		{
+		}
+	}
+}

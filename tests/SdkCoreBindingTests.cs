@@ -1,20 +1,25 @@
 using System.Linq;
-using Com.Evsanix.Datacapture.Core.Internal.Sdk.Time;
+using Com.Evsanix.Datacapture.Core.Internal.Sdk;
+using Evsanix.DataCapture.Core.Json;
 using Java.Interop;
 using Xunit;
 
+[Collection("JniCallLog")]
 public class SdkCoreBindingTests
 {
     [Fact]
-    public void TimeIntervalMillisCallsTheJavaFactoryWithTheDuration()
+    public void TypeFactoryConvertsNativeJsonThroughJava()
     {
-        var interval = TimeInterval.Millis(1234567L);
+        var factory = CoreNativeTypeFactory.Instance;
+        var nativeJson = factory.Convert("{\"enabled\":true}");
 
-        Assert.NotNull(interval);
-        Assert.Contains(JniCallLog.Calls, c =>
-            c.JavaClass == "com/evsanix/datacapture/core/time/TimeInterval" &&
-            c.Member == "millis" &&
-            c.Signature == "(J)Lcom/evsanix/datacapture/core/time/TimeInterval;" &&
-            c.Arguments.SequenceEqual(new object[] { 1234567L }));
+        var json = factory.Convert(nativeJson);
+
+        Assert.IsType<JsonValue>(json);
+        var calls = JniCallLog.Calls.Where(c => c.JavaClass == "com/evsanix/datacapture/core/internal/sdk/CoreNativeTypeFactory" && c.Member == "convert");
+        Assert.Contains(calls, c => c.Signature == "(Ljava/lang/String;)Lcom/evsanix/datacapture/core/internal/sdk/json/NativeJsonValue;" &&
+                                    c.Arguments.SequenceEqual(new object[] { "{\"enabled\":true}" }));
+        Assert.Contains(calls, c => c.Signature == "(Lcom/evsanix/datacapture/core/internal/sdk/json/NativeJsonValue;)Lcom/evsanix/datacapture/core/json/JsonValue;" &&
+                                    c.Arguments.Single() == nativeJson);
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Shared.Ordering.Enums;
+
+namespace Shared.Ordering.Auxiliary
+{
+    /// <summary>
+    /// Reads the settings a header carries as parameters. Keys match case-insensitively; an absent
+    /// key gives the default.
+    /// </summary>
+    public class ParameterReader
+    {
+        List<Parameter> parameters;
+
+        public ParameterReader(List<Parameter> parameters)
+        {
+            this.parameters = parameters ?? new List<Parameter>();
+        }
+
+        /// <summary>
+        /// "entry type" names the kind of header, spaces ignored ("par build" is ParBuild);
+        /// "standard" or no entry is an order, an unknown name Unknown.
+        /// </summary>
+        public TypeOfHeader TypeOfHeader
+        {
+            get
+            {
+                string value = read("entry type", "standard").Replace(" ", "");
+                if (value.ToLower() == "standard")
+                    return TypeOfHeader.Order;
+                TypeOfHeader type;
+                return Enum.TryParse(value, true, out type) ? type : TypeOfHeader.Unknown;
+            }
+        }
+
+        /// <summary>
+        /// "tile type": "standard", "standard no image", "standard large image" or "html".
+        /// </summary>
+        public string TypeOfTile => read("tile type", "standard");
+
+        /// <summary>
+        /// "tile height", 140 when absent or unreadable.
+        /// </summary>
+        public double TileHeight
+        {
+            get
+            {
+                double height;
+                return double.TryParse(read("tile height", ""), out height) ? height : 140;
+            }
+        }
+
+        public bool AllowAddAll => Legacy.Objects.Convert.ToBool(read("allow add all", "true"));
+
+        string read(string key, string defaultValue)
+        {
+            Parameter parameter = parameters.LastOrDefault(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
+            return parameter?.Value ?? defaultValue;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using Shared.Legacy.Objects;
+
+namespace Shared.Ordering.Elements.Auxiliary
+{
+    /// <summary>
+    /// One choice of an Option, tied to it by the option's id.
+    /// </summary>
+    public class OptionItem
+    {
+        public OptionItem() { }
+
+        public OptionItem(Dictionary<string, object> row)
+        {
+            OptionOfflineId = Convert.ToString(row, "optionid");
+        }
+
+        public string OptionOfflineId { get; set; }
+    }
+}

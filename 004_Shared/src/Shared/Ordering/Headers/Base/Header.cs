@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Shared.Data.Objects;
+using Shared.Ordering.Auxiliary;
+using Shared.Serializers;
+using SQLite;
+
+namespace Shared.Ordering.Headers.Base
+{
+    /// <summary>
+    /// A stored header (an order or an AR document) with the customers, types and parameters it was
+    /// created with. The lists persist as JSON in the *Blob columns.
+    /// </summary>
+    public abstract class Header : DatabaseEntity
+    {
+        #region Public Properties
+
+        [PrimaryKey]
+        public long ID { get; set; }
+
+        /// <summary>
+        /// The id a header brought from elsewhere keeps; its first save stores it under this id.
+        /// </summary>
+        [Ignore, JsonIgnore]
+        public long OverrideID { get; set; }
+
+        /// <summary>
+        /// A key brought from elsewhere; it replaces the generated one.
+        /// </summary>
+        public string OverrideKey { get; set; }
+
+        public string ConfirmationNumber { get; set; } = "";
+        public DateTime Created { get; set; }
+        public DateTime Modified { get; set; }
+        public DateTime Synced { get; set; }
+        public DateTime SentOn { get; set; }
+        public bool Deleted { get; set; }
+
+        [Ignore]
+        public List<Customer> Customers { get; set; } = new List<Customer>();
+        [Ignore]
+        public List<Auxiliary.Type> Types { get; set; } = new List<Auxiliary.Type>();
+        [Ignore]
+        public List<Parameter> Parameters { get; set; } = new List<Parameter>();
+
+        [JsonIgnore]
+        public string CustomerBlob { get => JSON.Serialize(Customers); set => Customers = read<Customer>(value); }
+        [JsonIgnore]
+        public string TypeBlob { get => JSON.Serialize(Types); set => Types = read<Auxiliary.Type>(value); }
+        [JsonIgnore]
+        public string ParameterBlob { get => JSON.Serialize(Parameters); set => Parameters = read<Parameter>(value); }
+
+        /// <summary>
+        /// Identifies the header to the server: the override key, else id, creation time and device.
+        /// </summary>
+        [Ignore]
+        public string Key => string.IsNullOrEmpty(OverrideKey) ? ID + "_" + Created.ToString("yyyyMMddHHmmssfff") + "_" + "DEVICE" : OverrideKey;
+
+        #endregion Public Properties
+
+        /// <summary>
+        /// Pass false to save without applying the modified date-time.
+        /// </summary>
+        public void Save(bool applyModifiedDateTime = true)
+        {
+            if (applyModifiedDateTime)
+                Modified = DateTime.Now;
+            // PERSIST
+        }
+
+        protected static List<T> read<T>(string blob) => (string.IsNullOrEmpty(blob) ? null : JSON.Deserialize<List<T>>(blob)) ?? new List<T>();
+    }
+}

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
+using Shared.Data;
 using Shared.Ordering.Elements.Auxiliary;
 using Shared.Ordering.Headers;
 using Shared.Serializers;
@@ -97,10 +99,15 @@ namespace Shared.Ordering.Elements
 
         #endregion Transient Properties
 
-        public new void Save(bool applyModifiedDateTime = true)
+        /// <summary>
+        /// Pass false to save without applying the modified date-time.
+        /// </summary>
+        public void Save(bool applyModifiedDateTime = true)
         {
+            if (applyModifiedDateTime)
+                Modified = DateTime.Now;
             ItemDetailBlob = JSON.Serialize(ItemDetails);
-            base.Save(applyModifiedDateTime);
+            store(Database.Instance.Table<Item>());
         }
 
         float unitValue(float uom1, float uom2, float uom3) => UOM == 1 ? uom1 : UOM == 2 ? uom2 : UOM == 3 ? uom3 : 0;

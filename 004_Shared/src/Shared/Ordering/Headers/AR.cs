@@ -1,3 +1,5 @@
+using Shared.Data;
+
 namespace Shared.Ordering.Headers
 {
     /// <summary>
@@ -11,5 +13,7 @@ namespace Shared.Ordering.Headers
         public string CheckNumber { get; set; }
         public float Total { get; set; }
         public float Applied { get; set; }
+
+        protected override void store() => store(Database.Instance.Table<AR>());
     }
 }

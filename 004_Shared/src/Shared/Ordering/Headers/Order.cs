@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Shared.Data;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
 using Shared.Serializers;
@@ -37,6 +38,8 @@ namespace Shared.Ordering.Headers
         /// </summary>
         [Ignore, JsonIgnore]
         public List<Item> Items { get; } = new List<Item>();
+
+        protected override void store() => store(Database.Instance.Table<Order>());
 
         public void Add(Item item)
         {

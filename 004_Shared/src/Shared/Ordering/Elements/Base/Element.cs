@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using Shared.Data.Interfaces;
 using Shared.Data.Objects;
 using SQLite;
 
@@ -10,8 +11,11 @@ namespace Shared.Ordering.Elements.Base
     /// </summary>
     public abstract class Element : DatabaseEntity
     {
+        /// <summary>
+        /// Null until the line is first saved.
+        /// </summary>
         [PrimaryKey]
-        public long ID { get; set; }
+        public long? ID { get; set; }
         public long ParentID { get; set; }
 
         /// <summary>
@@ -29,13 +33,19 @@ namespace Shared.Ordering.Elements.Base
         public virtual bool Locked => false;
 
         /// <summary>
-        /// Pass false to save without applying the modified date-time.
+        /// A new line is stored under its override id when it has one; otherwise the database
+        /// issues the next id, above every stored one.
         /// </summary>
-        public void Save(bool applyModifiedDateTime = true)
+        protected void store<T>(IRepository<T> table) where T : Element
         {
-            if (applyModifiedDateTime)
-                Modified = DateTime.Now;
-            // PERSIST
+            if (ID != null)
+            {
+                table.Update((T)this);
+                return;
+            }
+            if (OverrideID > 0)
+                ID = OverrideID;
+            ID = table.Insert((T)this);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Shared.Data.Interfaces;
 using Shared.Data.Objects;
 using Shared.Ordering.Auxiliary;
 using Shared.Serializers;
@@ -16,8 +17,11 @@ namespace Shared.Ordering.Headers.Base
     {
         #region Public Properties
 
+        /// <summary>
+        /// Null until the header is first saved.
+        /// </summary>
         [PrimaryKey]
-        public long ID { get; set; }
+        public long? ID { get; set; }
 
         /// <summary>
         /// The id a header brought from elsewhere keeps; its first save stores it under this id.
@@ -52,10 +56,10 @@ namespace Shared.Ordering.Headers.Base
         public string ParameterBlob { get => JSON.Serialize(Parameters); set => Parameters = read<Parameter>(value); }
 
         /// <summary>
-        /// Identifies the header to the server: the override key, else id, creation time and device.
+        /// Identifies the header to the server: the override key, else its id and creation time.
         /// </summary>
         [Ignore]
-        public string Key => string.IsNullOrEmpty(OverrideKey) ? ID + "_" + Created.ToString("yyyyMMddHHmmssfff") + "_" + "DEVICE" : OverrideKey;
+        public string Key => string.IsNullOrEmpty(OverrideKey) ? ID + "_" + Created.ToString("yyyyMMddHHmmssfff") : OverrideKey;
 
         #endregion Public Properties
 
@@ -66,7 +70,25 @@ namespace Shared.Ordering.Headers.Base
         {
             if (applyModifiedDateTime)
                 Modified = DateTime.Now;
-            // PERSIST
+            store();
+        }
+
+        protected abstract void store();
+
+        /// <summary>
+        /// A new header is stored under its override id when it has one; otherwise the database
+        /// issues the next id, above every stored one.
+        /// </summary>
+        protected void store<T>(IRepository<T> table) where T : Header
+        {
+            if (ID != null)
+            {
+                table.Update((T)this);
+                return;
+            }
+            if (OverrideID > 0)
+                ID = OverrideID;
+            ID = table.Insert((T)this);
         }
 
         protected static List<T> read<T>(string blob) => (string.IsNullOrEmpty(blob) ? null : JSON.Deserialize<List<T>>(blob)) ?? new List<T>();

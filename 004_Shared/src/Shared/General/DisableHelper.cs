@@ -1,0 +1,32 @@
+using Shared.Setup;
+using Xamarin.Forms;
+
+namespace Shared.General
+{
+    /// <summary>
+    /// Locks the device when the server reports it disabled.
+    /// </summary>
+    public class DisableHelper
+    {
+        /// <summary>
+        /// The flag is saved, so the device stays disabled after a restart; the current screens
+        /// are replaced by a notice.
+        /// </summary>
+        public void DisableDevice()
+        {
+            Settings settings = Settings.Instance;
+            settings.IsDisabled = true;
+            settings.Save();
+
+            Application.Current.MainPage = new ContentPage
+            {
+                Content = new Label
+                {
+                    Text = "This device has been disabled. Please contact your administrator.",
+                    HorizontalTextAlignment = TextAlignment.Center,
+                    VerticalOptions = LayoutOptions.Center
+                }
+            };
+        }
+    }
+}

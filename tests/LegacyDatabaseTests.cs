@@ -19,6 +19,7 @@ namespace Tests
     /// The legacy stores the migration reads: mobiair.db (an order with its children and items)
     /// and settings.xml, saved and loaded back.
     /// </summary>
+    [Collection("DependencyService")]
     public class LegacyDatabaseTests
     {
         public LegacyDatabaseTests()

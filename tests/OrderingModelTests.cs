@@ -23,7 +23,7 @@ namespace Tests
     /// The ordering model: a legacy order migrated into bellabex.db and read back, and the total
     /// and parameter rules the order screens rest on.
     /// </summary>
-    [Collection("Databases")]
+    [Collection("DependencyService")]
     public class OrderingModelTests
     {
         public OrderingModelTests()

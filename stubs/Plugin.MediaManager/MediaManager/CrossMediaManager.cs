@@ -1,7 +1,15 @@
-// Stand-in for Plugin.MediaManager: the app only imports its namespace (MainActivity's using MediaManager) and calls none of it.
+// Stand-in for the media player plugin's entry point; there is no speaker here, so a file handed to Play is not sounded.
+using System.Threading.Tasks;
+
 namespace MediaManager
 {
-	public static class CrossMediaManager
-	{
-	}
+    public class CrossMediaManager
+    {
+        public static CrossMediaManager Current { get; } = new CrossMediaManager();
+
+        public Task Play(string uri)
+        {
+            return Task.CompletedTask;
+        }
+    }
 }

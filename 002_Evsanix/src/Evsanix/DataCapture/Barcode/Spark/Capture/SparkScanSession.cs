@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Evsanix.DataCapture.Barcode.Spark.Capture
+{
+    [Register("com/evsanix/datacapture/barcode/spark/capture/SparkScanSession", DoNotGenerateAcw = true)]
+    public sealed class SparkScanSession : Java.Lang.Object
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/barcode/spark/capture/SparkScanSession", typeof(SparkScanSession));
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal SparkScanSession(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+}

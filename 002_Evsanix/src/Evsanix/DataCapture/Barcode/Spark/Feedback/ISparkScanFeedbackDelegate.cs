@@ -1,5 +1,3 @@
-using Evsanix.DataCapture.Barcode.Data;
-
 namespace Evsanix.DataCapture.Barcode.Spark.Feedback
 {
     /// <summary>
@@ -8,6 +6,6 @@ namespace Evsanix.DataCapture.Barcode.Spark.Feedback
     /// </summary>
     public interface ISparkScanFeedbackDelegate
     {
-        SparkScanBarcodeFeedback GetFeedbackForBarcode(Barcode barcode);
+        SparkScanBarcodeFeedback GetFeedbackForBarcode(Data.Barcode barcode);
     }
 }

@@ -1,5 +1,3 @@
-using Evsanix.DataCapture.Barcode.Data;
-
 namespace Evsanix.DataCapture.Barcode.Spark.Feedback
 {
     /// <summary>
@@ -15,7 +13,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Feedback
             this.feedbackDelegate = feedbackDelegate;
         }
 
-        public SparkScanBarcodeFeedbackInternal GetFeedbackForBarcode(Barcode barcode)
+        public SparkScanBarcodeFeedbackInternal GetFeedbackForBarcode(Data.Barcode barcode)
         {
             return feedbackDelegate.GetFeedbackForBarcode(barcode)?.ToNative();
         }

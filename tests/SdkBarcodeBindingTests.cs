@@ -5,6 +5,7 @@ using Evsanix.DataCapture.Barcode.Filter.Capture;
 using Java.Interop;
 using Xunit;
 
+[Collection("JniCallLog")]
 public class SdkBarcodeBindingTests
 {
 	[Fact]

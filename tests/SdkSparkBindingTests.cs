@@ -5,6 +5,7 @@ using Evsanix.DataCapture.Barcode.Spark.UI;
 using Java.Interop;
 using Xunit;
 
+[Collection("JniCallLog")]
 public class SdkSparkBindingTests
 {
     [Fact]

@@ -19,6 +19,12 @@ namespace Evsanix.DataCapture.Core.Additions
             return value;
         }
 
+        // The plain form is what SparkScanView reaches through "using static": C# imports no extension method that way.
+        public static T RequireNotNull<T>(T value, string name)
+        {
+            return RequireNotNull(value, name, null);
+        }
+
         /// <summary>
         /// Thrown by the facades when no platform implementation is set up behind them.
         /// </summary>

@@ -1,17 +1,19 @@
+using System.Collections.Generic;
 using Java.Util;
 using Evsanix.DataCapture.Barcode.Data;
 
 namespace Evsanix.DataCapture.Barcode.Additions
 {
     /// <summary>
-    /// The settings take presets and composite types as .NET flags; Java takes them as an EnumSet
-    /// of its enum constants, one constant per flag that is set.
+    /// The settings take presets and composite types as .NET flags; Java takes them as a set of its
+    /// enum constants, one constant per flag that is set (presets as the collection the settings
+    /// constructors turn into a Java set, composite types as an EnumSet).
     /// </summary>
     internal static class EnumSetExtensions
     {
-        public static EnumSet GetEnumSet(this CapturePreset presets)
+        public static ICollection<CapturePresetInternal> GetEnumSet(this CapturePreset presets)
         {
-            var set = EnumSet.NoneOf(Java.Lang.Class.FromType(typeof(CapturePresetInternal)));
+            var set = new List<CapturePresetInternal>();
             if (presets.HasFlag(CapturePreset.Healthcare)) set.Add(CapturePresetInternal.Healthcare);
             if (presets.HasFlag(CapturePreset.Logistics)) set.Add(CapturePresetInternal.Logistics);
             if (presets.HasFlag(CapturePreset.Manufacturing)) set.Add(CapturePresetInternal.Manufacturing);

@@ -5,9 +5,8 @@ using Evsanix.DataCapture.Barcode.Data;
 namespace Evsanix.DataCapture.Barcode.Additions
 {
     /// <summary>
-    /// The settings take presets and composite types as .NET flags; Java takes them as a set of its
-    /// enum constants, one constant per flag that is set (presets as the collection the settings
-    /// constructors turn into a Java set, composite types as an EnumSet).
+    /// The settings take presets and composite types as .NET flags; Java takes them as a set
+    /// of its enum constants, one constant per flag that is set.
     /// </summary>
     internal static class EnumSetExtensions
     {

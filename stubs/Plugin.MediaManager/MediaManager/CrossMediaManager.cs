@@ -1,15 +1,15 @@
-// Stand-in for the media player plugin's entry point; there is no speaker here, so a file handed to Play is not sounded.
+// Stand-in for Plugin.MediaManager: MainActivity imports its namespace, and the camera sound hands a file to CrossMediaManager.Current.Play; there is no speaker here, so nothing sounds.
 using System.Threading.Tasks;
 
 namespace MediaManager
 {
-    public class CrossMediaManager
-    {
-        public static CrossMediaManager Current { get; } = new CrossMediaManager();
+	public class CrossMediaManager
+	{
+		public static CrossMediaManager Current { get; } = new CrossMediaManager();
 
-        public Task Play(string uri)
-        {
-            return Task.CompletedTask;
-        }
-    }
+		public Task Play(string uri)
+		{
+			return Task.CompletedTask;
+		}
+	}
 }

@@ -19,7 +19,7 @@ namespace Shared.WebApi.Objects
             Modified = item.Modified;
         }
 
-        public long ID { get; set; }
+        public long? ID { get; set; }
         public string Number { get; set; }
         public double Qty { get; set; }
         public int UOM { get; set; }

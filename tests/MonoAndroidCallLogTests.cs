@@ -2,6 +2,7 @@ using Com.Evsanix.Datacapture.Core.Internal.Sdk.Time;
 using Java.Interop;
 using Xunit;
 
+[Collection("JniCallLog")]
 public class MonoAndroidCallLogTests
 {
 	[Fact]

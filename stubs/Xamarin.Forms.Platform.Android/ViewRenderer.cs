@@ -1,6 +1,7 @@
 // Stand-in for the Forms Android view renderer: holds the native control that shows the element and fills itself with it.
 using System;
 using Android.Content;
+using Android.Views;
 using AView = Android.Views.View;
 
 namespace Xamarin.Forms.Platform.Android
@@ -24,8 +25,10 @@ namespace Xamarin.Forms.Platform.Android
 			AddView(control);
 		}
 
+		// The control is measured exactly to the renderer's frame, then laid out in it.
 		protected override void OnLayout(bool changed, int l, int t, int r, int b)
 		{
+			Control?.Measure(MeasureSpec.MakeMeasureSpec(r - l, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(b - t, MeasureSpecMode.Exactly));
 			Control?.Layout(0, 0, r - l, b - t);
 		}
 

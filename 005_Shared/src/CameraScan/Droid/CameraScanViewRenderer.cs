@@ -9,6 +9,7 @@ using ZXing.Common;
 using Shared.Controls;
 using Shared.Setup.Config;
 
+[assembly: ExportRenderer(typeof(CameraScan.CameraScanView), typeof(CameraScan.Droid.CameraScanViewRenderer))]
 namespace CameraScan.Droid
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.Webkit.WebView: keeps the URL it loads and the JavaScript interfaces added
+// Stand-in for Mono.Android's Android.Webkit.WebView: keeps the URL or page data it loads and the JavaScript interfaces added
 // to it; CallJavascriptInterface plays the page calling one of them.
 using System;
 using System.Collections.Generic;
@@ -19,7 +19,11 @@ namespace Android.Webkit
 		public WebSettings Settings { get; } = new WebSettings();
 		public string Url { get; private set; }
 
+		public string Data { get; private set; }
+
 		public virtual void LoadUrl(string url) => Url = url;
+
+		public virtual void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => Data = data;
 
 		public virtual void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => interfaces[interfaceName] = obj;
 

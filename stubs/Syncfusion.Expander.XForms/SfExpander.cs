@@ -1,7 +1,7 @@
 // Stand-in for Syncfusion's Forms-side SfExpander, the element that part 001's renderer draws.
 // It holds a header and a content view, raises Expanding/Collapsing (a handler may cancel) and Expanded/Collapsed when the
 // renderer asks, shows the content again whenever it expands (the renderer hides it after a collapse), and raises Header
-// and Content again once the renderer has set NativeObject (the renderer maps those two only on a change).
+// and Content again once the platform has set the element's renderer (the renderer maps those two only on a change).
 using System;
 using System.ComponentModel;
 using Xamarin.Forms;
@@ -26,8 +26,6 @@ namespace Syncfusion.XForms.Expander
 		public static readonly BindableProperty IconColorProperty = BindableProperty.Create(nameof(IconColor), typeof(Color), typeof(SfExpander), Color.Black);
 		public static readonly BindableProperty HeaderIconPositionProperty = BindableProperty.Create(nameof(HeaderIconPosition), typeof(IconPosition), typeof(SfExpander), IconPosition.Right);
 
-		object nativeObject;
-
 		public event EventHandler<CancelEventArgs> Expanding;
 		public event EventHandler Expanded;
 		public event EventHandler<CancelEventArgs> Collapsing;
@@ -45,19 +43,17 @@ namespace Syncfusion.XForms.Expander
 
 		internal IVisual ActualVisual { get; set; } = VisualMarker.Default;
 
-		// The renderer sets this before it takes the native view as its control, so Header and Content are raised
-		// again on the main thread, after the renderer has finished.
-		internal object NativeObject
+		internal object NativeObject { get; set; }
+
+		// The renderer sets NativeObject before it takes the native view as its control; the platform sets the element's
+		// renderer (its attached "Renderer" property) once the renderer has finished, so Header and Content are raised then.
+		protected override void OnPropertyChanged(string propertyName = null)
 		{
-			get => nativeObject;
-			set
+			base.OnPropertyChanged(propertyName);
+			if (propertyName == "Renderer" && NativeObject != null)
 			{
-				nativeObject = value;
-				Device.BeginInvokeOnMainThread(() =>
-				{
-					OnPropertyChanged(nameof(Header));
-					OnPropertyChanged(nameof(Content));
-				});
+				OnPropertyChanged(nameof(Header));
+				OnPropertyChanged(nameof(Content));
 			}
 		}
 

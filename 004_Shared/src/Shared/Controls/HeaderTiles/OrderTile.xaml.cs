@@ -4,6 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 using Shared.Controls.Panels;
+using Shared.Helpers;
 
 namespace Shared.Controls.HeaderTiles
 {

@@ -1,4 +1,5 @@
 using System;
+using Shared.Helpers;
 using Shared.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

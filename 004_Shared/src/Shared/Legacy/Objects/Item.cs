@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Shared;
 using Shared.Data;
+using Xamarin.Essentials;
 using Shared.Resources;
 using Newtonsoft.Json;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Shared.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Shared.Helpers;
 using Shared.Legacy.Interfaces;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

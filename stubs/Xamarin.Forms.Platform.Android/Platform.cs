@@ -30,7 +30,7 @@ namespace Xamarin.Forms.Platform.Android
 		public static void ShowPage(Page page, ViewGroup root) => Render(page, root, true);
 
 		// Every element shown takes part in Forms layout; a page not laid out yet is laid out on the screen.
-		internal static void Render(Element element, ViewGroup root, bool descend)
+		public static void Render(Element element, ViewGroup root, bool descend)
 		{
 			if (element is VisualElement visual)
 			{
@@ -50,7 +50,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// An element that leaves the shown tree takes its renderer's view out of the root and disposes the renderer.
-		internal static void Remove(Element element, ViewGroup root, bool descend)
+		public static void Remove(Element element, ViewGroup root, bool descend)
 		{
 			IVisualElementRenderer renderer = element is VisualElement visual ? GetRenderer(visual) : null;
 			if (renderer != null)

@@ -1,10 +1,7 @@
 // Stand-in part of the Syncfusion Android helpers: the native view that CreateNativeView returns. It holds the renderers
 // of a Forms view and its descendants, and sizes the view the way Forms measures and lays it out.
-using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
-using Xamarin.Forms.Internals;
-using Xamarin.Forms.Platform.Android;
 using Forms = Xamarin.Forms;
 using FormsPlatform = Xamarin.Forms.Platform.Android.Platform;
 
@@ -13,32 +10,14 @@ namespace Syncfusion.Platform.Mapping
 	internal class FormsViewHost : ViewGroup
 	{
 		readonly Forms.View view;
-		readonly List<IVisualElementRenderer> renderers = new List<IVisualElementRenderer>();
 
 		public FormsViewHost(Context context, Forms.View view) : base(context)
 		{
 			this.view = view;
-			Render(view);
+			FormsPlatform.Render(view, this, true);
 		}
 
 		float Density => Resources.DisplayMetrics.Density;
-
-		// Every element takes part in Forms layout; the view itself and each descendant with a registered renderer get one.
-		void Render(Forms.Element element)
-		{
-			if (element is Forms.VisualElement visual)
-			{
-				visual.IsPlatformEnabled = true;
-				if (visual == view || (FormsPlatform.GetRenderer(visual) == null && Registrar.Registered.GetHandlerTypeForObject(visual) != null))
-				{
-					IVisualElementRenderer renderer = FormsPlatform.CreateRendererWithContext(visual, Context);
-					renderers.Add(renderer);
-					AddView(renderer.View);
-				}
-			}
-			foreach (Forms.Element child in ((Forms.IElementController)element).LogicalChildren)
-				Render(child);
-		}
 
 		protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
 		{
@@ -53,8 +32,7 @@ namespace Syncfusion.Platform.Mapping
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
-				foreach (IVisualElementRenderer renderer in renderers)
-					renderer.Dispose();
+				FormsPlatform.Remove(view, this, true);
 			base.Dispose(disposing);
 		}
 	}

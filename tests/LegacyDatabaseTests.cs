@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
-using System.Threading.Tasks;
 using Shared.Legacy.Data;
 using Shared.Legacy.Objects;
 using Shared.Legacy.Objects.DataStructures;
 using Shared.ServiceInterfaces;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace Tests
@@ -22,15 +18,14 @@ namespace Tests
     [Collection("DependencyService")]
     public class LegacyDatabaseTests
     {
+        private static readonly TempFileSystem FileSystem = new TempFileSystem("legacy-db-");
+
         public LegacyDatabaseTests()
         {
             // Database.Save(Item) asks Device.RuntimePlatform, and DependencyService asks Device
-            // for the assemblies; off-device nothing has set them.
-            if (typeof(Device).GetField("s_platformServices", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null) == null)
-            {
-                Device.PlatformServices = new TestPlatformServices();
-            }
-            DependencyService.Register<IFileSystem, TempFileSystem>();
+            // for the assemblies; the platform stand-in sets them.
+            Forms.Init(null, null);
+            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
         }
 
         [Fact]
@@ -49,7 +44,7 @@ namespace Tests
             item.OptionResults.Add(new OptionResult { Key = "color", Value = "red", Item = item });
 
             Database.Instance.Save(item);
-            Assert.True(File.Exists(TempFileSystem.Folder + "/mobiair.db"));
+            Assert.True(File.Exists(FileSystem.Path + "/mobiair.db"));
 
             Database.Instance = null;
             Order loaded = Database.Instance.GetOrders().Single();
@@ -97,37 +92,6 @@ namespace Tests
             Assert.Equal("C100", loaded.Offline.Selected.Single());
             Assert.Equal("https://service.test", loaded.Supplier.ServiceUrl);
             Settings.Current = null;
-        }
-
-        private class TempFileSystem : IFileSystem
-        {
-            public static readonly string Folder = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "legacy-db-" + Guid.NewGuid().ToString("N"))).FullName;
-
-            public string Path => Folder;
-            public bool FileExists(string fileName) => File.Exists(fileName);
-            public void Delete(string fileName) => File.Delete(fileName);
-            public string ReadAllText(string fileName) => File.ReadAllText(fileName);
-            public void WriteAllText(string fileName, string text) => File.WriteAllText(fileName, text);
-        }
-
-        private class TestPlatformServices : IPlatformServices
-        {
-            public bool IsInvokeRequired => false;
-            public string RuntimePlatform => Device.Android;
-            public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
-            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
-            public void BeginInvokeOnMainThread(Action action) => action();
-            public Ticker CreateTicker() => throw new NotSupportedException();
-            public string GetHash(string input) => throw new NotSupportedException();
-            public string GetMD5Hash(string input) => throw new NotSupportedException();
-            public Color GetNamedColor(string name) => throw new NotSupportedException();
-            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => throw new NotSupportedException();
-            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
-            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
-            public void OpenUriAction(Uri uri) => throw new NotSupportedException();
-            public void QuitApplication() => throw new NotSupportedException();
-            public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
         }
     }
 }

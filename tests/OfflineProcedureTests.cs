@@ -23,10 +23,12 @@ namespace Tests
     [Collection("DependencyService")]
     public class OfflineProcedureTests
     {
+        private static readonly TempFileSystem FileSystem = new TempFileSystem("offline-");
+
         public OfflineProcedureTests()
         {
             Forms.Init(null, null);
-            DependencyService.Register<IFileSystem, TempFileSystem>();
+            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
         }
 
         [Fact]
@@ -104,17 +106,6 @@ namespace Tests
                 db.Execute(table);
             for (int i = 0; i < lines.Length; i++)
                 db.Execute("INSERT INTO procedures VALUES (?, ?, ?, ?)", procedure, i, lines[i].Split('|')[0], lines[i].Split('|')[1]);
-        }
-
-        private class TempFileSystem : IFileSystem
-        {
-            public static readonly string Folder = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "offline-" + Guid.NewGuid().ToString("N"))).FullName;
-
-            public string Path => Folder;
-            public bool FileExists(string fileName) => File.Exists(fileName);
-            public void Delete(string fileName) => File.Delete(fileName);
-            public string ReadAllText(string fileName) => File.ReadAllText(fileName);
-            public void WriteAllText(string fileName, string text) => File.WriteAllText(fileName, text);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Shared.Enums;
@@ -21,10 +20,12 @@ namespace Tests
     [Collection("DependencyService")]
     public class SettingsMigrationTests
     {
+        private static readonly TempFileSystem FileSystem = new TempFileSystem("settings-");
+
         public SettingsMigrationTests()
         {
             Forms.Init(null, null);
-            DependencyService.Register<IFileSystem, TempFileSystem>();
+            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
         }
 
         [Fact]
@@ -65,7 +66,7 @@ namespace Tests
             Assert.Equal(3, reader.CameraScanRedundancy);
             Assert.Equal(5, reader.CameraScanMinimumLength);
             Assert.Equal(0.25, reader.ComponentBordercolor.Value.R, 2);
-            Assert.Equal(TempFileSystem.Folder + "/beep.wav", reader.CameraSound);
+            Assert.Equal(FileSystem.Path + "/beep.wav", reader.CameraSound);
             LegacySettings.Current = null;
         }
 
@@ -75,17 +76,6 @@ namespace Tests
         private static void resetSettings()
         {
             typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        }
-
-        private class TempFileSystem : IFileSystem
-        {
-            public static readonly string Folder = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N"))).FullName;
-
-            public string Path => Folder;
-            public bool FileExists(string fileName) => File.Exists(fileName);
-            public void Delete(string fileName) => File.Delete(fileName);
-            public string ReadAllText(string fileName) => File.ReadAllText(fileName);
-            public void WriteAllText(string fileName, string text) => File.WriteAllText(fileName, text);
         }
     }
 }

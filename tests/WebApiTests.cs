@@ -23,10 +23,12 @@ namespace Tests
     [Collection("DependencyService")]
     public class WebApiTests
     {
+        private static readonly TempFileSystem FileSystem = new TempFileSystem("webapi-");
+
         public WebApiTests()
         {
             Forms.Init(null, null);
-            DependencyService.Register<IFileSystem, TempFileSystem>();
+            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
         }
 
         [Fact]
@@ -61,17 +63,6 @@ namespace Tests
             Assert.Equal("std", (string)body["Order"]["Types"][0]["Value"]);
             Assert.Equal(1, response.Status);
             Assert.Equal("stored", response.Message);
-        }
-
-        private class TempFileSystem : IFileSystem
-        {
-            public static readonly string Folder = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "webapi-" + Guid.NewGuid().ToString("N"))).FullName;
-
-            public string Path => Folder;
-            public bool FileExists(string fileName) => File.Exists(fileName);
-            public void Delete(string fileName) => File.Delete(fileName);
-            public string ReadAllText(string fileName) => File.ReadAllText(fileName);
-            public void WriteAllText(string fileName, string text) => File.WriteAllText(fileName, text);
         }
     }
 }

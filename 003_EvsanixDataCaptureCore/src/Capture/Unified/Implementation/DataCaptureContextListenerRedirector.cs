@@ -1,6 +1,7 @@
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Common.Unified;
+using Evsanix.DataCapture.Core.Common.Unified.Implementation;
 using Evsanix.DataCapture.Core.Source.Unified;
 using Evsanix.DataCapture.Core.Unified.Implementation;
 

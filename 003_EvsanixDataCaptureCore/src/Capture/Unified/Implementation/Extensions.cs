@@ -26,6 +26,7 @@ using Evsanix.DataCapture.Core.UI.Unified;
 namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
 {
     using Unified = Evsanix.DataCapture.Core.Source.Unified;
+    using Image = Xamarin.Forms.Image;
 
     /// <summary>
     /// These are the two-way conversions between the Forms-facing unified types and the native

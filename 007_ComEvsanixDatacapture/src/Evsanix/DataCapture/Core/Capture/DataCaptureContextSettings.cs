@@ -1,24 +1,141 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
+using Evsanix.DataCapture.Core.Additions;
+using Evsanix.DataCapture.Core.Additions.Internal;
 
-namespace Evsanix.DataCapture.Core.Capture {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.capture']/class[@name='DataCaptureContextSettings']"
-	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/capture/DataCaptureContextSettings", DoNotGenerateAcw=true)]
-	public class DataCaptureContextSettings : global::Java.Lang.Object {
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/capture/DataCaptureContextSettings", typeof (DataCaptureContextSettings));
+namespace Evsanix.DataCapture.Core.Capture
+{
+    [Register("com/evsanix/datacapture/core/capture/DataCaptureContextSettings", DoNotGenerateAcw = true)]
+    public sealed class DataCaptureContextSettings : Java.Lang.Object
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/core/capture/DataCaptureContextSettings", typeof(DataCaptureContextSettings));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
+        // The value Java's getProperty gives for a name it does not know.
+        private static readonly int PropertyNotFound = -1;
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
+        [Register(".ctor", "()V", "")]
+        public unsafe DataCaptureContextSettings()
+            : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            const string __id = "()V";
 
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+            if (Handle != IntPtr.Zero)
+                return;
 
-		protected DataCaptureContextSettings (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
+            var __r = _members.InstanceMethods.StartCreateInstance(__id, GetType(), null);
+            SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
+            _members.InstanceMethods.FinishCreateInstance(__id, this, null);
+        }
+
+        /// <summary>
+        /// The value is turned into its Java box before it crosses to Java.
+        /// </summary>
+        public void SetProperty(string name, object value)
+        {
+            ArgumentValidation.RequireNotNull(name, nameof(name));
+            ArgumentValidation.RequireNotNull(value, nameof(value));
+            SetPropertyInternal(name, AndroidTypeConversion.ConvertToNative(value));
+        }
+
+        /// <summary>
+        /// Null both when Java gives null and when it gives the not-found marker.
+        /// </summary>
+        public object GetProperty(string name)
+        {
+            ArgumentValidation.RequireNotNull(name, nameof(name));
+
+            var property = GetPropertyInternal(name);
+            if (property is Java.Lang.Integer propertyAsInteger &&
+                propertyAsInteger.IntValue() == PropertyNotFound)
+            {
+                return null;
+            }
+
+            return property;
+        }
+
+        public T GetProperty<T>(string name)
+        {
+            var property = GetPropertyInternal(name);
+            if (property == null ||
+                property is Java.Lang.Integer propertyAsInteger &&
+                propertyAsInteger.IntValue() == PropertyNotFound)
+            {
+                throw new ArgumentException($"Property {name} not found.", nameof(name));
+            }
+
+            return AndroidTypeConversion.ConvertFromNative<T>(property);
+        }
+
+        public bool TryGetProperty<T>(string name, out T result)
+        {
+            result = default;
+
+            var property = GetPropertyInternal(name);
+            if (property == null ||
+                property is Java.Lang.Integer propertyAsInteger &&
+                propertyAsInteger.IntValue() == PropertyNotFound)
+            {
+                return false;
+            }
+
+            return AndroidTypeConversion.TryConvertFromNative(property, out result);
+        }
+
+        [Register("getProperty", "(Ljava/lang/String;)Ljava/lang/Object;", "")]
+        private unsafe Java.Lang.Object GetPropertyInternal(string name)
+        {
+            IntPtr native_name = JNIEnv.NewString(name);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[1];
+                __args[0] = new JniArgumentValue(native_name);
+                var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod("getProperty.(Ljava/lang/String;)Ljava/lang/Object;", this, __args);
+                return GetObject<Java.Lang.Object>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_name);
+            }
+        }
+
+        [Register("setProperty", "(Ljava/lang/String;Ljava/lang/Object;)V", "")]
+        private unsafe void SetPropertyInternal(string name, Java.Lang.Object value)
+        {
+            IntPtr native_name = JNIEnv.NewString(name);
+            try
+            {
+                JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+                __args[0] = new JniArgumentValue(native_name);
+                __args[1] = new JniArgumentValue(value == null ? IntPtr.Zero : value.Handle);
+                _members.InstanceMethods.InvokeNonvirtualVoidMethod("setProperty.(Ljava/lang/String;Ljava/lang/Object;)V", this, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_name);
+                GC.KeepAlive(value);
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal DataCaptureContextSettings(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
 }

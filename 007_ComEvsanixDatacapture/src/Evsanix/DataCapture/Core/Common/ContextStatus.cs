@@ -1,24 +1,50 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
 
-namespace Evsanix.DataCapture.Core.Common {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.common']/class[@name='ContextStatus']"
-	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/common/ContextStatus", DoNotGenerateAcw=true)]
-	public class ContextStatus : global::Java.Lang.Object {
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/common/ContextStatus", typeof (ContextStatus));
+namespace Evsanix.DataCapture.Core.Common
+{
+    [Register("com/evsanix/datacapture/core/common/ContextStatus", DoNotGenerateAcw = true)]
+    public sealed class ContextStatus : Java.Lang.Object
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/core/common/ContextStatus", typeof(ContextStatus));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
+        public unsafe string Message
+        {
+            [Register("getMessage", "()Ljava/lang/String;", "")]
+            get => JNIEnv.GetString(_members.InstanceMethods.InvokeNonvirtualObjectMethod("getMessage.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+        }
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
+        public unsafe int Code
+        {
+            [Register("getCode", "()I", "")]
+            get => _members.InstanceMethods.InvokeNonvirtualInt32Method("getCode.()I", this, null);
+        }
 
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+        public unsafe bool Valid
+        {
+            [Register("isValid", "()Z", "")]
+            get => _members.InstanceMethods.InvokeNonvirtualBooleanMethod("isValid.()Z", this, null);
+        }
 
-		protected ContextStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal ContextStatus(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
 }

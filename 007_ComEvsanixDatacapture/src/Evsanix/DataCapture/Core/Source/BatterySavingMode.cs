@@ -1,24 +1,45 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
 
-namespace Evsanix.DataCapture.Core.Source {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.source']/class[@name='BatterySavingMode']"
-	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/source/BatterySavingMode", DoNotGenerateAcw=true)]
-	public sealed class BatterySavingMode : global::Java.Lang.Enum {
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/source/BatterySavingMode", typeof (BatterySavingMode));
+namespace Evsanix.DataCapture.Core.Source
+{
+    [Register("com/evsanix/datacapture/core/source/BatterySavingMode", DoNotGenerateAcw = true)]
+    public sealed class BatterySavingMode : Java.Lang.Enum
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/core/source/BatterySavingMode", typeof(BatterySavingMode));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
+        [Register("AUTO")]
+        public static BatterySavingMode Auto => GetConstant("AUTO");
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
+        [Register("OFF")]
+        public static BatterySavingMode Off => GetConstant("OFF");
 
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+        [Register("ON")]
+        public static BatterySavingMode On => GetConstant("ON");
 
-		internal BatterySavingMode (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
+        // Each read fetches the Java constant again; the key is the field name and its type signature.
+        static BatterySavingMode GetConstant(string field) =>
+            GetObject<BatterySavingMode>(_members.StaticFields.GetObjectValue(field + ".Lcom/evsanix/datacapture/core/source/BatterySavingMode;").Handle, JniHandleOwnership.TransferLocalRef);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal BatterySavingMode(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
 }

@@ -12,6 +12,16 @@ namespace Evsanix.DataCapture.Core.Source
         private static readonly JniPeerMembers _members =
             new XAPeerMembers("com/evsanix/datacapture/core/source/ScanIntention", typeof(ScanIntention));
 
+        [Register("MANUAL")]
+        public static ScanIntention Manual => GetConstant("MANUAL");
+
+        [Register("SMART")]
+        public static ScanIntention Smart => GetConstant("SMART");
+
+        // Each read fetches the Java constant again; the key is the field name and its type signature.
+        static ScanIntention GetConstant(string field) =>
+            GetObject<ScanIntention>(_members.StaticFields.GetObjectValue(field + ".Lcom/evsanix/datacapture/core/source/ScanIntention;").Handle, JniHandleOwnership.TransferLocalRef);
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override JniPeerMembers JniPeerMembers => _members;

@@ -1,24 +1,45 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
 
-namespace Evsanix.DataCapture.Core.Source {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.source']/class[@name='TorchState']"
-	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/source/TorchState", DoNotGenerateAcw=true)]
-	public sealed class TorchState : global::Java.Lang.Enum {
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/source/TorchState", typeof (TorchState));
+namespace Evsanix.DataCapture.Core.Source
+{
+    [Register("com/evsanix/datacapture/core/source/TorchState", DoNotGenerateAcw = true)]
+    public sealed class TorchState : Java.Lang.Enum
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/core/source/TorchState", typeof(TorchState));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
+        [Register("AUTO")]
+        public static TorchState Auto => GetConstant("AUTO");
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
+        [Register("OFF")]
+        public static TorchState Off => GetConstant("OFF");
 
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+        [Register("ON")]
+        public static TorchState On => GetConstant("ON");
 
-		internal TorchState (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
+        // Each read fetches the Java constant again; the key is the field name and its type signature.
+        static TorchState GetConstant(string field) =>
+            GetObject<TorchState>(_members.StaticFields.GetObjectValue(field + ".Lcom/evsanix/datacapture/core/source/TorchState;").Handle, JniHandleOwnership.TransferLocalRef);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal TorchState(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
 }

@@ -1,24 +1,42 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
 
-namespace Evsanix.DataCapture.Core.UI {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.ui']/class[@name='LogoStyle']"
-	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/ui/LogoStyle", DoNotGenerateAcw=true)]
-	public sealed class LogoStyle : global::Java.Lang.Enum {
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/ui/LogoStyle", typeof (LogoStyle));
+namespace Evsanix.DataCapture.Core.UI
+{
+    [Register("com/evsanix/datacapture/core/ui/LogoStyle", DoNotGenerateAcw = true)]
+    public sealed class LogoStyle : Java.Lang.Enum
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/core/ui/LogoStyle", typeof(LogoStyle));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
+        [Register("MINIMAL")]
+        public static LogoStyle Minimal => GetConstant("MINIMAL");
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
+        [Register("EXTENDED")]
+        public static LogoStyle Extended => GetConstant("EXTENDED");
 
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+        // Each read fetches the Java constant again; the key is the field name and its type signature.
+        static LogoStyle GetConstant(string field) =>
+            GetObject<LogoStyle>(_members.StaticFields.GetObjectValue(field + ".Lcom/evsanix/datacapture/core/ui/LogoStyle;").Handle, JniHandleOwnership.TransferLocalRef);
 
-		internal LogoStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal LogoStyle(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
 }

@@ -1,24 +1,63 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using Android.Runtime;
+using Java.Interop;
 
-namespace Evsanix.DataCapture.Core.Common.Geometry {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.common.geometry']/class[@name='Anchor']"
-	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/common/geometry/Anchor", DoNotGenerateAcw=true)]
-	public sealed class Anchor : global::Java.Lang.Enum {
-		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/common/geometry/Anchor", typeof (Anchor));
+namespace Evsanix.DataCapture.Core.Common.Geometry
+{
+    [Register("com/evsanix/datacapture/core/common/geometry/Anchor", DoNotGenerateAcw = true)]
+    public sealed class Anchor : Java.Lang.Enum
+    {
+        private static readonly JniPeerMembers _members =
+            new XAPeerMembers("com/evsanix/datacapture/core/common/geometry/Anchor", typeof(Anchor));
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
+        [Register("TOP_LEFT")]
+        public static Anchor TopLeft => GetConstant("TOP_LEFT");
 
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
+        [Register("TOP_CENTER")]
+        public static Anchor TopCenter => GetConstant("TOP_CENTER");
 
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
+        [Register("TOP_RIGHT")]
+        public static Anchor TopRight => GetConstant("TOP_RIGHT");
 
-		internal Anchor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
+        [Register("CENTER_LEFT")]
+        public static Anchor CenterLeft => GetConstant("CENTER_LEFT");
+
+        [Register("CENTER")]
+        public static Anchor Center => GetConstant("CENTER");
+
+        [Register("CENTER_RIGHT")]
+        public static Anchor CenterRight => GetConstant("CENTER_RIGHT");
+
+        [Register("BOTTOM_LEFT")]
+        public static Anchor BottomLeft => GetConstant("BOTTOM_LEFT");
+
+        [Register("BOTTOM_CENTER")]
+        public static Anchor BottomCenter => GetConstant("BOTTOM_CENTER");
+
+        [Register("BOTTOM_RIGHT")]
+        public static Anchor BottomRight => GetConstant("BOTTOM_RIGHT");
+
+        // Each read fetches the Java constant again; the key is the field name and its type signature.
+        static Anchor GetConstant(string field) =>
+            GetObject<Anchor>(_members.StaticFields.GetObjectValue(field + ".Lcom/evsanix/datacapture/core/common/geometry/Anchor;").Handle, JniHandleOwnership.TransferLocalRef);
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal Anchor(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
 }

@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Core.Capture.Unified.Shared
+{
+    internal abstract class DataCaptureVersionAbstract
+    {
+        public abstract string Version { get; }
+    }
+}

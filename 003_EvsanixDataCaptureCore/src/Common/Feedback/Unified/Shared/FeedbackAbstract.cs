@@ -1,0 +1,6 @@
+namespace Evsanix.DataCapture.Core.Common.Feedback.Unified.Shared
+{
+    internal abstract class FeedbackAbstract
+    {
+    }
+}

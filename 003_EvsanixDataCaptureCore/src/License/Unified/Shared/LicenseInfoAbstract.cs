@@ -1,0 +1,6 @@
+namespace Evsanix.DataCapture.Core.License.Unified.Shared
+{
+    internal abstract class LicenseInfoAbstract
+    {
+    }
+}

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials' AppInfo: the app's name and package name, set by the host.
+// Stand-in for Xamarin.Essentials' AppInfo: the app's name, package name and version, set by the host.
 namespace Xamarin.Essentials
 {
 	public static class AppInfo
@@ -6,5 +6,7 @@ namespace Xamarin.Essentials
 		public static string PackageName { get; set; }
 
 		public static string Name { get; set; }
+
+		public static string VersionString { get; set; }
 	}
 }

@@ -9,13 +9,15 @@ namespace Android.Content
 	public abstract class Context : Java.Lang.Object
 	{
 		public const string WindowService = "window";
+		public const string AudioService = "audio";
 
 		static readonly Resources resources = new Resources();
+		static readonly Android.Media.AudioManager audioManager = new Android.Media.AudioManager();
 		static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter, Context Context)> receivers = new List<(BroadcastReceiver, IntentFilter, Context)>();
 
 		public virtual Resources Resources => resources;
 
-		public virtual Java.Lang.Object GetSystemService(string name) => name == WindowService ? new WindowManager() : null;
+		public virtual Java.Lang.Object GetSystemService(string name) => name == WindowService ? new WindowManager() : name == AudioService ? audioManager : null;
 
 		public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
 		{

@@ -29,6 +29,18 @@ namespace Shared.Legacy.Objects
         public static readonly BindableProperty VisibleProperty =
             BindableProperty.Create("Visible", typeof(bool), typeof(HamburgerMenuItem), true);
 
+        /// <summary>
+        /// Without text the item is a gap between groups of a menu.
+        /// </summary>
+        public HamburgerMenuItem()
+        {
+        }
+
+        public HamburgerMenuItem(string text)
+        {
+            Text = text;
+        }
+
         public string Text
         {
             get

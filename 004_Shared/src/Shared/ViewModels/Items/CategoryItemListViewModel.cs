@@ -21,6 +21,7 @@ using Rg.Plugins.Popup.Services;
 using Shared.ViewPopups.Filtering;
 
 using IxvoNix.DTO.Responses;
+using HamburgerMenuItem = Shared.Legacy.Objects.HamburgerMenuItem;
 
 namespace Shared.ViewModels.Items
 {

@@ -39,7 +39,7 @@ namespace Shared.Views.AccountsReceivable
             RegisterElement(nameScope, "btnBack", btnBack);
             RegisterElement(nameScope, "btnComplete", btnComplete);
 
-            SetBinding(MOBIContentPage.BackCommandProperty, "BackCommand");
+            this.SetBinding(MOBIContentPage.BackCommandProperty, "BackCommand");
             SetDynamicResource(StyleProperty, "pageStyle");
             SetValue(Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.UseSafeAreaProperty, true);
 

@@ -1,0 +1,19 @@
+using Android.Content;
+using Android.Media;
+using Shared.ServiceInterfaces;
+
+[assembly: Xamarin.Forms.Dependency(typeof(Shared.Droid.Objects.Audio))]
+namespace Shared.Droid.Objects
+{
+    /// <summary>
+    /// The keypads' key click, the sound the platform's own keyboard makes.
+    /// </summary>
+    public class Audio : IAudio
+    {
+        public void KeyboardClick()
+        {
+            AudioManager audioManager = (AudioManager)Android.App.Application.Context.GetSystemService(Context.AudioService);
+            audioManager.PlaySoundEffect(SoundEffect.KeyClick);
+        }
+    }
+}

@@ -76,7 +76,7 @@ namespace Evsanix.DataCapture.Barcode.Capture.Unified
 
     public event EventHandler<BarcodeCaptureEventArgs> BarcodeScanned { add => Current.BarcodeScanned += value; remove => Current.BarcodeScanned -= value; }
 
-    public event EventHandler<BarcodeCaptureEventArgs> SessionUpdated { add => Current.BarcodeScanned += value; remove => Current.BarcodeScanned -= value; }
+    public event EventHandler<BarcodeCaptureEventArgs> SessionUpdated { add => Current.SessionUpdated += value; remove => Current.SessionUpdated -= value; }
 
     /// <summary>
     /// Single point of delegation, so every member fails the same way when there is no

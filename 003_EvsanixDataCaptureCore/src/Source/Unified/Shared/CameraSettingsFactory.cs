@@ -14,5 +14,13 @@ namespace Evsanix.DataCapture.Core.Source.Unified.Shared
         {
             return creator?.Invoke(settings);
         }
+
+        /// <summary>
+        /// Wraps platform settings a mode recommends, so the caller can read and change them.
+        /// </summary>
+        internal virtual CameraSettings Create(Core.Source.CameraSettings nativeSettings)
+        {
+            return new CameraSettings(new CameraSettingsImplementation(nativeSettings));
+        }
     }
 }

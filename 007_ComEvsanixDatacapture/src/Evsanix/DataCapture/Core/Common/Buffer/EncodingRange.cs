@@ -12,6 +12,24 @@ namespace Evsanix.DataCapture.Core.Common.Buffer
         private static readonly JniPeerMembers _members =
             new XAPeerMembers("com/evsanix/datacapture/core/common/buffer/EncodingRange", typeof(EncodingRange));
 
+        public unsafe string IanaName
+        {
+            [Register("getIanaName", "()Ljava/lang/String;", "")]
+            get => JNIEnv.GetString(_members.InstanceMethods.InvokeNonvirtualObjectMethod("getIanaName.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+        }
+
+        public unsafe int StartIndex
+        {
+            [Register("getStartIndex", "()I", "")]
+            get => _members.InstanceMethods.InvokeNonvirtualInt32Method("getStartIndex.()I", this, null);
+        }
+
+        public unsafe int EndIndex
+        {
+            [Register("getEndIndex", "()I", "")]
+            get => _members.InstanceMethods.InvokeNonvirtualInt32Method("getEndIndex.()I", this, null);
+        }
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override JniPeerMembers JniPeerMembers => _members;

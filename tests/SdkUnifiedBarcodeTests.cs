@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.Runtime;
+using Evsanix.DataCapture.Barcode.Capture.Unified;
+using Evsanix.DataCapture.Barcode.Data.Unified;
+using Evsanix.DataCapture.Core.Additions;
+using Evsanix.DataCapture.Core.Capture.Unified;
+using Evsanix.DataCapture.Core.Data.Unified;
+using Java.Interop;
+using Xunit;
+using PlatformCapture = Evsanix.DataCapture.Barcode.Capture.BarcodeCapture;
+using PlatformCaptureListener = Evsanix.DataCapture.Barcode.Capture.IBarcodeCaptureListener;
+using PlatformSymbology = Evsanix.DataCapture.Barcode.Data.Symbology;
+
+// The SDK's Unified barcode capture and tracking as an app uses them, down to the Java calls, and
+// Java's callbacks back up to the app's listeners and events.
+[Collection("JniCallLog")]
+public class SdkUnifiedBarcodeTests
+{
+    class CaptureListener : IBarcodeCaptureListener
+    {
+        public BarcodeCaptureSession Scanned, Updated;
+
+        public void OnBarcodeScanned(BarcodeCapture barcodeCapture, BarcodeCaptureSession session, IFrameData frameData) => Scanned = session;
+        public void OnSessionUpdated(BarcodeCapture barcodeCapture, BarcodeCaptureSession session, IFrameData frameData) => Updated = session;
+        public void OnObservationStarted(BarcodeCapture barcodeCapture) { }
+        public void OnObservationStopped(BarcodeCapture barcodeCapture) { }
+    }
+
+    // Java calls method on each listener added to javaMode since the log held `from` calls, through
+    // the connector the platform listener's method registers.
+    static void CallJavaListeners(int from, Java.Lang.Object javaMode, Type platformListener, string method, params IntPtr[] arguments)
+    {
+        var connector = platformListener.GetMethod(method).GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
+        var callback = (Delegate)Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        foreach (var added in JniCallLog.Calls.Skip(from).Where(c => c.Member == "addListener" && c.Arguments.Single() is Java.Lang.Object && platformListener.IsInstanceOfType(c.Arguments.Single())))
+            callback.DynamicInvoke(new object[] { IntPtr.Zero, ((Java.Lang.Object)added.Arguments.Single()).Handle, javaMode.Handle }.Concat(arguments.Cast<object>()).ToArray());
+    }
+
+    // The Java object a Unified object wraps.
+    static object PlatformOf(object unified)
+    {
+        var current = unified.GetType().GetProperty("Current", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(unified);
+        return current.GetType().GetProperty("PlatformImpl").GetValue(current);
+    }
+
+    [Fact]
+    public void CaptureOfEnabledSymbologiesHandsJavasSessionToItsListenerAndEvents()
+    {
+        int from = JniCallLog.Calls.Count;
+        var settings = BarcodeCaptureSettings.Create();
+        settings.EnableSymbologies(new List<Symbology> { Symbology.Ean13Upca, Symbology.Qr });
+        var capture = BarcodeCapture.Create(DataCaptureContext.ForLicenseKey("demo-key"), settings);
+        var listener = new CaptureListener();
+        capture.AddListener(listener);
+        BarcodeCaptureSession scanned = null, updated = null;
+        capture.BarcodeScanned += (sender, e) => scanned = e.Session;
+        capture.SessionUpdated += (sender, e) => updated = e.Session;
+
+        var calls = JniCallLog.Calls.Skip(from).ToList();
+        var enabled = calls.Single(c => c.Member == "enableSymbologies");
+        Assert.Equal(new object[] { PlatformSymbology.Ean13Upca, PlatformSymbology.Qr }, (IEnumerable<object>)enabled.Arguments.Single());
+        var javaCapture = DependencyRegistry<PlatformCapture>.Get(capture);
+        Assert.Same(javaCapture, calls.Single(c => c.Member == "addMode").Arguments.Single());
+
+        var session = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/capture/BarcodeCaptureSession", "()V");
+        var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
+        CallJavaListeners(from, javaCapture, typeof(PlatformCaptureListener), nameof(PlatformCaptureListener.OnBarcodeScanned), session, frame);
+        Assert.Equal(session, ((Java.Lang.Object)PlatformOf(listener.Scanned)).Handle);
+        Assert.Equal(session, ((Java.Lang.Object)PlatformOf(scanned)).Handle);
+        Assert.Null(updated);
+
+        var next = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/capture/BarcodeCaptureSession", "()V");
+        CallJavaListeners(from, javaCapture, typeof(PlatformCaptureListener), nameof(PlatformCaptureListener.OnSessionUpdated), next, frame);
+        Assert.Equal(next, ((Java.Lang.Object)PlatformOf(listener.Updated)).Handle);
+        Assert.Equal(next, ((Java.Lang.Object)PlatformOf(updated)).Handle);
+        Assert.Equal(session, ((Java.Lang.Object)PlatformOf(scanned)).Handle);
+    }
+}

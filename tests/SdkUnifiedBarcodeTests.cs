@@ -5,6 +5,7 @@ using System.Reflection;
 using Android.Runtime;
 using Evsanix.DataCapture.Barcode.Capture.Unified;
 using Evsanix.DataCapture.Barcode.Data.Unified;
+using Evsanix.DataCapture.Barcode.Tracking.Capture.Unified;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture.Unified;
 using Evsanix.DataCapture.Core.Data.Unified;
@@ -13,6 +14,8 @@ using Xunit;
 using PlatformCapture = Evsanix.DataCapture.Barcode.Capture.BarcodeCapture;
 using PlatformCaptureListener = Evsanix.DataCapture.Barcode.Capture.IBarcodeCaptureListener;
 using PlatformSymbology = Evsanix.DataCapture.Barcode.Data.Symbology;
+using PlatformTracking = Evsanix.DataCapture.Barcode.Tracking.Capture.BarcodeTracking;
+using PlatformTrackingListener = Evsanix.DataCapture.Barcode.Tracking.Capture.IBarcodeTrackingListener;
 
 // The SDK's Unified barcode capture and tracking as an app uses them, down to the Java calls, and
 // Java's callbacks back up to the app's listeners and events.
@@ -27,6 +30,13 @@ public class SdkUnifiedBarcodeTests
         public void OnSessionUpdated(BarcodeCapture barcodeCapture, BarcodeCaptureSession session, IFrameData frameData) => Updated = session;
         public void OnObservationStarted(BarcodeCapture barcodeCapture) { }
         public void OnObservationStopped(BarcodeCapture barcodeCapture) { }
+    }
+
+    class TrackingListener : IBarcodeTrackingListener
+    {
+        public BarcodeTrackingSession Updated;
+
+        public void OnSessionUpdated(BarcodeTracking barcodeTracking, BarcodeTrackingSession session, IFrameData frameData) => Updated = session;
     }
 
     // Java calls method on each listener added to javaMode since the log held `from` calls, through
@@ -77,5 +87,24 @@ public class SdkUnifiedBarcodeTests
         Assert.Equal(next, ((Java.Lang.Object)PlatformOf(listener.Updated)).Handle);
         Assert.Equal(next, ((Java.Lang.Object)PlatformOf(updated)).Handle);
         Assert.Equal(session, ((Java.Lang.Object)PlatformOf(scanned)).Handle);
+    }
+
+    [Fact]
+    public void TrackingHandsJavasSessionToItsListenerAndEvent()
+    {
+        int from = JniCallLog.Calls.Count;
+        var tracking = BarcodeTracking.Create(DataCaptureContext.ForLicenseKey("demo-key"), BarcodeTrackingSettings.Create());
+        var listener = new TrackingListener();
+        tracking.AddListener(listener);
+        BarcodeTrackingSession updated = null;
+        tracking.SessionUpdated += (sender, e) => updated = e.Session;
+
+        var javaTracking = DependencyRegistry<PlatformTracking>.Get(tracking);
+        Assert.Same(javaTracking, JniCallLog.Calls.Skip(from).Single(c => c.Member == "addMode").Arguments.Single());
+        var session = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/tracking/capture/BarcodeTrackingSession", "()V");
+        var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
+        CallJavaListeners(from, javaTracking, typeof(PlatformTrackingListener), nameof(PlatformTrackingListener.OnSessionUpdated), session, frame);
+        Assert.Equal(session, ((Java.Lang.Object)PlatformOf(listener.Updated)).Handle);
+        Assert.Equal(session, ((Java.Lang.Object)PlatformOf(updated)).Handle);
     }
 }

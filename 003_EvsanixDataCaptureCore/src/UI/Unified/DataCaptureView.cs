@@ -87,10 +87,9 @@ namespace Evsanix.DataCapture.Core.UI.Unified
     internal DataCaptureViewAbstract Implementation { get; set; }
 
     /// <summary>
-    /// Has no default instance, so IsSupported and every public member that checks it throw a
-    /// NullReferenceException until a platform sets this.
+    /// Settable so that another factory can be used; IsSupported reads it at once.
     /// </summary>
-    internal static DataCaptureViewFactory Factory { get; set; }
+    internal static DataCaptureViewFactory Factory { get; set; } = new DataCaptureViewFactory();
 
     internal event EventHandler ViewInitialized;
 

@@ -4,6 +4,7 @@ using Xamarin.Forms;
 
 namespace Evsanix.DataCapture.Core.UI.Unified
 {
+  using Orientation = Evsanix.DataCapture.Core.UI.Orientation.Unified.Orientation;
   /// <summary>
   /// Passed to SizeChanged handlers and carries the new view size together with the screen
   /// orientation at the time of the change.

@@ -83,6 +83,8 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
             return px / ((float)metrics.Density);
         }
 
+        public static float ConvertPixelsToDp(this int px, Android.Content.Context context) => ConvertPixelsToDp((float)px, context);
+
         /// <summary>
         /// There is a one-to-one mapping across all nine states, including the transitional ones.
         /// Both directions must list the same set, or a state seen from the engine could not

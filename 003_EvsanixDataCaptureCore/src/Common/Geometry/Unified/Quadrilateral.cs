@@ -13,6 +13,11 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Unified
             BottomLeft = bottomLeft;
         }
 
+        /// <summary>
+        /// All four corners at the origin.
+        /// </summary>
+        public static Quadrilateral Zero => new Quadrilateral(Xamarin.Forms.Point.Zero, Xamarin.Forms.Point.Zero, Xamarin.Forms.Point.Zero, Xamarin.Forms.Point.Zero);
+
         public Xamarin.Forms.Point TopLeft { get; }
 
         public Xamarin.Forms.Point TopRight { get; }

@@ -8,6 +8,8 @@ using System.Linq;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Evsanix.DataCapture.Core.UI.Unified.DataCaptureView), typeof(Evsanix.DataCapture.Core.UI.Unified.Implementation.DataCaptureViewRenderer))]
+
 namespace Evsanix.DataCapture.Core.UI.Unified.Implementation
 {
     /// <summary>

@@ -7,6 +7,9 @@ using Evsanix.DataCapture.Core.UI.Viewfinder.Unified.Shared;
 using Xamarin.Forms;
 using JColor = Android.Graphics.Color;
 using RectangularViewfinderAnimation = Evsanix.DataCapture.Core.UI.Viewfinder.Unified.RectangularViewfinderAnimation;
+using FloatWithUnit = Evsanix.DataCapture.Core.Common.Geometry.Unified.FloatWithUnit;
+using SizeWithUnit = Evsanix.DataCapture.Core.Common.Geometry.Unified.SizeWithUnit;
+using SizeWithUnitAndAspect = Evsanix.DataCapture.Core.Common.Geometry.Unified.SizeWithUnitAndAspect;
 
 namespace Evsanix.DataCapture.Core.UI.Viewfinder.Unified.Implementation
 {

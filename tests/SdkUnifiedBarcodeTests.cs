@@ -6,6 +6,8 @@ using Android.Runtime;
 using Evsanix.DataCapture.Barcode.Capture.Unified;
 using Evsanix.DataCapture.Barcode.Data.Unified;
 using Evsanix.DataCapture.Barcode.Tracking.Capture.Unified;
+using Evsanix.DataCapture.Barcode.Tracking.UI.Unified;
+using Evsanix.DataCapture.Barcode.UI.Unified;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture.Unified;
 using Evsanix.DataCapture.Core.Data.Unified;
@@ -13,9 +15,11 @@ using Java.Interop;
 using Xunit;
 using PlatformCapture = Evsanix.DataCapture.Barcode.Capture.BarcodeCapture;
 using PlatformCaptureListener = Evsanix.DataCapture.Barcode.Capture.IBarcodeCaptureListener;
+using PlatformCaptureStyle = Evsanix.DataCapture.Barcode.UI.Overlay.BarcodeCaptureOverlayStyle;
 using PlatformSymbology = Evsanix.DataCapture.Barcode.Data.Symbology;
 using PlatformTracking = Evsanix.DataCapture.Barcode.Tracking.Capture.BarcodeTracking;
 using PlatformTrackingListener = Evsanix.DataCapture.Barcode.Tracking.Capture.IBarcodeTrackingListener;
+using PlatformTrackingStyle = Evsanix.DataCapture.Barcode.Tracking.UI.Overlay.BarcodeTrackingBasicOverlayStyle;
 
 // The SDK's Unified barcode capture and tracking as an app uses them, down to the Java calls, and
 // Java's callbacks back up to the app's listeners and events.
@@ -39,13 +43,13 @@ public class SdkUnifiedBarcodeTests
         public void OnSessionUpdated(BarcodeTracking barcodeTracking, BarcodeTrackingSession session, IFrameData frameData) => Updated = session;
     }
 
-    // Java calls method on each listener added to javaMode since the log held `from` calls, through
-    // the connector the platform listener's method registers.
+    // Java calls method on each listener added since the log held `from` calls (the app's listener
+    // and the one behind the events), through the connector the platform listener's method registers.
     static void CallJavaListeners(int from, Java.Lang.Object javaMode, Type platformListener, string method, params IntPtr[] arguments)
     {
         var connector = platformListener.GetMethod(method).GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
         var callback = (Delegate)Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-        foreach (var added in JniCallLog.Calls.Skip(from).Where(c => c.Member == "addListener" && c.Arguments.Single() is Java.Lang.Object && platformListener.IsInstanceOfType(c.Arguments.Single())))
+        foreach (var added in JniCallLog.Calls.Skip(from).Where(c => c.Member == "addListener" && platformListener.IsInstanceOfType(c.Arguments.Single())))
             callback.DynamicInvoke(new object[] { IntPtr.Zero, ((Java.Lang.Object)added.Arguments.Single()).Handle, javaMode.Handle }.Concat(arguments.Cast<object>()).ToArray());
     }
 
@@ -68,12 +72,14 @@ public class SdkUnifiedBarcodeTests
         BarcodeCaptureSession scanned = null, updated = null;
         capture.BarcodeScanned += (sender, e) => scanned = e.Session;
         capture.SessionUpdated += (sender, e) => updated = e.Session;
+        BarcodeCaptureOverlay.Create(capture, null, BarcodeCaptureOverlayStyle.Frame);
 
         var calls = JniCallLog.Calls.Skip(from).ToList();
         var enabled = calls.Single(c => c.Member == "enableSymbologies");
         Assert.Equal(new object[] { PlatformSymbology.Ean13Upca, PlatformSymbology.Qr }, (IEnumerable<object>)enabled.Arguments.Single());
         var javaCapture = DependencyRegistry<PlatformCapture>.Get(capture);
         Assert.Same(javaCapture, calls.Single(c => c.Member == "addMode").Arguments.Single());
+        Assert.Equal(new object[] { javaCapture, null, PlatformCaptureStyle.Frame }, calls.Single(c => c.Member == "newInstance").Arguments);
 
         var session = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/capture/BarcodeCaptureSession", "()V");
         var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
@@ -98,9 +104,12 @@ public class SdkUnifiedBarcodeTests
         tracking.AddListener(listener);
         BarcodeTrackingSession updated = null;
         tracking.SessionUpdated += (sender, e) => updated = e.Session;
+        BarcodeTrackingBasicOverlay.Create(tracking, null, BarcodeTrackingBasicOverlayStyle.Dot);
 
+        var calls = JniCallLog.Calls.Skip(from).ToList();
         var javaTracking = DependencyRegistry<PlatformTracking>.Get(tracking);
-        Assert.Same(javaTracking, JniCallLog.Calls.Skip(from).Single(c => c.Member == "addMode").Arguments.Single());
+        Assert.Same(javaTracking, calls.Single(c => c.Member == "addMode").Arguments.Single());
+        Assert.Equal(new object[] { javaTracking, null, PlatformTrackingStyle.Dot }, calls.Single(c => c.Member == "newInstance").Arguments);
         var session = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/tracking/capture/BarcodeTrackingSession", "()V");
         var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
         CallJavaListeners(from, javaTracking, typeof(PlatformTrackingListener), nameof(PlatformTrackingListener.OnSessionUpdated), session, frame);

@@ -18,6 +18,7 @@ using NativeBarcodeSelection = Evsanix.DataCapture.Barcode.Selection.Capture.Bar
 using NativeBarcodeSelectionSettings = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionSettings;
 using Evsanix.DataCapture.Barcode.Selection.UI.Unified.Shared;
 using Xamarin.Forms;
+using Brush = Evsanix.DataCapture.Core.UI.Style.Unified.Brush;
 
 namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified.Implementation
 {

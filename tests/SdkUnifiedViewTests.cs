@@ -1,10 +1,12 @@
 using System.Linq;
 using Android.App;
 using Android.Widget;
+using Evsanix.DataCapture.Barcode.Capture.Unified;
+using Evsanix.DataCapture.Barcode.UI.Unified;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture.Unified;
-using Evsanix.DataCapture.Core.UI.Overlay.Unified;
 using Evsanix.DataCapture.Core.UI.Unified;
+using Evsanix.DataCapture.Core.UI.Viewfinder.Unified;
 using Java.Interop;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -12,15 +14,12 @@ using Xunit;
 using PlatformContext = Evsanix.DataCapture.Core.Capture.DataCaptureContext;
 using PlatformOverlay = Evsanix.DataCapture.Core.UI.Overlay.IDataCaptureOverlay;
 using PlatformView = Evsanix.DataCapture.Core.UI.DataCaptureView;
+using PlatformViewfinder = Evsanix.DataCapture.Core.UI.Viewfinder.IViewfinder;
 
 // The SDK's Forms view shown on a page, down to the Java calls of the platform view its renderer makes.
 [Collection("JniCallLog")]
 public class SdkUnifiedViewTests
 {
-    class Overlay : View, IDataCaptureOverlay { }
-
-    class JavaOverlay : Java.Lang.Object, PlatformOverlay { }
-
     [Fact]
     public void ShownViewMakesItsPlatformViewAndAddsTheOverlayAndTorchControl()
     {
@@ -30,10 +29,9 @@ public class SdkUnifiedViewTests
         activity.SetContentView(root);
         var context = DataCaptureContext.ForLicenseKey("demo-key");
         var view = new DataCaptureView { DataCaptureContext = context };
-        var overlay = new Overlay();
-        var javaOverlay = new JavaOverlay();
-        DependencyRegistry<PlatformOverlay>.Add(overlay, javaOverlay);
-        view.AddOverlay(overlay);
+        var overlay = BarcodeCaptureOverlay.Create(BarcodeCapture.Create(context, BarcodeCaptureSettings.Create()), view);
+        var viewfinder = new RectangularViewfinder(RectangularViewfinderStyle.Square);
+        overlay.Viewfinder = viewfinder;
         view.AddControl(new TorchSwitchControl());
 
         Platform.ShowPage(new ContentPage { Content = view }, root);
@@ -43,7 +41,9 @@ public class SdkUnifiedViewTests
         const string javaView = "com/evsanix/datacapture/core/ui/DataCaptureView";
         var created = JniCallLog.Calls.Last(c => c.JavaClass == javaView && c.Member == "create");
         Assert.Same(DependencyRegistry<PlatformContext>.Get(context), created.Arguments[1]);
+        var javaOverlay = DependencyRegistry<PlatformOverlay>.Get(overlay);
         Assert.Same(javaOverlay, JniCallLog.Calls.Last(c => c.JavaClass == javaView && c.Member == "addOverlay").Arguments.Single());
+        Assert.Same(DependencyRegistry<PlatformViewfinder>.Get(viewfinder), JniCallLog.Calls.Last(c => c.Member == "setViewfinder").Arguments.Single());
         Assert.IsType<Evsanix.DataCapture.Core.UI.Control.TorchSwitchControl>(JniCallLog.Calls.Last(c => c.JavaClass == javaView && c.Member == "addControl").Arguments.Single());
     }
 }

@@ -53,6 +53,12 @@ namespace Shared.Ordering.Auxiliary
 
         public bool AllowAddAll => Legacy.Objects.Convert.ToBool(read("allow add all", "true"));
 
+        /// <summary>
+        /// "tile actions": the buttons of an item tile ("uom", "history", "substitute", "prebook",
+        /// "component" or a custom action's JSON), separated by "|"; "uom" when absent.
+        /// </summary>
+        public List<string> TileActions => read("tile actions", "uom").Split('|').Where(x => x.Trim() != "").ToList();
+
         string read(string key, string defaultValue)
         {
             Parameter parameter = parameters.LastOrDefault(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));

@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Shared.Commands;
+using Shared.Controls.Buttons;
+using Shared.Ordering.Auxiliary;
+using Shared.Ordering.Elements;
+using Shared.Ordering.Elements.Auxiliary;
+using Shared.Ordering.Headers;
+using Shared.Resources;
+using Shared.Serializers;
+using Shared.ServiceInterfaces;
+using Xamarin.Forms;
+
+namespace Shared.ViewCellModels.Items
+{
+    /// <summary>
+    /// What an item tile shows of one line, and the taps on it. The line joins the order with its
+    /// first quantity and leaves it (deleted) when the quantity goes back to 0; every change is
+    /// stored at once. OnActionTaken reports "changed", "deleted" and "tapped".
+    /// </summary>
+    public class ItemViewCellModel : INotifyPropertyChanged
+    {
+        public delegate void OnActionTakenHandler(string action);
+
+        public event OnActionTakenHandler OnActionTaken;
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private Order order;
+
+        #region Nested Types
+
+        public class TileWatermark
+        {
+            public string Text { get; set; }
+            public Color FontColor { get; set; }
+            public Color BackColor { get; set; }
+            public bool Visible => !string.IsNullOrEmpty(Text);
+        }
+
+        public class TileFlag
+        {
+            public bool ShowGuarantee { get; set; }
+            public bool ShowQuantityBreak { get; set; }
+            public bool ShowComplement { get; set; }
+            public bool ShowUserAction { get; set; }
+            public bool ShowUnit { get; set; }
+            public string UnitText { get; set; }
+            public Color UnitColor { get; set; }
+        }
+
+        public class TileImage
+        {
+            public string ThumbnailLink { get; set; }
+            public bool HasThumbnail => !string.IsNullOrEmpty(ThumbnailLink);
+        }
+
+        public class TileActions
+        {
+            public List<TileActionViewModel> ActionModels { get; set; } = new List<TileActionViewModel>();
+            public bool HasActions => ActionModels.Any(x => x.IsVisible);
+        }
+
+        #endregion
+
+        #region Public Properties
+
+        public Item Item { get; private set; }
+
+        public string Number => Item.Number;
+
+        public string Description => Item.Details?.Description ?? Item.OriginalDescription;
+
+        /// <summary>
+        /// The detail's display fields, one "FIELD value" line each in the field's colour.
+        /// </summary>
+        public string HtmlDetail
+        {
+            get
+            {
+                if (Item.Details == null || string.IsNullOrEmpty(Item.Details.DisplayBlob))
+                    return "";
+
+                List<Dictionary<string, string>> fields = JSON.Deserialize<List<Dictionary<string, string>>>(Item.Details.DisplayBlob) ?? new List<Dictionary<string, string>>();
+                return string.Join("<br/>", fields.Where(x => !string.IsNullOrEmpty(x["Field"])).Select(x =>
+                    string.IsNullOrEmpty(x["Color"]) ? "<b>" + x["Field"] + "</b> " + x["Value"] : "<font color=\"" + x["Color"] + "\"><b>" + x["Field"] + "</b> " + x["Value"] + "</font>"));
+            }
+        }
+
+        public string HtmlComplexDetail => "<html><body><b>" + Number + "</b> " + Description + "<br/>" + HtmlDetail + "</body></html>";
+
+        public double HtmlFontSize => 12;
+
+        /// <summary>
+        /// The quantity and its unit, empty while the line is not on the order.
+        /// </summary>
+        public string Quantity => IsOnOrder ? Item.Qty + " " + unitText(Item.UOM) : "";
+
+        public bool IsOnOrder => Item.Qty > 0 && !Item.Deleted && order.Items.Contains(Item);
+
+        /// <summary>
+        /// A quantity is taken while the order is open and the item orderable.
+        /// </summary>
+        public bool IsQuantityVisible => !order.Locked && Item.Orderable;
+
+        public bool ShowMinusButton => IsQuantityVisible && IsOnOrder;
+
+        public bool EnableQtyPassthrough => false;
+
+        /// <summary>
+        /// The number line along the bottom and the quantity box on the right of the tile.
+        /// </summary>
+        public Rectangle ItemAreaBounds => new Rectangle(0, 1, 1, 18);
+        public Rectangle QuantityDisplayBounds => new Rectangle(1, 0, 90, 1);
+
+        public TileWatermark Watermark { get; private set; }
+        public TileFlag Flag { get; private set; }
+        public TileImage Image { get; private set; }
+        public TileActions Actions { get; private set; }
+
+        public TapCommand PlusCommand { get; private set; }
+        public TapCommand MinusCommand { get; private set; }
+        public TapCommand ItemTappedCommand { get; private set; }
+        public TapCommand SwipeRightCommand { get; private set; }
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// The tile's buttons are the order's tile actions (ParameterReader.TileActions).
+        /// </summary>
+        public ItemViewCellModel(Order order, Item item)
+        {
+            this.order = order;
+            this.Item = item;
+
+            PlusCommand = new TapCommand(() => changeQuantity(1));
+            MinusCommand = new TapCommand(() => changeQuantity(-1));
+            ItemTappedCommand = new TapCommand(() => OnActionTaken?.Invoke("tapped"));
+            SwipeRightCommand = new TapCommand(() => SetQuantity(0));
+
+            Actions = new TileActions();
+            foreach (string action in new ParameterReader(order.Parameters).TileActions.Take(5))
+            {
+                Actions.ActionModels.Add(new TileActionViewModel(item, action, onTileActionClicked, false));
+            }
+            refresh();
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// Sets the line's quantity. Above 0 the line is on the order; at 0 it is deleted from it.
+        /// </summary>
+        public void SetQuantity(double quantity)
+        {
+            if (!IsQuantityVisible)
+                return;
+
+            bool wasOnOrder = IsOnOrder;
+            Item.Qty = quantity;
+            Item.Deleted = quantity <= 0;
+            if (!Item.Deleted && !order.Items.Contains(Item))
+                order.Add(Item);
+            if (!Item.Deleted || wasOnOrder)
+                save();
+
+            refresh();
+            OnActionTaken?.Invoke(Item.Deleted ? "deleted" : "changed");
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// The first tap puts the item on the order with its default quantity; below the unit's
+        /// minimum the line leaves the order, and it never goes past the item's maximum.
+        /// </summary>
+        private void changeQuantity(int step)
+        {
+            double quantity = IsOnOrder ? Item.Qty + step : step > 0 ? Math.Max(1, Item.Details?.DefaultQty ?? 1) : 0;
+            if (quantity < minimum())
+                quantity = step > 0 ? minimum() : 0;
+            SetQuantity(Math.Min(quantity, maximum()));
+        }
+
+        private double minimum()
+        {
+            if (Item.Details == null)
+                return 0;
+            return Item.UOM == 1 ? Item.Details.MinimumQty1 : Item.UOM == 2 ? Item.Details.MinimumQty2 : Item.UOM == 3 ? Item.Details.MinimumQty3 : 0;
+        }
+
+        /// <summary>
+        /// 999 when the item sets no maximum.
+        /// </summary>
+        private double maximum()
+        {
+            return Item.Details == null || Item.Details.MaximumQty < 1 ? 999 : Item.Details.MaximumQty;
+        }
+
+        /// <summary>
+        /// A line is stored under its order, which is stored first when it is new.
+        /// </summary>
+        private void save()
+        {
+            if (order.ID == null)
+                order.Save();
+            Item.ParentID = order.ID.Value;
+            Item.Save();
+        }
+
+        /// <summary>
+        /// The unit button moves the line to the item's next allowed unit.
+        /// </summary>
+        private bool onTileActionClicked(object sender)
+        {
+            TileActionViewModel action = (TileActionViewModel)sender;
+            if (action.ActionType != "uom" || !IsQuantityVisible || Item.Details == null)
+                return false;
+
+            for (int next = Item.UOM % 3 + 1; next != Item.UOM; next = next % 3 + 1)
+            {
+                if (unitAllowed(next))
+                {
+                    Item.UOM = next;
+                    if (IsOnOrder)
+                        save();
+                    refresh();
+                    OnActionTaken?.Invoke("changed");
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        private bool unitAllowed(int uom)
+        {
+            ItemDetail details = Item.Details;
+            bool allowed = uom == 1 ? details.AllowedUOM1 : uom == 2 ? details.AllowedUOM2 : details.AllowedUOM3;
+            return allowed && !string.IsNullOrEmpty(unitText(uom));
+        }
+
+        private string unitText(int uom)
+        {
+            ItemDetail details = Item.Details;
+            if (details == null)
+                return "";
+            return (uom == 1 ? details.UOM1 : uom == 2 ? details.UOM2 : uom == 3 ? details.UOM3 : "") ?? "";
+        }
+
+        private void refresh()
+        {
+            ItemDetail details = Item.Details;
+            if (Item.UOM == 0 && details != null)
+                Item.UOM = details.DefaultUOM;
+
+            string thumbnail = details?.Thumbnail ?? "";
+            if (thumbnail.Contains("{local}"))
+                thumbnail = thumbnail.Replace("{local}", DependencyService.Get<IFileSystem>().Path);
+
+            Watermark = new TileWatermark
+            {
+                Text = details?.WatermarkText,
+                FontColor = string.IsNullOrEmpty(details?.WatermarkColor) ? Color.LightGray : Color.FromHex(details.WatermarkColor),
+                BackColor = IsOnOrder ? ResourceContainer.Get<Color>("colorBackgroundLight") : Color.White,
+            };
+            Flag = new TileFlag
+            {
+                ShowGuarantee = details != null && details.Guaranteed,
+                ShowQuantityBreak = details != null && details.QuantityBreakList.Count > 0,
+                ShowComplement = details != null && (JSON.Deserialize<List<Complement>>(details.ComplementBlob ?? "null")?.Count ?? 0) > 0,
+                ShowUnit = details != null && Item.UOM > 0,
+                UnitText = unitText(Item.UOM),
+                UnitColor = ResourceContainer.Get<Color>("colorUom" + Item.UOM),
+            };
+            Image = new TileImage { ThumbnailLink = thumbnail };
+
+            // A null name tells the bindings that every property changed.
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));
+        }
+
+        #endregion
+    }
+}

@@ -19,6 +19,7 @@ namespace WebApi
     using Shared.WebApi.Offline.Assets;
     using Shared.WebApi.Offline.DB;
     using Cell = Shared.Legacy.Objects.Convert;
+    using CustomerSet = Shared.Legacy.Objects.CustomerSet;
     using Row = System.Collections.Generic.Dictionary<string , object>;
 
     /// <summary>
@@ -83,6 +84,8 @@ namespace WebApi
                 case "/version/get": return version ( read<VersionRequest> ( body ) );
                 case "/get/categories": return categories ( read<CategoryRequest> ( body ) );
                 case "/search/items": return search ( read<ItemSearchRequest> ( body ) );
+                case "/get/ordermeta": return orderMeta ( read<OrderMetaRequest> ( body ) );
+                case "/get/customers": return customers ( read<CustomerRequest> ( body ) );
                 case "/send/order": return sendOrder ( read<SendOrderRequest> ( body ) );
                 case "/delete/order": return deleteOrder ( read<SendOrderRequest> ( body ) );
                 case "/send/items": return items ( read<SendItemRequest> ( body ) , true );
@@ -226,6 +229,57 @@ namespace WebApi
             }
             detail.SerializeChildren ();
             return detail;
+        }
+
+        // ***********************************************************************
+        // prompts and customers *************************************************
+        // ***********************************************************************
+
+        private OrderMetaResponseRev orderMeta ( OrderMetaRequest request )
+        {
+            if ( find ( request.User ) == null ) return refused ( new OrderMetaResponseRev () );
+
+            // Without an order type the one prompt that chooses it, its items the order types; with one, that type's prompts.
+            string type = request.OrderTypes?.FirstOrDefault ()?.Value;
+            if ( type == null )
+            {
+                Instruction prompt = new Instruction ( data.OrderTypePrompt );
+                prompt.Items = rows ( "ordertypes" ).OrderBy ( x => text ( x , "description" ) ).Select ( x => new InstructionItem { ParentKey = prompt.Key , Abbrev = text ( x , "value" ) , Description = text ( x , "description" ) } ).ToList ();
+                return new OrderMetaResponseRev { Status = 1 , Instructions = new List<Instruction> { prompt } };
+            }
+
+            List<Instruction> prompts = rows ( "prompts" ).Where ( x => text ( x , "ordertype" ) == type ).OrderBy ( x => Cell.ToInt32 ( x , "sequence" ) ).Select ( x => new Instruction ( x ) ).ToList ();
+            foreach ( Instruction prompt in prompts )
+            {
+                prompt.Items = rows ( "promptitems" ).Where ( x => text ( x , "ordertype" ) == type && text ( x , "parentkey" ) == prompt.Key ).OrderBy ( x => Cell.ToInt32 ( x , "sequence" ) ).Select ( x => new InstructionItem ( x ) ).ToList ();
+            }
+            return new OrderMetaResponseRev { Status = 1 , Instructions = prompts };
+        }
+
+        private CustomerResponseRev customers ( CustomerRequest request )
+        {
+            UserRecord user = find ( request.User );
+            if ( user == null ) return refused ( new CustomerResponseRev () );
+
+            // The customers of the last group chosen and of the groups below it, or all of them; the set takes the group's name and colour.
+            CustomerSet set = new CustomerSet ( data.CustomerSet );
+            IEnumerable<Row> found = visible ( user );
+            Row group = rows ( "groups" ).FirstOrDefault ( x => request.Groups?.Count > 0 && text ( x , "id" ) == request.Groups.Last ().ID.ToString () );
+            if ( group != null )
+            {
+                HashSet<string> below = new HashSet<string> { text ( group , "id" ) };
+                for ( int count = 0 ; count != below.Count ; )
+                {
+                    count = below.Count;
+                    below.UnionWith ( rows ( "groups" ).Where ( x => below.Contains ( text ( x , "parentid" ) ) ).Select ( x => text ( x , "id" ) ).ToList () );
+                }
+                found = found.Where ( x => below.Contains ( text ( x , "groupid" ) ) );
+                set.ID = Cell.ToInt32 ( group , "id" );
+                set.Description = text ( group , "description" );
+                set.ActiveBackcolor = text ( group , "color" );
+            }
+
+            return new CustomerResponseRev { Status = 1 , CustomerSet = set , Customers = found.OrderBy ( x => text ( x , "name" ) ).Select ( x => new Customer ( x ) ).ToList () };
         }
 
         // ***********************************************************************

@@ -24,6 +24,12 @@ namespace WebApi
 
         public ItemSetDisplay ItemSetDisplay { get; set; }
 
+        /// <summary>The prompt that chooses an order type (a row of the prompts table); its items are the order types.</summary>
+        public Dictionary<string , object> OrderTypePrompt { get; set; }
+
+        /// <summary>The set all of a user's customers form (a row as the customer list procedure gives it).</summary>
+        public Dictionary<string , object> CustomerSet { get; set; }
+
         /// <summary>Rows by table name, keyed by the column names of the offline database.</summary>
         public Dictionary<string , List<Dictionary<string , object>>> Tables { get; set; } = new Dictionary<string , List<Dictionary<string , object>>>();
 

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Shared.Converters;
+using Shared.Ordering.Auxiliary;
+using Shared.Ordering.Headers;
+using Shared.ServiceInterfaces;
+using Shared.Setup;
+using Shared.Setup.Config;
+using Shared.ViewModels.Creation;
+using Shared.Views.Instructions;
+using WebApi;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using Application = Xamarin.Forms.Application;
+
+namespace Tests
+{
+    /// <summary>
+    /// An order's prompts answered on their pages as a person taps them on the console screen, against the
+    /// backend replacement's sample data.
+    /// </summary>
+    [Collection("DependencyService")]
+    public class InstructionTests : IDisposable
+    {
+        private static readonly TempFileSystem FileSystem = new TempFileSystem("instructions-");
+        private readonly Server server = Server.Start(0);
+
+        public InstructionTests()
+        {
+            Host host = new Host();
+            Forms.Init(host, null);
+            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
+            Settings.Instance.Supplier.ServiceUrl = server.Url + "/";
+            Settings.Instance.IsOffline = false;
+            Settings.Instance.User = new User();
+            Settings.Instance.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
+            Application app = new Application { MainPage = new NavigationPage(new ContentPage { Title = "HOME" }) };
+            app.Resources.Add("TappedItemConverter", new TappedItemConverter());
+            app.Resources.Add("TextChangedConverter", new TextChangedConverter());
+            host.Load(app);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            Application.Current = null;
+            Settings.Instance.User = new User();
+        }
+
+        [Fact]
+        public async Task ListAndCustomerPromptsTappedOnTheirPagesPutTheAnswersOnTheOrder()
+        {
+            Order order = new Order();
+            Instruction deliver = new Instruction { Key = "deliver", Type = "list", Description = "DELIVERY WINDOW", Items = new List<InstructionItem> { new InstructionItem { Abbrev = "AM", Description = "MORNING" }, new InstructionItem { Abbrev = "PM", Description = "AFTERNOON" } } };
+            Instruction customer = new Instruction { Key = "customer", Type = "customer", Description = "CUSTOMER", Required = true };
+            INavigation navigation = Application.Current.MainPage.Navigation;
+            await navigation.PushAsync(new InstructionListView(order, deliver, false), false);
+            await navigation.PushAsync(new InstructionCustomerView(order, customer, false), false);
+
+            StringWriter screen = new StringWriter();
+            new ConsoleScreenHost(new StringReader("tap COMPLETE\ntap OKAY\ntap HILLTOP DELI\ntap COMPLETE\ntap AFTERNOON\nquit\n"), screen).Run();
+
+            Assert.Contains("An answer is required.", screen.ToString());
+            Assert.Equal("C200", order.Customers.Single().Number);
+            Assert.Equal("HILLTOP DELI", customer.Value);
+            Assert.Equal("PM", deliver.Value);
+            Assert.Single(navigation.NavigationStack);
+        }
+
+        [Fact]
+        public void NewOrderWalksItsTypeAndStartPromptsAndIsHandedOnWithTheAnswers()
+        {
+            Order order = new Order();
+            INavigation navigation = Application.Current.MainPage.Navigation;
+            object created = null;
+            InstructionViewModel creator = new InstructionViewModel(navigation, order) { HeaderCreated = (header) => created = header };
+            creator.Next();
+
+            new ConsoleScreenHost(new StringReader("tap STANDARD ORDER\ntap CORNER MARKET\ntap COMPLETE\ntype 2 PO-7\npick 2 2030-01-02\ntap COMPLETE\ntap OKAY\nquit\n"), TextWriter.Null).Run();
+
+            Assert.Same(order, created);
+            Assert.NotNull(order.ID);
+            Assert.Equal("STD", order.Types.Single().Value);
+            Assert.Equal("C100", order.Customers.Single().Number);
+            Assert.Equal("PO-7", order.Instructions.Single(x => x.Key == "po").Value);
+            Assert.Equal("2030-01-02", order.Instructions.Single(x => x.Key == "ship").Value);
+            Assert.NotEmpty(order.Instructions.Single(x => x.Key == "terms").Value);
+            Assert.Single(navigation.NavigationStack);
+        }
+
+        /// <summary>The Android activity that loads the application, as the app's own does.</summary>
+        private class Host : FormsAppCompatActivity
+        {
+            public void Load(Application app) => LoadApplication(app);
+        }
+    }
+}

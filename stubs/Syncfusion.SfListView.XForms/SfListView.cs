@@ -49,6 +49,8 @@ namespace Syncfusion.ListView.XForms
 		static void OnListPropertyChanged(BindableObject bindable, object oldValue, object newValue)
 		{
 			var list = (SfListView)bindable;
+			if (newValue is GridLayout layout)
+				layout.ListView = list;
 			if (oldValue is INotifyCollectionChanged oldItems)
 				oldItems.CollectionChanged -= list.OnItemsChanged;
 			if (newValue is INotifyCollectionChanged newItems)
@@ -120,6 +122,15 @@ namespace Syncfusion.ListView.XForms
 				Grid.SetRowSpan(view, slots);
 			}
 			grid.Children.Add(view);
+		}
+
+		// Asks the list's scroll view to bring the row's view (group headers count as rows) into sight.
+		internal void ScrollToRow(int rowIndex, ScrollToPosition position, bool animated)
+		{
+			var scroll = Content as ScrollView;
+			var grid = scroll?.Content as Grid;
+			if (grid != null && rowIndex >= 0 && rowIndex < grid.Children.Count)
+				_ = scroll.ScrollToAsync(grid.Children[rowIndex], position, animated);
 		}
 
 		void OnItemTapped(object item)

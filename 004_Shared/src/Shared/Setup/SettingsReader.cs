@@ -34,6 +34,11 @@ namespace Shared.Setup
         /// </summary>
         public double CameraRepeatDelay => getDouble("camera repeat delay", 2000);
 
+        /// <summary>
+        /// Whether the menus offer the camera scanner's setup.
+        /// </summary>
+        public bool AllowCameraScanConfig => getBool("allow camera scan config");
+
         public int CameraScanMinimumLength => getInt32("camera scan minimum length", 5);
 
         /// <summary>

@@ -141,8 +141,9 @@ namespace Shared.ViewCellModels.Items
             ItemTappedCommand = new TapCommand(() => OnActionTaken?.Invoke("tapped"));
             SwipeRightCommand = new TapCommand(() => SetQuantity(0));
 
+            // The tile has five button places; an empty action hides its place.
             Actions = new TileActions();
-            foreach (string action in new ParameterReader(order.Parameters).TileActions.Take(5))
+            foreach (string action in new ParameterReader(order.Parameters).TileActions.Concat(Enumerable.Repeat("", 5)).Take(5))
             {
                 Actions.ActionModels.Add(new TileActionViewModel(item, action, onTileActionClicked, false));
             }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json;
 using Shared.Serializers;
 
@@ -15,6 +16,11 @@ namespace Shared.Ordering.Elements.Auxiliary
             public bool EnableCategories { get; set; }
             public string DefaultFilter { get; set; }
             public string DefaultSort { get; set; }
+            /// <summary>
+            /// The filters and sorts offered for the set, each a column the search filters or sorts by.
+            /// </summary>
+            public List<string> Filters { get; set; } = new List<string>();
+            public List<string> Sorts { get; set; } = new List<string>();
         }
 
         public string Type { get; set; }

@@ -1,0 +1,345 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using IxvoNix.DTO.Requests;
+using Shared.Commands;
+using Shared.Ordering.Auxiliary;
+using Shared.Ordering.Elements;
+using Shared.Ordering.Elements.Auxiliary;
+using Shared.Ordering.Headers;
+using Shared.Ordering.Helpers;
+using Shared.Setup;
+using Shared.ViewCellModels.Items;
+using Shared.ViewCells.Items.Factories;
+using Shared.ViewModels.Base;
+using Shared.WebApi;
+using Shared.WebApi.Offline;
+using Xamarin.Forms;
+using static Shared.Delegates.Delegates;
+using HamburgerMenuItem = Shared.Legacy.Objects.HamburgerMenuItem;
+
+namespace Shared.ViewModels.Items
+{
+    /// <summary>
+    /// The base of the item lists of an order: one tile per item (the order's line where it has
+    /// one), narrowed by the typed text, searched on the web API (offline: the lookup procedure),
+    /// with the order's totals below. Back and done leave the page, then tell OnBack or OnDone
+    /// (with the order); a tapped tile is passed to OnItemFocused.
+    /// </summary>
+    public class ItemListViewModel : BaseViewModel
+    {
+        #region Variables
+
+        protected Order currentOrder;
+        protected ItemSetDisplay itemSetDisplay;
+        protected ParameterReader parameterReader;
+        protected SettingsReader settingsReader;
+        protected List<ItemViewCellModel> allItems = new List<ItemViewCellModel>();
+
+        private string searchText = "";
+        private bool showTotals = true;
+        private bool showSearch = true;
+
+        #endregion
+
+        #region Delegates
+
+        public OnDoneDelegate OnDone { get; set; }
+        public OnBackDelegate OnBack { get; set; }
+        public OnItemFocusedDelegate OnItemFocused { get; set; }
+
+        #endregion
+
+        #region Public Properties
+
+        /// <summary>
+        /// The order's first customer.
+        /// </summary>
+        public override string PrimaryHeaderDisplayString
+        {
+            get
+            {
+                Customer customer = currentOrder.Customers.FirstOrDefault();
+                return customer == null ? "" : (customer.Number + " " + customer.Name).Trim();
+            }
+        }
+
+        /// <summary>
+        /// The order's type.
+        /// </summary>
+        public override string SecondaryHeaderDisplayString => currentOrder.Types.FirstOrDefault()?.Description ?? "";
+
+        public virtual bool HasFilterSortApplied => HasFilter || HasSort;
+
+        public virtual bool SearchBoxFocused => ShowSearch;
+
+        public virtual bool ShowDoneButton => true;
+
+        public virtual object PrintableObject => null;
+
+        public virtual ObservableCollection<HamburgerMenuItem> HamburgerMenuItems => new ObservableCollection<HamburgerMenuItem> { new HamburgerMenuItem("HOME") };
+
+        public virtual Order CurrentOrder => currentOrder;
+
+        public string CurrentFilter { get; set; }
+        public string CurrentSort { get; set; }
+        public Category CurrentCategoryFilter { get; set; }
+
+        public bool HasFilter => !string.IsNullOrEmpty(CurrentFilter);
+        public bool HasSort => !string.IsNullOrEmpty(CurrentSort);
+        public double FilterRowHeight => HasFilterSortApplied ? 30 : 0;
+
+        /// <summary>
+        /// Filtering is offered when the item set names categories, filters or sorts.
+        /// </summary>
+        public bool AllowFiltering
+        {
+            get
+            {
+                ItemSetDisplay.SetParameter parameters = itemSetDisplay?.SetParameters;
+                return parameters != null && (parameters.EnableCategories || parameters.Filters.Count > 0 || parameters.Sorts.Count > 0);
+            }
+        }
+
+        public bool ShowTotals
+        {
+            get { return showTotals; }
+            set
+            {
+                showTotals = value;
+                NotifyPropertyChanged("ShowTotals");
+                NotifyPropertyChanged("TotalRowHeight");
+            }
+        }
+
+        public bool ShowSearch
+        {
+            get { return showSearch; }
+            set
+            {
+                showSearch = value;
+                NotifyPropertyChanged("SearchVisible");
+                NotifyPropertyChanged("SearchButtonVisible");
+                NotifyPropertyChanged("SearchRowHeight");
+            }
+        }
+
+        public bool SearchVisible => ShowSearch;
+        public bool SearchButtonVisible => ShowSearch;
+        public double SearchRowHeight => ShowSearch ? 40 : 0;
+
+        public string SearchText
+        {
+            get { return searchText; }
+            set
+            {
+                searchText = value ?? "";
+                showMatchingItems();
+            }
+        }
+
+        /// <summary>
+        /// The tiles of the items whose number or description holds the typed text.
+        /// </summary>
+        public ObservableCollection<ItemViewCellModel> ListItems { get; private set; } = new ObservableCollection<ItemViewCellModel>();
+
+        /// <summary>
+        /// The tile the order's parameters ask for.
+        /// </summary>
+        public DataTemplate ItemTemplate => new DataTemplate(() => new ItemViewCellFactory(currentOrder).Create());
+
+        public double ItemTileHeight => parameterReader.TileHeight;
+
+        public string ResultCountText => ListItems.Count + (ListItems.Count == 1 ? " ITEM" : " ITEMS");
+
+        /// <summary>
+        /// The order's "base" total lines, worked out again on each change of a line.
+        /// </summary>
+        public List<Total> TotalModel { get; private set; }
+
+        public double TotalRowHeight => ShowTotals ? 50 : 0;
+
+        public string BackText => "BACK";
+        public string DoneText => "DONE";
+        public ImageSource BackImage => ImageSource.FromResource("Shared.Resources.Images.circle_back.png", typeof(ItemListViewModel).Assembly);
+        public ImageSource DoneImage => ImageSource.FromResource("Shared.Resources.Images.circle_done.png", typeof(ItemListViewModel).Assembly);
+
+        public TapCommand DoneCommand { get; private set; }
+        public TapCommand FilterCommand { get; private set; }
+        public TapCommand SearchCommand { get; private set; }
+        public Command<string> SearchTextChangedCommand { get; private set; }
+        public Command<HamburgerMenuItem> SlideoutCommand { get; private set; }
+
+        #endregion
+
+        #region Constructor
+
+        public ItemListViewModel(INavigation navigation, Order order, ItemSetDisplay itemSetDisplay) : base(navigation)
+        {
+            this.currentOrder = order;
+            this.itemSetDisplay = itemSetDisplay;
+            this.parameterReader = new ParameterReader(order.Parameters);
+            this.settingsReader = new SettingsReader(settings);
+
+            DoneCommand = new TapCommand(doneMethod, 1000);
+            FilterCommand = new TapCommand(filterMethod, 1000);
+            SearchCommand = new TapCommand(searchMethod, 1000);
+            SearchTextChangedCommand = new Command<string>((text) => SearchText = text);
+            SlideoutCommand = new Command<HamburgerMenuItem>(slideoutMethod);
+
+            calculateTotals();
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        public override void ViewAppearing(bool firstApperance)
+        {
+            base.ViewAppearing(firstApperance);
+            calculateTotals();
+        }
+
+        /// <summary>
+        /// Leaves the list, then tells OnBack.
+        /// </summary>
+        public override async void BackMethod()
+        {
+            await navigation.PopAsync(false);
+            OnBack?.Invoke();
+        }
+
+        /// <summary>
+        /// Lists without filters do nothing.
+        /// </summary>
+        public virtual void filterMethod()
+        {
+        }
+
+        #endregion
+
+        #region Protected Methods
+
+        /// <summary>
+        /// One tile per item detail: the order's line of that item number (an undeleted one first),
+        /// else a new line of the item in its default unit that joins the order with its first
+        /// quantity.
+        /// </summary>
+        protected void constructItemList(List<ItemDetail> itemDetails)
+        {
+            allItems.Clear();
+
+            foreach (ItemDetail detail in itemDetails)
+            {
+                Item item = currentOrder.Items.Where(x => x.Number == detail.Number).OrderBy(x => x.Deleted).FirstOrDefault();
+                if (item == null)
+                {
+                    item = new Item { Number = detail.Number, UOM = detail.DefaultUOM, Created = System.DateTime.Now };
+                    item.ItemDetails.Add(detail);
+                }
+                ItemViewCellModel vm = new ItemViewCellModel(currentOrder, item);
+                vm.OnActionTaken += (action) => onItemActionTaken(vm, action);
+                allItems.Add(vm);
+            }
+            showMatchingItems();
+        }
+
+        /// <summary>
+        /// A tapped tile is focused.
+        /// </summary>
+        protected virtual void itemTapped(ItemViewCellModel vm)
+        {
+            OnItemFocused?.Invoke(vm);
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        private void onItemActionTaken(ItemViewCellModel vm, string action)
+        {
+            if (action == "tapped")
+                itemTapped(vm);
+            else
+                calculateTotals();
+        }
+
+        private void calculateTotals()
+        {
+            OrderTotalHelper helper = new OrderTotalHelper(currentOrder, "base");
+            helper.Calculate(null);
+            helper.Apply();
+            TotalModel = currentOrder.Totals.Where(x => string.Equals(x.Section, "base", System.StringComparison.OrdinalIgnoreCase)).OrderBy(x => x.Sequence).ToList();
+            NotifyPropertyChanged("TotalModel");
+        }
+
+        private void showMatchingItems()
+        {
+            string text = searchText.Trim().ToLower();
+            ListItems = new ObservableCollection<ItemViewCellModel>(allItems.Where(x =>
+                text == "" || (x.Number ?? "").ToLower().Contains(text) || (x.Description ?? "").ToLower().Contains(text)));
+            NotifyPropertyChanged("ListItems");
+            NotifyPropertyChanged("ResultCountText");
+        }
+
+        /// <summary>
+        /// Searches the typed text within the chosen category, filter and sort.
+        /// </summary>
+        private async void searchMethod()
+        {
+            await ShowWaitScreen("searching...");
+
+            List<ItemDetail> found;
+            if (settings.IsOffline)
+            {
+                ItemDetailRequest request = new ItemDetailRequest { User = settings.User, ActiveOrderKey = currentOrder.Key, Customers = currentOrder.Customers, OrderTypes = currentOrder.Types, Value = searchText };
+                found = (await new OfflineProcedureLookup().Execute(request)).ItemDetails;
+            }
+            else
+            {
+                Filter filter = new Filter(new List<Category>());
+                if (CurrentCategoryFilter != null)
+                    filter.Categories.Add(CurrentCategoryFilter);
+                filter.AdditionalFilter.Add(CurrentFilter);
+                filter.AdditionalSort.Add(CurrentSort);
+                found = (await new WebApiItem(settings).Search(settings.User, currentOrder, filter, searchText))?.ItemDetails;
+            }
+
+            // Nothing found leaves the list as it is.
+            if (found != null)
+                constructItemList(found);
+
+            await HideWaitScreen();
+        }
+
+        private async void doneMethod()
+        {
+            await navigation.PopAsync(false);
+            OnDone?.Invoke(currentOrder);
+        }
+
+        /// <summary>
+        /// HOME goes back to the first page; ADD ALL puts each listed item not yet on the order
+        /// there with its first quantity, REMOVE ALL takes the listed lines off it.
+        /// </summary>
+        private async void slideoutMethod(HamburgerMenuItem menuItem)
+        {
+            switch (menuItem?.Text)
+            {
+                case "HOME":
+                    await navigation.PopToRootAsync(false);
+                    break;
+                case "ADD ALL":
+                    foreach (ItemViewCellModel vm in ListItems.Where(x => !x.IsOnOrder))
+                        vm.PlusCommand.Execute(null);
+                    break;
+                case "REMOVE ALL":
+                    foreach (ItemViewCellModel vm in ListItems.Where(x => x.IsOnOrder))
+                        vm.SetQuantity(0);
+                    break;
+            }
+        }
+
+        #endregion
+    }
+}

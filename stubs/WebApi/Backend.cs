@@ -65,6 +65,9 @@ namespace WebApi
         /// <summary>The favorites received, by activation id.</summary>
         public Dictionary<string , List<Favorite>> Favorites { get; } = new Dictionary<string , List<Favorite>>();
 
+        /// <summary>The problem reports received, as they came.</summary>
+        public List<ReportRequest> Reports { get; } = new List<ReportRequest>();
+
         /// <summary>A file of the data by name, or null.</summary>
         public byte[] File ( string name )
         {
@@ -99,6 +102,7 @@ namespace WebApi
                 case "/check/ar": return checkAR ( read<CheckARRequest> ( body ) );
                 case "/finish/ar": return finishAR ( read<FinishARRequest> ( body ) );
                 case "/send/favorites": return favorites ( read<SendFavoriteRequest> ( body ) );
+                case "/send/report": return report ( read<ReportRequest> ( body ) );
                 case "/offline/customers": return offlineCustomers ( read<OfflineRequest> ( body ) );
                 case "/offline/request": return offline ( read<OfflineRequest> ( body ) , true );
                 case "/offline/check": return offline ( read<OfflineRequest> ( body ) , false );
@@ -500,6 +504,13 @@ namespace WebApi
             if ( !Favorites.ContainsKey ( user.Id ) ) Favorites[user.Id] = new List<Favorite>();
             Favorites[user.Id].AddRange ( request.Favorites ?? new List<Favorite>() );
             return new SendFavoriteResponse { Status = 1 , Message = Favorites[user.Id].Count + " favorites stored." };
+        }
+
+        /// <summary>A device that cannot start reports it before or after activation, so no user is required.</summary>
+        private LogResponse report ( ReportRequest request )
+        {
+            Reports.Add ( request );
+            return new LogResponse { Status = 1 , Message = "Report " + Reports.Count + " received." };
         }
 
         // ***********************************************************************

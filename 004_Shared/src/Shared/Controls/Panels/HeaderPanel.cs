@@ -12,8 +12,8 @@ namespace Shared.Controls.Panels
     /// A page's header: its top and bottom line, the app's version when VersionEnabled, and with
     /// SettingsEnabled a MENU button that opens the page's menu (MenuOptions under HamburgerHeader).
     /// Picking an option closes the menu and runs SlideoutCommand with the picked
-    /// HamburgerMenuItem; an item without text is a gap between groups. HelpEnabled and ScreenTag
-    /// are held for the screen's help page.
+    /// HamburgerMenuItem; an item without text is a gap between groups. With HelpEnabled a HELP
+    /// button opens the help page of the screen named by ScreenTag.
     /// </summary>
     public class HeaderPanel : Grid
     {
@@ -108,6 +108,7 @@ namespace Shared.Controls.Panels
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+            ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
 
             var lines = new StackLayout { Spacing = 0, VerticalOptions = LayoutOptions.Center };
             lines.Children.Add(createLine("TopLine", 16, FontAttributes.Bold));
@@ -125,6 +126,12 @@ namespace Shared.Controls.Panels
             menuButton.SetBinding(IsVisibleProperty, new Binding("SettingsEnabled", source: this));
             menuButton.Clicked += (sender, e) => openMenu();
             Children.Add(menuButton, 2, 0);
+
+            var helpButton = new Button { Text = "HELP", FontAttributes = FontAttributes.Bold, BackgroundColor = Color.Transparent };
+            helpButton.SetDynamicResource(Button.TextColorProperty, "fontLight");
+            helpButton.SetBinding(IsVisibleProperty, new Binding("HelpEnabled", source: this));
+            helpButton.Clicked += async (sender, e) => await Navigation.PushAsync(new Shared.Views.Help.PageHelpView(ScreenTag), false);
+            Children.Add(helpButton, 3, 0);
         }
 
         private Label createLine(string path, double fontSize, FontAttributes fontAttributes)

@@ -5,5 +5,9 @@ namespace Shared.Setup.Config
     /// </summary>
     public class DeviceVersionInfo
     {
+        /// <summary>
+        /// Dotted, as the app's own version string, e.g. "1.2.0".
+        /// </summary>
+        public string Version { get; set; }
     }
 }

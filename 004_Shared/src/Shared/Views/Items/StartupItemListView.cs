@@ -19,7 +19,7 @@ namespace Shared.Views.Items
 
         #endregion
 
-        public StartupItemListView(Startup startup, Category category, Filter filter, Order order, ItemSetDisplay itemSetDisplay, List<ItemDetail> itemDetails)
+        public StartupItemListView(Ordering.Auxiliary.Startup startup, Category category, Filter filter, Order order, ItemSetDisplay itemSetDisplay, List<ItemDetail> itemDetails)
             : base(order, itemSetDisplay, itemDetails)
         {
             var viewModel = new StartupItemListViewModel(Navigation, startup, category, filter, order, itemSetDisplay, itemDetails);

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading.Tasks;
 using IxvoNix.DTO.Requests;
+using Rg.Plugins.Popup.Services;
 using Shared.Commands;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
@@ -12,6 +14,7 @@ using Shared.Setup;
 using Shared.ViewCellModels.Items;
 using Shared.ViewCells.Items.Factories;
 using Shared.ViewModels.Base;
+using Shared.ViewPopups.Scanners;
 using Shared.WebApi;
 using Shared.WebApi.Offline;
 using Xamarin.Forms;
@@ -23,8 +26,9 @@ namespace Shared.ViewModels.Items
     /// <summary>
     /// The base of the item lists of an order: one tile per item (the order's line where it has
     /// one), narrowed by the typed text, searched on the web API (offline: the lookup procedure),
-    /// with the order's totals below. Back and done leave the page, then tell OnBack or OnDone
-    /// (with the order); a tapped tile is passed to OnItemFocused.
+    /// with the order's totals below; the camera scanner puts scanned items onto the order. Back
+    /// and done leave the page, then tell OnBack or OnDone (with the order); a tapped or scanned
+    /// tile is passed to OnItemFocused.
     /// </summary>
     public class ItemListViewModel : BaseViewModel
     {
@@ -167,6 +171,7 @@ namespace Shared.ViewModels.Items
         public TapCommand DoneCommand { get; private set; }
         public TapCommand FilterCommand { get; private set; }
         public TapCommand SearchCommand { get; private set; }
+        public TapCommand CameraCommand { get; private set; }
         public Command<string> SearchTextChangedCommand { get; private set; }
         public Command<HamburgerMenuItem> SlideoutCommand { get; private set; }
 
@@ -184,6 +189,7 @@ namespace Shared.ViewModels.Items
             DoneCommand = new TapCommand(doneMethod, 1000);
             FilterCommand = new TapCommand(filterMethod, 1000);
             SearchCommand = new TapCommand(searchMethod, 1000);
+            CameraCommand = new TapCommand(cameraMethod, 1000);
             SearchTextChangedCommand = new Command<string>((text) => SearchText = text);
             SlideoutCommand = new Command<HamburgerMenuItem>(slideoutMethod);
 
@@ -231,17 +237,23 @@ namespace Shared.ViewModels.Items
 
             foreach (ItemDetail detail in itemDetails)
             {
-                Item item = currentOrder.Items.Where(x => x.Number == detail.Number).OrderBy(x => x.Deleted).FirstOrDefault();
-                if (item == null)
-                {
-                    item = new Item { Number = detail.Number, UOM = detail.DefaultUOM, Created = System.DateTime.Now };
-                    item.ItemDetails.Add(detail);
-                }
-                ItemViewCellModel vm = new ItemViewCellModel(currentOrder, item);
-                vm.OnActionTaken += (action) => onItemActionTaken(vm, action);
-                allItems.Add(vm);
+                addTile(detail);
             }
             showMatchingItems();
+        }
+
+        private ItemViewCellModel addTile(ItemDetail detail)
+        {
+            Item item = currentOrder.Items.Where(x => x.Number == detail.Number).OrderBy(x => x.Deleted).FirstOrDefault();
+            if (item == null)
+            {
+                item = new Item { Number = detail.Number, UOM = detail.DefaultUOM, Created = System.DateTime.Now };
+                item.ItemDetails.Add(detail);
+            }
+            ItemViewCellModel vm = new ItemViewCellModel(currentOrder, item);
+            vm.OnActionTaken += (action) => onItemActionTaken(vm, action);
+            allItems.Add(vm);
+            return vm;
         }
 
         /// <summary>
@@ -289,27 +301,66 @@ namespace Shared.ViewModels.Items
         {
             await ShowWaitScreen("searching...");
 
-            List<ItemDetail> found;
-            if (settings.IsOffline)
-            {
-                ItemDetailRequest request = new ItemDetailRequest { User = settings.User, ActiveOrderKey = currentOrder.Key, Customers = currentOrder.Customers, OrderTypes = currentOrder.Types, Value = searchText };
-                found = (await new OfflineProcedureLookup().Execute(request)).ItemDetails;
-            }
-            else
-            {
-                Filter filter = new Filter(new List<Category>());
-                if (CurrentCategoryFilter != null)
-                    filter.Categories.Add(CurrentCategoryFilter);
-                filter.AdditionalFilter.Add(CurrentFilter);
-                filter.AdditionalSort.Add(CurrentSort);
-                found = (await new WebApiItem(settings).Search(settings.User, currentOrder, filter, searchText))?.ItemDetails;
-            }
-
+            List<ItemDetail> found = await search(searchText, false);
             // Nothing found leaves the list as it is.
             if (found != null)
                 constructItemList(found);
 
             await HideWaitScreen();
+        }
+
+        /// <summary>
+        /// A scan matches an item number or UPC only.
+        /// </summary>
+        private async Task<List<ItemDetail>> search(string value, bool scan)
+        {
+            if (settings.IsOffline)
+            {
+                ItemDetailRequest request = new ItemDetailRequest { User = settings.User, ActiveOrderKey = currentOrder.Key, Customers = currentOrder.Customers, OrderTypes = currentOrder.Types, Value = value };
+                return (await new OfflineProcedureLookup().Execute(request)).ItemDetails;
+            }
+
+            Filter filter = new Filter(new List<Category>()) { Scan = scan };
+            if (CurrentCategoryFilter != null)
+                filter.Categories.Add(CurrentCategoryFilter);
+            filter.AdditionalFilter.Add(CurrentFilter);
+            filter.AdditionalSort.Add(CurrentSort);
+            return (await new WebApiItem(settings).Search(settings.User, currentOrder, filter, value))?.ItemDetails;
+        }
+
+        /// <summary>
+        /// The camera scanner shows the tile of each scanned item.
+        /// </summary>
+        private async void cameraMethod()
+        {
+            CameraScannerV2 scanner = new CameraScannerV2(new ItemViewCellFactory(currentOrder).Create().View, settings, currentOrder);
+            scanner.OnItemScanned = itemScanned;
+            await PopupNavigation.PushAsync(scanner, false);
+        }
+
+        /// <summary>
+        /// A scanned item joins the list when it is not listed; it goes onto the order with its
+        /// first quantity, or one more of it, and its tile is focused. An unknown code gives null.
+        /// </summary>
+        private async Task<ItemViewCellModel> itemScanned(string code)
+        {
+            ItemViewCellModel vm = allItems.FirstOrDefault(x => isCode(x.Item.Details, code));
+            if (vm == null)
+            {
+                ItemDetail detail = (await search(code, true))?.FirstOrDefault(x => isCode(x, code));
+                if (detail == null)
+                    return null;
+                vm = addTile(detail);
+                showMatchingItems();
+            }
+            vm.PlusCommand.Execute(null);
+            OnItemFocused?.Invoke(vm);
+            return vm;
+        }
+
+        private static bool isCode(ItemDetail detail, string code)
+        {
+            return detail != null && (detail.Number == code || detail.UPC1 == code || detail.UPC2 == code || detail.UPC3 == code);
         }
 
         private async void doneMethod()

@@ -19,6 +19,7 @@ namespace WebApi
     using Shared.WebApi.Offline.Assets;
     using Shared.WebApi.Offline.DB;
     using Cell = Shared.Legacy.Objects.Convert;
+    using CustomerSet = Shared.Legacy.Objects.CustomerSet;
     using Row = System.Collections.Generic.Dictionary<string , object>;
 
     /// <summary>
@@ -64,6 +65,9 @@ namespace WebApi
         /// <summary>The favorites received, by activation id.</summary>
         public Dictionary<string , List<Favorite>> Favorites { get; } = new Dictionary<string , List<Favorite>>();
 
+        /// <summary>The problem reports received, as they came.</summary>
+        public List<ReportRequest> Reports { get; } = new List<ReportRequest>();
+
         /// <summary>A file of the data by name, or null.</summary>
         public byte[] File ( string name )
         {
@@ -83,6 +87,8 @@ namespace WebApi
                 case "/version/get": return version ( read<VersionRequest> ( body ) );
                 case "/get/categories": return categories ( read<CategoryRequest> ( body ) );
                 case "/search/items": return search ( read<ItemSearchRequest> ( body ) );
+                case "/get/ordermeta": return orderMeta ( read<OrderMetaRequest> ( body ) );
+                case "/get/customers": return customers ( read<CustomerRequest> ( body ) );
                 case "/send/order": return sendOrder ( read<SendOrderRequest> ( body ) );
                 case "/delete/order": return deleteOrder ( read<SendOrderRequest> ( body ) );
                 case "/send/items": return items ( read<SendItemRequest> ( body ) , true );
@@ -96,6 +102,7 @@ namespace WebApi
                 case "/check/ar": return checkAR ( read<CheckARRequest> ( body ) );
                 case "/finish/ar": return finishAR ( read<FinishARRequest> ( body ) );
                 case "/send/favorites": return favorites ( read<SendFavoriteRequest> ( body ) );
+                case "/send/report": return report ( read<ReportRequest> ( body ) );
                 case "/offline/customers": return offlineCustomers ( read<OfflineRequest> ( body ) );
                 case "/offline/request": return offline ( read<OfflineRequest> ( body ) , true );
                 case "/offline/check": return offline ( read<OfflineRequest> ( body ) , false );
@@ -226,6 +233,57 @@ namespace WebApi
             }
             detail.SerializeChildren ();
             return detail;
+        }
+
+        // ***********************************************************************
+        // prompts and customers *************************************************
+        // ***********************************************************************
+
+        private OrderMetaResponseRev orderMeta ( OrderMetaRequest request )
+        {
+            if ( find ( request.User ) == null ) return refused ( new OrderMetaResponseRev () );
+
+            // Without an order type the one prompt that chooses it, its items the order types; with one, that type's prompts.
+            string type = request.OrderTypes?.FirstOrDefault ()?.Value;
+            if ( type == null )
+            {
+                Instruction prompt = new Instruction ( data.OrderTypePrompt );
+                prompt.Items = rows ( "ordertypes" ).OrderBy ( x => text ( x , "description" ) ).Select ( x => new InstructionItem { ParentKey = prompt.Key , Abbrev = text ( x , "value" ) , Description = text ( x , "description" ) } ).ToList ();
+                return new OrderMetaResponseRev { Status = 1 , Instructions = new List<Instruction> { prompt } };
+            }
+
+            List<Instruction> prompts = rows ( "prompts" ).Where ( x => text ( x , "ordertype" ) == type ).OrderBy ( x => Cell.ToInt32 ( x , "sequence" ) ).Select ( x => new Instruction ( x ) ).ToList ();
+            foreach ( Instruction prompt in prompts )
+            {
+                prompt.Items = rows ( "promptitems" ).Where ( x => text ( x , "ordertype" ) == type && text ( x , "parentkey" ) == prompt.Key ).OrderBy ( x => Cell.ToInt32 ( x , "sequence" ) ).Select ( x => new InstructionItem ( x ) ).ToList ();
+            }
+            return new OrderMetaResponseRev { Status = 1 , Instructions = prompts };
+        }
+
+        private CustomerResponseRev customers ( CustomerRequest request )
+        {
+            UserRecord user = find ( request.User );
+            if ( user == null ) return refused ( new CustomerResponseRev () );
+
+            // The customers of the last group chosen and of the groups below it, or all of them; the set takes the group's name and colour.
+            CustomerSet set = new CustomerSet ( data.CustomerSet );
+            IEnumerable<Row> found = visible ( user );
+            Row group = rows ( "groups" ).FirstOrDefault ( x => request.Groups?.Count > 0 && text ( x , "id" ) == request.Groups.Last ().ID.ToString () );
+            if ( group != null )
+            {
+                HashSet<string> below = new HashSet<string> { text ( group , "id" ) };
+                for ( int count = 0 ; count != below.Count ; )
+                {
+                    count = below.Count;
+                    below.UnionWith ( rows ( "groups" ).Where ( x => below.Contains ( text ( x , "parentid" ) ) ).Select ( x => text ( x , "id" ) ).ToList () );
+                }
+                found = found.Where ( x => below.Contains ( text ( x , "groupid" ) ) );
+                set.ID = Cell.ToInt32 ( group , "id" );
+                set.Description = text ( group , "description" );
+                set.ActiveBackcolor = text ( group , "color" );
+            }
+
+            return new CustomerResponseRev { Status = 1 , CustomerSet = set , Customers = found.OrderBy ( x => text ( x , "name" ) ).Select ( x => new Customer ( x ) ).ToList () };
         }
 
         // ***********************************************************************
@@ -446,6 +504,13 @@ namespace WebApi
             if ( !Favorites.ContainsKey ( user.Id ) ) Favorites[user.Id] = new List<Favorite>();
             Favorites[user.Id].AddRange ( request.Favorites ?? new List<Favorite>() );
             return new SendFavoriteResponse { Status = 1 , Message = Favorites[user.Id].Count + " favorites stored." };
+        }
+
+        /// <summary>A device that cannot start reports it before or after activation, so no user is required.</summary>
+        private LogResponse report ( ReportRequest request )
+        {
+            Reports.Add ( request );
+            return new LogResponse { Status = 1 , Message = "Report " + Reports.Count + " received." };
         }
 
         // ***********************************************************************

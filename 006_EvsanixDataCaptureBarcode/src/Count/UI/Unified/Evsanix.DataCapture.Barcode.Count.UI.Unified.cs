@@ -1068,10 +1068,9 @@ namespace Evsanix.DataCapture.Barcode.Count.UI.Unified
         /// </summary>
         internal Evsanix.DataCapture.Barcode.Count.UI.Unified.Shared.BarcodeCountViewAbstract Implementation { get; set; }
         /// <summary>
-        /// Shared by all instances. It must be assigned before IsSupported or any Default*Brush is
-        /// read, or those reads fail with a NullReferenceException.
+        /// Shared by all instances; settable so that another factory can be used.
         /// </summary>
-        internal static Evsanix.DataCapture.Barcode.Count.UI.Unified.Shared.BarcodeCountViewFactory Factory { get; set; }
+        internal static Evsanix.DataCapture.Barcode.Count.UI.Unified.Shared.BarcodeCountViewFactory Factory { get; set; } = new Evsanix.DataCapture.Barcode.Count.UI.Unified.Shared.BarcodeCountViewFactory();
 
         /// <summary>
         /// Static, so it answers for the platform as a whole, not for one view.

@@ -2,6 +2,8 @@ using Android.Content;
 using Xamarin.Forms.Platform.Android;
 using Evsanix.DataCapture.Core.Additions;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Evsanix.DataCapture.Barcode.Count.UI.Unified.BarcodeCountView), typeof(Evsanix.DataCapture.Barcode.Count.UI.Unified.Implementation.BarcodeCountViewRenderer))]
+
 namespace Evsanix.DataCapture.Barcode.Count.UI.Unified.Implementation
 {
     /// <summary>

@@ -6,6 +6,8 @@ using Evsanix.DataCapture.Core.UI.Style.Unified;
 
 namespace Evsanix.DataCapture.Barcode.Filter.UI.Overlay.Unified
 {
+  using BarcodeFilterHighlightType = Evsanix.DataCapture.Barcode.Filter.UI.Unified.BarcodeFilterHighlightType;
+
   /// <summary>
   /// A <see cref="BarcodeFilterHighlightSettingsBrush"/> is a class that allows you to define the way a Barcode Filter should highlight
   /// the filtered barcodes.

@@ -6,6 +6,7 @@ namespace Evsanix.DataCapture.Barcode.Filter.UI.Overlay.Unified.Implementation
   using Evsanix.DataCapture.Barcode.Unified.Implementation;
   using Evsanix.DataCapture.Core.Additions;
   using Evsanix.DataCapture.Core.UI.Style.Unified;
+  using BarcodeFilterHighlightType = Evsanix.DataCapture.Barcode.Filter.UI.Unified.BarcodeFilterHighlightType;
 
   /// <summary>
   /// Native brush highlight settings paired with a filter settings wrapper.

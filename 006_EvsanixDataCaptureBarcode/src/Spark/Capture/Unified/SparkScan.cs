@@ -126,9 +126,8 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Unified
         /// </remarks>
         public event EventHandler<SparkScanEventArgs> SessionUpdated
         {
-            // Subscribes to the implementation's BarcodeScanned event.
-            add => Current.BarcodeScanned += value;
-            remove => Current.BarcodeScanned -= value;
+            add => Current.SessionUpdated += value;
+            remove => Current.SessionUpdated -= value;
         }
     }
 

@@ -78,10 +78,9 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified
 
     #region - Initializer
     internal SparkScanViewAbstract Implementation { get; set; }
-    internal static SparkScanViewFactory Factory { get; set; }
+    internal static SparkScanViewFactory Factory { get; set; } = new SparkScanViewFactory();
     /// <summary>
-    /// Factory has no initializer here, so reading this before Factory is assigned throws a
-    /// NullReferenceException instead of returning false.
+    /// Reads the factory at once; another factory can be set in its place.
     /// </summary>
     public static bool IsSupported => Factory.IsSupported;
     #endregion

@@ -7,6 +7,8 @@ using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Barcode.Spark.Capture.Unified;
 using Evsanix.DataCapture.Core.Capture.Unified;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Evsanix.DataCapture.Barcode.Spark.UI.Unified.SparkScanView), typeof(Evsanix.DataCapture.Barcode.Spark.UI.Unified.Implementation.SparkScanViewRenderer))]
+
 namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified.Implementation
 {
     /// <summary>

@@ -6,6 +6,7 @@ using Android.Views;
 using Evsanix.DataCapture.Barcode.Spark.Capture;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.UI.Style.Unified;
+using SparkScan = Evsanix.DataCapture.Barcode.Spark.Capture.Unified.SparkScan;
 
 namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified.Shared
 {
@@ -38,6 +39,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified.Shared
         }
         return defaultBrush;
       };
+      SparkScanViewAbstract.HardwareTriggerSupported = () => Evsanix.DataCapture.Barcode.Spark.UI.SparkScanView.HardwareTriggerSupported;
     }
 
     public virtual SparkScanViewAbstract Create(View parentView, DataCaptureContext dataCaptureContext,

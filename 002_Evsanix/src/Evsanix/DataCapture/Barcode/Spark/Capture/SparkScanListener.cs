@@ -201,20 +201,26 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture {
 			this.sender  = sender;
 		}
 
+		public EventHandler<SparkScanEventArgs>? OnBarcodeScannedHandler;
+
 		public void OnBarcodeScanned (global::Evsanix.DataCapture.Barcode.Spark.Capture.SparkScan sparkScan, global::Evsanix.DataCapture.Barcode.Spark.Capture.SparkScanSession session, global::Evsanix.DataCapture.Core.Data.IFrameData data)
 		{
+			OnBarcodeScannedHandler?.Invoke (sender, new SparkScanEventArgs (sparkScan, session, data));
 		}
+
+		public EventHandler<SparkScanEventArgs>? OnSessionUpdatedHandler;
 
 		public void OnSessionUpdated (global::Evsanix.DataCapture.Barcode.Spark.Capture.SparkScan sparkScan, global::Evsanix.DataCapture.Barcode.Spark.Capture.SparkScanSession session, global::Evsanix.DataCapture.Core.Data.IFrameData data)
 		{
+			OnSessionUpdatedHandler?.Invoke (sender, new SparkScanEventArgs (sparkScan, session, data));
 		}
 
 		/// <summary>
-		/// Always returns true; value is not inspected.
+		/// True when neither event has a handler left.
 		/// </summary>
 		internal static bool __IsEmpty (global::Evsanix.DataCapture.Barcode.Spark.Capture.ISparkScanListenerImplementor value)
 		{
-			return true;
+			return value.OnBarcodeScannedHandler == null && value.OnSessionUpdatedHandler == null;
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using Android.Runtime;
@@ -11,6 +12,30 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture
     {
         private static readonly JniPeerMembers _members =
             new XAPeerMembers("com/evsanix/datacapture/barcode/spark/capture/SparkScanSession", typeof(SparkScanSession));
+
+        public unsafe IList<Barcode.Data.Barcode> NewlyRecognizedBarcodes
+        {
+            [Register("getNewlyRecognizedBarcodes", "()Ljava/util/List;", "")]
+            get => JavaList<Barcode.Data.Barcode>.FromJniHandle(_members.InstanceMethods.InvokeNonvirtualObjectMethod("getNewlyRecognizedBarcodes.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+        }
+
+        public unsafe Barcode.Data.Barcode NewlyRecognizedBarcode
+        {
+            [Register("getNewlyRecognizedBarcode", "()Lcom/evsanix/datacapture/barcode/data/Barcode;", "")]
+            get => GetObject<Barcode.Data.Barcode>(_members.InstanceMethods.InvokeNonvirtualObjectMethod("getNewlyRecognizedBarcode.()Lcom/evsanix/datacapture/barcode/data/Barcode;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+        }
+
+        public unsafe long FrameSequenceId
+        {
+            [Register("getFrameSequenceId", "()J", "")]
+            get => _members.InstanceMethods.InvokeNonvirtualInt64Method("getFrameSequenceId.()J", this, null);
+        }
+
+        [Register("reset", "()V", "")]
+        public unsafe void Reset()
+        {
+            _members.InstanceMethods.InvokeNonvirtualVoidMethod("reset.()V", this, null);
+        }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]

@@ -1,0 +1,174 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Evsanix.DataCapture.Barcode.Selection.Capture {
+	/// <summary>
+	/// Calls a Java-side BarcodeSelectionListener, and holds the connectors through which Java calls a managed one.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/evsanix/datacapture/barcode/selection/capture/BarcodeSelectionListener", DoNotGenerateAcw=true)]
+	internal class IBarcodeSelectionListenerInvoker : global::Java.Lang.Object, IBarcodeSelectionListener {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/barcode/selection/capture/BarcodeSelectionListener", typeof (IBarcodeSelectionListenerInvoker));
+
+		IntPtr class_ref;
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.evsanix.datacapture.barcode.selection.capture.BarcodeSelectionListener"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (class_ref);
+			class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IBarcodeSelectionListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static Delegate? cb_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_;
+#pragma warning disable 0169
+		static Delegate GetOnSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_Handler ()
+		{
+			if (cb_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ == null)
+				cb_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLLL_V) n_OnSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_);
+			return cb_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_;
+		}
+
+		// Java calls a managed listener here; the handles belong to the calling JNI frame.
+		static void n_OnSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ (IntPtr jnienv, IntPtr native__this, IntPtr native_barcodeSelection, IntPtr native_session, IntPtr native_frameData)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.IBarcodeSelectionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var barcodeSelection = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection> (native_barcodeSelection, JniHandleOwnership.DoNotTransfer);
+			var session = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionSession> (native_session, JniHandleOwnership.DoNotTransfer);
+			var frameData = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Data.IFrameData> (native_frameData, JniHandleOwnership.DoNotTransfer);
+			__this.OnSelectionUpdated (barcodeSelection, session, frameData);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_;
+		public unsafe void OnSelectionUpdated (global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection barcodeSelection, global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionSession session, global::Evsanix.DataCapture.Core.Data.IFrameData frameData)
+		{
+			if (id_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ == IntPtr.Zero)
+				id_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ = JNIEnv.GetMethodID (class_ref, "onSelectionUpdated", "(Lcom/evsanix/datacapture/barcode/selection/capture/BarcodeSelection;Lcom/evsanix/datacapture/barcode/selection/capture/BarcodeSelectionSession;Lcom/evsanix/datacapture/core/data/FrameData;)V");
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (barcodeSelection == null ? IntPtr.Zero : ((global::Java.Lang.Object) barcodeSelection).Handle);
+			__args [1] = new JValue (session == null ? IntPtr.Zero : ((global::Java.Lang.Object) session).Handle);
+			__args [2] = new JValue (frameData == null ? IntPtr.Zero : ((global::Java.Lang.Object) frameData).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSelectionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_, __args);
+		}
+
+		static Delegate? cb_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_;
+#pragma warning disable 0169
+		static Delegate GetOnSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_Handler ()
+		{
+			if (cb_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ == null)
+				cb_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLLL_V) n_OnSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_);
+			return cb_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_;
+		}
+
+		// Java calls a managed listener here; the handles belong to the calling JNI frame.
+		static void n_OnSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ (IntPtr jnienv, IntPtr native__this, IntPtr native_barcodeSelection, IntPtr native_session, IntPtr native_frameData)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.IBarcodeSelectionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var barcodeSelection = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection> (native_barcodeSelection, JniHandleOwnership.DoNotTransfer);
+			var session = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionSession> (native_session, JniHandleOwnership.DoNotTransfer);
+			var frameData = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Data.IFrameData> (native_frameData, JniHandleOwnership.DoNotTransfer);
+			__this.OnSessionUpdated (barcodeSelection, session, frameData);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_;
+		public unsafe void OnSessionUpdated (global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection barcodeSelection, global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionSession session, global::Evsanix.DataCapture.Core.Data.IFrameData frameData)
+		{
+			if (id_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ == IntPtr.Zero)
+				id_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_ = JNIEnv.GetMethodID (class_ref, "onSessionUpdated", "(Lcom/evsanix/datacapture/barcode/selection/capture/BarcodeSelection;Lcom/evsanix/datacapture/barcode/selection/capture/BarcodeSelectionSession;Lcom/evsanix/datacapture/core/data/FrameData;)V");
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (barcodeSelection == null ? IntPtr.Zero : ((global::Java.Lang.Object) barcodeSelection).Handle);
+			__args [1] = new JValue (session == null ? IntPtr.Zero : ((global::Java.Lang.Object) session).Handle);
+			__args [2] = new JValue (frameData == null ? IntPtr.Zero : ((global::Java.Lang.Object) frameData).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSessionUpdated_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelectionSession_Lcom_evsanix_datacapture_core_data_FrameData_, __args);
+		}
+
+		static Delegate? cb_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_;
+#pragma warning disable 0169
+		static Delegate GetOnObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Handler ()
+		{
+			if (cb_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ == null)
+				cb_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_OnObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_);
+			return cb_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_;
+		}
+
+		// Java calls a managed listener here; the handles belong to the calling JNI frame.
+		static void n_OnObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ (IntPtr jnienv, IntPtr native__this, IntPtr native_barcodeSelection)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.IBarcodeSelectionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var barcodeSelection = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection> (native_barcodeSelection, JniHandleOwnership.DoNotTransfer);
+			__this.OnObservationStarted (barcodeSelection);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_;
+		public unsafe void OnObservationStarted (global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection barcodeSelection)
+		{
+			if (id_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ == IntPtr.Zero)
+				id_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ = JNIEnv.GetMethodID (class_ref, "onObservationStarted", "(Lcom/evsanix/datacapture/barcode/selection/capture/BarcodeSelection;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (barcodeSelection == null ? IntPtr.Zero : ((global::Java.Lang.Object) barcodeSelection).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onObservationStarted_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_, __args);
+		}
+
+		static Delegate? cb_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_;
+#pragma warning disable 0169
+		static Delegate GetOnObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_Handler ()
+		{
+			if (cb_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ == null)
+				cb_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_OnObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_);
+			return cb_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_;
+		}
+
+		// Java calls a managed listener here; the handles belong to the calling JNI frame.
+		static void n_OnObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ (IntPtr jnienv, IntPtr native__this, IntPtr native_barcodeSelection)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.IBarcodeSelectionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var barcodeSelection = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection> (native_barcodeSelection, JniHandleOwnership.DoNotTransfer);
+			__this.OnObservationStopped (barcodeSelection);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_;
+		public unsafe void OnObservationStopped (global::Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection barcodeSelection)
+		{
+			if (id_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ == IntPtr.Zero)
+				id_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_ = JNIEnv.GetMethodID (class_ref, "onObservationStopped", "(Lcom/evsanix/datacapture/barcode/selection/capture/BarcodeSelection;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (barcodeSelection == null ? IntPtr.Zero : ((global::Java.Lang.Object) barcodeSelection).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onObservationStopped_Lcom_evsanix_datacapture_barcode_selection_capture_BarcodeSelection_, __args);
+		}
+	}
+}

@@ -9,7 +9,8 @@ using Xamarin.Forms.Platform.Android;
 namespace Shared.Droid
 {
     /// <summary>
-    /// The activity every brand's MainActivity derives from: it starts Forms, sets up the device's
+    /// The activity every brand's MainActivity derives from: it starts Forms, registers the
+    /// platform's key click and device services, sets up the device's
     /// hardware scanner (Zebra through DataWedge, Cipherlab through its reader service, as the
     /// maker says) and loads the App that the brand's IApplicationFactory builds.
     /// </summary>

@@ -1,16 +1,26 @@
 // The app's start: does the Android host's part. It gives the app its files folder and the values of an installed app,
 // plays the device (a Zebra by default, a Cipherlab with --cipherlab), creates MainActivity and calls its OnCreate, then
-// runs the console screen host, whose scan goes to the hardware scanner the activity chose.
+// runs the console screen host, whose scan goes to the hardware scanner the activity chose and whose camera shows the
+// camera a barcode.
 // Start [--data <folder>] [--cipherlab]: the app's files go to <folder> (kept), else to a fresh temporary folder.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using Android.Content;
 using Android.OS;
 using BELLABEX.Droid;
+using CameraScan;
+using CameraScan.Droid;
 using Com.Cipherlab.Barcode;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using ZXing;
+using ZXing.Common;
+using ZXing.Net.Mobile.Forms;
 
 namespace Start
 {
@@ -57,7 +67,7 @@ namespace Start
 			Console.WriteLine("app files in " + files);
 			try
 			{
-				new ConsoleScreenHost { Scan = scan, Popups = PopupNavigation.PopupStack, PopPopup = () => PopupNavigation.PopAsync() }.Run();
+				new ConsoleScreenHost { Scan = scan, Camera = showToCamera, Popups = PopupNavigation.PopupStack, PopPopup = () => PopupNavigation.PopAsync() }.Run();
 			}
 			finally
 			{
@@ -65,5 +75,35 @@ namespace Start
 					Directory.Delete(data, true);
 			}
 		}
+
+		// The camera sees a Code 128 barcode of the code filling the portrait screen, a few frames in a row: the camera scan view
+		// of the popup on top gets them from its camera as preview frames (NV21, from the sensor a quarter turn from the
+		// screen), the ZXing scanner view as the frames it analyses.
+		static void showToCamera(string code)
+		{
+			Element popup = PopupNavigation.PopupStack.LastOrDefault();
+			Element view = popup == null ? null : descendants(popup).FirstOrDefault(x => x is CameraScanView || x is ZXingScannerView);
+			Android.Hardware.Camera camera = view is CameraScanView ? ((CameraScanViewRenderer)Platform.GetRenderer((CameraScanView)view))?.Control?.Preview : null;
+			// The sensor's frame is the screen's image turned a quarter: its row y is the image's column width - 1 - y.
+			Android.Hardware.Camera.Size sensor = camera?.GetParameters().PreviewSize;
+			int width = sensor?.Height ?? 480, height = sensor?.Width ?? 640;
+			var image = new BarcodeWriterPixelData { Format = BarcodeFormat.CODE_128, Options = new EncodingOptions { Width = width, Height = height, Margin = 20 } }.Write(code);
+			byte[] nv21 = new byte[width * height * 3 / 2];
+			Array.Fill(nv21, (byte)128, width * height, width * height / 2);
+			for (int row = 0; row < width; row++)
+				for (int column = 0; column < height; column++)
+					nv21[row * height + column] = image.Pixels[(column * width + width - 1 - row) * 4 + 1];
+			for (int i = 0; i < 3; i++)
+			{
+				Thread.Sleep(150);
+				if (camera != null)
+					camera.DeliverPreviewFrame(nv21);
+				else
+					(view as ZXingScannerView)?.ProcessFrame(image.Pixels, width, height, RGBLuminanceSource.BitmapFormat.BGRA32);
+			}
+		}
+
+		static IEnumerable<Element> descendants(Element element) =>
+			((IElementController)element).LogicalChildren.SelectMany(x => new[] { x }.Concat(descendants(x)));
 	}
 }

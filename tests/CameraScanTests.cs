@@ -51,7 +51,7 @@ namespace Tests
         }
 
         // The sensor is landscape and the app portrait, so the bars run along the frame's rows.
-        private static byte[] nv21WithCode128(string text, int width, int height)
+        internal static byte[] nv21WithCode128(string text, int width, int height)
         {
             ZXing.Common.BitMatrix bars = new Code128Writer().encode(text, BarcodeFormat.CODE_128, height, 1);
             byte[] nv21 = new byte[width * height * 3 / 2];

@@ -89,6 +89,7 @@ namespace Tests
             Assert.Equal("PO-7", order.Instructions.Single(x => x.Key == "po").Value);
             Assert.Equal("2030-01-02", order.Instructions.Single(x => x.Key == "ship").Value);
             Assert.NotEmpty(order.Instructions.Single(x => x.Key == "terms").Value);
+            Assert.Equal("uom|history|prebook", order.Parameters.Single(x => x.Key == "tile actions").Value);
             Assert.Single(navigation.NavigationStack);
         }
 

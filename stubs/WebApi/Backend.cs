@@ -88,6 +88,7 @@ namespace WebApi
                 case "/get/categories": return categories ( read<CategoryRequest> ( body ) );
                 case "/search/items": return search ( read<ItemSearchRequest> ( body ) );
                 case "/get/ordermeta": return orderMeta ( read<OrderMetaRequest> ( body ) );
+                case "/get/orderparameters": return orderParameters ( read<OrderParameterRequest> ( body ) );
                 case "/get/customers": return customers ( read<CustomerRequest> ( body ) );
                 case "/send/order": return sendOrder ( read<SendOrderRequest> ( body ) );
                 case "/delete/order": return deleteOrder ( read<SendOrderRequest> ( body ) );
@@ -258,6 +259,15 @@ namespace WebApi
                 prompt.Items = rows ( "promptitems" ).Where ( x => text ( x , "ordertype" ) == type && text ( x , "parentkey" ) == prompt.Key ).OrderBy ( x => Cell.ToInt32 ( x , "sequence" ) ).Select ( x => new InstructionItem ( x ) ).ToList ();
             }
             return new OrderMetaResponseRev { Status = 1 , Instructions = prompts };
+        }
+
+        private OrderParameterResponseRev orderParameters ( OrderParameterRequest request )
+        {
+            if ( find ( request.User ) == null ) return refused ( new OrderParameterResponseRev () );
+
+            // The parameters of the order type.
+            string type = request.OrderTypes?.FirstOrDefault ()?.Value;
+            return new OrderParameterResponseRev { Status = 1 , Parameters = rows ( "orderparameters" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Parameter { Key = text ( x , "key" ) , Value = text ( x , "value" ) } ).ToList () };
         }
 
         private CustomerResponseRev customers ( CustomerRequest request )

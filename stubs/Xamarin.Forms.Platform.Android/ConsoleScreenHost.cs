@@ -16,10 +16,11 @@ namespace Xamarin.Forms.Platform.Android
 {
 	// Prints the page on top (a popup, else the top modal page, else the main page through its navigation, flyout or tabbed
 	// page) with a number on each element that takes a command, and an alert or action sheet while one waits for its answer.
-	// Commands: tap <number|text>, type <number> <text>, pick <number> <value>, back, scan <code>, quit.
+	// Commands: tap <number|text> (an entry takes the focus), type <number> <text>, pick <number> <value>, back, scan <code>,
+	// camera <code>, quit.
 	public class ConsoleScreenHost
 	{
-		const string Help = "commands: tap <number|text>, type <number> <text>, pick <number> <value>, back, scan <code>, quit";
+		const string Help = "commands: tap <number|text>, type <number> <text>, pick <number> <value>, back, scan <code>, camera <code>, quit";
 
 		readonly TextReader input;
 		readonly TextWriter output;
@@ -27,6 +28,7 @@ namespace Xamarin.Forms.Platform.Android
 		List<(string Text, Element Element, Action Tap)> targets = new List<(string, Element, Action)>();
 		bool busy;
 		Page appeared;
+		VisualElement focused;
 		List<Page> rendered = new List<Page>();
 
 		public ConsoleScreenHost(TextReader input = null, TextWriter output = null)
@@ -37,6 +39,9 @@ namespace Xamarin.Forms.Platform.Android
 
 		// The hardware scanner belongs to the Android head: whoever starts the host hands a scanned code on to it here.
 		public Action<string> Scan { get; set; }
+
+		// The camera belongs to the device too: whoever starts the host shows it a barcode of the code here.
+		public Action<string> Camera { get; set; }
 
 		// The popup plug-in shows its pages above all pages: whoever starts the host gives its popup stack and its pop,
 		// so the Forms platform does not depend on the plug-in (PopupNavigation.PopupStack, PopupNavigation.PopAsync).
@@ -104,6 +109,9 @@ namespace Xamarin.Forms.Platform.Android
 					return Back() ? null : "nothing to go back to";
 				case "scan" when Scan != null && rest.Length > 0:
 					Scan(rest);
+					return null;
+				case "camera" when Camera != null && rest.Length > 0:
+					Camera(rest);
 					return null;
 				default:
 					return Help;
@@ -291,7 +299,7 @@ namespace Xamarin.Forms.Platform.Android
 					Add(text, imageButton.Source?.ToString() ?? nameof(ImageButton), imageButton, imageButton.SendClicked);
 					break;
 				case Entry entry:
-					Add(text, "entry " + entry.Placeholder + ": " + entry.Text, entry, null);
+					Add(text, "entry " + entry.Placeholder + ": " + entry.Text, entry, () => Focus(entry));
 					break;
 				case Editor editor:
 					Add(text, "editor " + editor.Placeholder + ": " + editor.Text, editor, null);
@@ -307,6 +315,16 @@ namespace Xamarin.Forms.Platform.Android
 					break;
 				case DatePicker datePicker:
 					Add(text, "date: " + datePicker.Date.ToString(datePicker.Format), datePicker, null);
+					break;
+				case WebView web:
+					if (!inTappable && WebText(web).Length > 0)
+						text.AppendLine(WebText(web));
+					// As the page's script: an element whose onclick calls an interface the page was given, name.method('data'),
+					// takes a tap, which the web view of the element's renderer hands to that interface.
+					var native = NativeWebView(web);
+					string html = native == null ? "" : (web.Source as HtmlWebViewSource)?.Html ?? "";
+					foreach (Match click in Regex.Matches(html, @"<(\w+)[^>]*onclick=""(\w+)\.(\w+)\('([^']*)'\)""[^>]*>(.*?)</\1>", RegexOptions.Singleline))
+						Add(text, HtmlText(click.Groups[5].Value), web, () => native.CallJavascriptInterface(click.Groups[2].Value, click.Groups[3].Value, click.Groups[4].Value));
 					break;
 				case ActivityIndicator indicator when indicator.IsRunning:
 					text.AppendLine("(working)");
@@ -327,6 +345,14 @@ namespace Xamarin.Forms.Platform.Android
 			}
 			foreach (Element child in ((IElementController)element).LogicalChildren)
 				Walk(text, child, inTappable);
+		}
+
+		// A tap on an entry gives it the focus, as a touch does; the element that had it loses it.
+		void Focus(VisualElement element)
+		{
+			if (focused != element)
+				((IElementController)focused)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+			((IElementController)(focused = element)).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
 		}
 
 		// A disabled element is shown without a number.
@@ -351,6 +377,8 @@ namespace Xamarin.Forms.Platform.Android
 					return;
 				if (e is Label label && LabelText(label).Length > 0)
 					texts.Add(LabelText(label));
+				else if (e is WebView web && WebText(web).Length > 0)
+					texts.Add(WebText(web));
 				else if (e is Button button && !string.IsNullOrEmpty(button.Text))
 					texts.Add(button.Text);
 				foreach (Element child in ((IElementController)e).LogicalChildren)
@@ -365,7 +393,22 @@ namespace Xamarin.Forms.Platform.Android
 		static string LabelText(Label label)
 		{
 			string text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text ?? "";
-			return (label.TextType == TextType.Html ? Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", " ")), @"\s+", " ") : text).Trim();
+			return (label.TextType == TextType.Html ? HtmlText(text) : text).Trim();
+		}
+
+		static string HtmlText(string html) => Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", " ")), @"\s+", " ").Trim();
+
+		// A web view's page as text, else the address it shows.
+		static string WebText(WebView web) => web.Source is HtmlWebViewSource page ? HtmlText(page.Html ?? "") : (web.Source as UrlWebViewSource)?.Url ?? "";
+
+		// The platform's web view that the element's renderer shows it in, if it has one.
+		static global::Android.Webkit.WebView NativeWebView(WebView web)
+		{
+			var view = Platform.GetRenderer(web)?.View;
+			for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
+				if (group.GetChildAt(i) is global::Android.Webkit.WebView native)
+					return native;
+			return view as global::Android.Webkit.WebView;
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace Shared.General
     {
         /// <summary>
         /// The flag is saved, so the device stays disabled after a restart; the current screens
-        /// are replaced by a notice.
+        /// are replaced by a notice (on a navigation page, as the scanners expect of the main page).
         /// </summary>
         public void DisableDevice()
         {
@@ -18,7 +18,7 @@ namespace Shared.General
             settings.IsDisabled = true;
             settings.Save();
 
-            Application.Current.MainPage = new ContentPage
+            Application.Current.MainPage = new NavigationPage(new ContentPage
             {
                 Content = new Label
                 {
@@ -26,7 +26,7 @@ namespace Shared.General
                     HorizontalTextAlignment = TextAlignment.Center,
                     VerticalOptions = LayoutOptions.Center
                 }
-            };
+            });
         }
     }
 }

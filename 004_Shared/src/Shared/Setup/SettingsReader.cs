@@ -42,6 +42,12 @@ namespace Shared.Setup
         public int CameraScanMinimumLength => getInt32("camera scan minimum length", 5);
 
         /// <summary>
+        /// The camera scanner popup: 1 is the ZXing scanner view (CameraScannerV1), any other the
+        /// app's own camera scan view (CameraScannerV2).
+        /// </summary>
+        public int CameraScannerVersion => getInt32("camera scanner version", 2);
+
+        /// <summary>
         /// How many identical reads in a row a code needs before it is reported.
         /// </summary>
         public int CameraScanRedundancy => getInt32("camera scan redundancy", 2);

@@ -13,8 +13,8 @@ namespace Shared.WebApi
     using Shared.WebApi.Offline;
 
     /// <summary>
-    /// The HTTP client for the prompts (instructions) of a header; offline it runs the local order
-    /// meta data procedure instead.
+    /// The HTTP client for the prompts (instructions) and parameters of a header; offline it runs the
+    /// local order meta data procedure instead.
     /// </summary>
     public class WebApiOrderMeta : WebApiClient
     {
@@ -62,6 +62,33 @@ namespace Shared.WebApi
             if ( response.Instructions == null ) response.Instructions = new List<Instruction>();
 
             return response;
+        }
+
+        /// <summary>
+        /// Fetch the parameters (settings) of a header for its customers and types. Offline there is no
+        /// procedure for them, so the header keeps none.
+        /// </summary>
+        /// <param name="user">A <see cref="User"/> object requesting information.</param>
+        /// <param name="header">The <see cref="Header"/> being created.</param>
+        /// <returns>The response; on failure one with status 0 and no parameters, never null.</returns>
+        public async Task<OrderParameterResponseRev> Parameters ( User user , Header header )
+        {
+            OrderParameterResponseRev response = null;
+
+            try
+            {
+                OrderParameterRequest request = new OrderParameterRequest
+                {
+                    User = user ,
+                    Customers = header.Customers ,
+                    OrderTypes = header.Types ,
+                };
+
+                if ( !settings.IsOffline ) response = await Post<OrderParameterResponseRev> ( url + "/get/orderparameters" , request );
+            }
+            catch ( Exception ) { }
+
+            return response ?? new OrderParameterResponseRev ();
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Rg.Plugins.Popup.Services;
 using Shared.Commands;
 using Shared.Controls.Buttons;
 using Shared.Ordering.Auxiliary;
@@ -11,6 +12,9 @@ using Shared.Ordering.Headers;
 using Shared.Resources;
 using Shared.Serializers;
 using Shared.ServiceInterfaces;
+using Shared.ViewCells.History;
+using Shared.ViewCells.Prebooks;
+using Shared.ViewPopups.Items;
 using Xamarin.Forms;
 
 namespace Shared.ViewCellModels.Items
@@ -217,11 +221,16 @@ namespace Shared.ViewCellModels.Items
         }
 
         /// <summary>
-        /// The unit button moves the line to the item's next allowed unit.
+        /// The unit button moves the line to the item's next allowed unit; the history and prebook
+        /// buttons show all of the item's entries.
         /// </summary>
         private bool onTileActionClicked(object sender)
         {
             TileActionViewModel action = (TileActionViewModel)sender;
+            if (action.ActionType == "history")
+                PopupNavigation.PushAsync(new ItemInformationPopup(ResourceContainer.Get<string>("historyText"), Item.Details.HistoryList, typeof(HistoryViewCell)), false);
+            else if (action.ActionType == "prebook")
+                PopupNavigation.PushAsync(new ItemInformationPopup(ResourceContainer.Get<string>("prebookText"), Item.Details.ForceOutList, typeof(PrebookViewCell)), false);
             if (action.ActionType != "uom" || !IsQuantityVisible || Item.Details == null)
                 return false;
 

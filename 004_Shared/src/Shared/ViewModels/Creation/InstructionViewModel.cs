@@ -214,7 +214,7 @@ namespace Shared.ViewModels.Creation
         #region Private Methods
 
         /// <summary>
-        /// A new order type replaces the header's type and brings its prompts.
+        /// A new order type replaces the header's type and brings its prompts and parameters.
         /// </summary>
         private async void typeChosen()
         {
@@ -226,6 +226,7 @@ namespace Shared.ViewModels.Creation
                 OrderMetaResponseRev response = await new WebApiOrderMeta(settings).Get(settings.User, header);
                 if (header is Order order)
                     order.Instructions = response.Instructions;
+                header.Parameters = (await new WebApiOrderMeta(settings).Parameters(settings.User, header)).Parameters;
             }
 
             Next();

@@ -15,6 +15,7 @@ using Shared.ViewCellModels.Items;
 using Shared.ViewCells.Items.Factories;
 using Shared.ViewModels.Base;
 using Shared.ViewPopups.Scanners;
+using Shared.Views.Help;
 using Shared.WebApi;
 using Shared.WebApi.Offline;
 using Xamarin.Forms;
@@ -289,7 +290,7 @@ namespace Shared.ViewModels.Items
         {
             string text = searchText.Trim().ToLower();
             ListItems = new ObservableCollection<ItemViewCellModel>(allItems.Where(x =>
-                text == "" || (x.Number ?? "").ToLower().Contains(text) || (x.Description ?? "").ToLower().Contains(text)));
+                text == "" || (x.Number ?? "").ToLower().Contains(text) || (x.Description ?? "").ToLower().Contains(text) || isCode(x.Item.Details, text)));
             NotifyPropertyChanged("ListItems");
             NotifyPropertyChanged("ResultCountText");
         }
@@ -329,11 +330,19 @@ namespace Shared.ViewModels.Items
         }
 
         /// <summary>
-        /// The camera scanner shows the tile of each scanned item.
+        /// The camera scanner the user's configuration names shows the tile of each scanned item.
         /// </summary>
         private async void cameraMethod()
         {
-            CameraScannerV2 scanner = new CameraScannerV2(new ItemViewCellFactory(currentOrder).Create().View, settings, currentOrder);
+            View tileView = new ItemViewCellFactory(currentOrder).Create().View;
+            if (settingsReader.CameraScannerVersion == 1)
+            {
+                CameraScannerV1 scannerV1 = new CameraScannerV1(tileView, settings, currentOrder);
+                scannerV1.OnItemScanned = itemScanned;
+                await PopupNavigation.PushAsync(scannerV1, false);
+                return;
+            }
+            CameraScannerV2 scanner = new CameraScannerV2(tileView, settings, currentOrder);
             scanner.OnItemScanned = itemScanned;
             await PopupNavigation.PushAsync(scanner, false);
         }
@@ -371,7 +380,8 @@ namespace Shared.ViewModels.Items
 
         /// <summary>
         /// HOME goes back to the first page; ADD ALL puts each listed item not yet on the order
-        /// there with its first quantity, REMOVE ALL takes the listed lines off it.
+        /// there with its first quantity, REMOVE ALL takes the listed lines off it; HELP opens the
+        /// help topics, REPORT A PROBLEM the safe page with its report.
         /// </summary>
         private async void slideoutMethod(HamburgerMenuItem menuItem)
         {
@@ -387,6 +397,12 @@ namespace Shared.ViewModels.Items
                 case "REMOVE ALL":
                     foreach (ItemViewCellModel vm in ListItems.Where(x => x.IsOnOrder))
                         vm.SetQuantity(0);
+                    break;
+                case "HELP":
+                    await navigation.PushAsync(new SlideoutHelpView(), false);
+                    break;
+                case "REPORT A PROBLEM":
+                    await navigation.PushAsync(new PageSafeView(), false);
                     break;
             }
         }

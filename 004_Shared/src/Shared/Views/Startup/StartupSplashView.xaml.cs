@@ -114,7 +114,8 @@ namespace Shared.Views.Startup
         {
             lastMessage = "checking connection...";
             ConnectivityHelper connectivity = new ConnectivityHelper(viewModel, settings);
-            if (await connectivity.AcceptableConnection())
+            // A configuration refresh restarts the app on a new splash page, which then stays.
+            if (await connectivity.AcceptableConnection() && Application.Current.MainPage == Parent)
                 Application.Current.MainPage = new NavigationPage(new DashboardView());
         }
 

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using BELLABEX.Droid;
+using CameraScan;
+using CameraScan.Droid;
+using Rg.Plugins.Popup.Services;
+using Shared.Ordering.Auxiliary;
+using Shared.Ordering.Headers;
+using Shared.ServiceInterfaces;
+using Shared.Setup;
+using Shared.Setup.Config;
+using Shared.ViewModels.Headers;
+using Shared.ViewModels.Items;
+using Shared.Views.Items;
+using Shared.WebApi;
+using WebApi;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZXing;
+using ZXing.Common;
+using ZXing.Net.Mobile.Forms;
+using Application = Xamarin.Forms.Application;
+
+namespace Tests
+{
+    /// <summary>
+    /// The item list of an order, opened from the header list of the app started through MainActivity,
+    /// with the parameters of its order type from the backend replacement: an item's history, the
+    /// camera scanners, the HTML tile's page and the help and safe pages of its menu, used as a person
+    /// does on the console screen.
+    /// </summary>
+    [Collection("DependencyService")]
+    public class ItemJobsTests : IDisposable
+    {
+        private readonly Server server = Server.Start(0);
+        private readonly StringWriter screen = new StringWriter();
+
+        public ItemJobsTests()
+        {
+            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", server.Url);
+            DependencyService.RegisterSingleton<IFileSystem>(new TempFileSystem("item-jobs-"));
+            typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            new MainActivity().PerformCreate(null);
+            Settings.Instance.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
+        }
+
+        public void Dispose()
+        {
+            while (PopupNavigation.PopupStack.Count > 0)
+                PopupNavigation.PopAsync().Wait();
+            Application.Current = null;
+            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", null);
+            server.Dispose();
+        }
+
+        [Fact]
+        public async Task HistoryButtonOfATileListsTheItemsHistory()
+        {
+            CategoryItemListViewModel list = await items("STD");
+
+            list.ListItems.Single(x => x.Number == "A100").Actions.ActionModels.Single(x => x.ActionType == "history").ActionCommand.Execute(null);
+            console();
+
+            Assert.Contains("INV-5001 | 2024-04-02 | 3", screen.ToString());
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public async Task CameraScannerPutsTheScannedItemOnTheOrder(int version)
+        {
+            Settings.Instance.Configuration.Parameters.Add(new Shared.Setup.Config.Properties.Parameter { Key = "camera scanner version", Value = version.ToString() });
+            CategoryItemListViewModel list = await items("STD");
+
+            list.CameraCommand.Execute(null);
+            console();
+            Page popup = PopupNavigation.PopupStack.Last();
+            for (int i = 0; i < 20 && !list.CurrentOrder.Items.Any(x => x.Number == "A200"); i++)
+            {
+                await Task.Delay(200);
+                if (version == 1)
+                    popup.FindByName<ZXingScannerView>("scanner").ProcessFrame(new BarcodeWriterPixelData { Format = BarcodeFormat.CODE_128, Options = new EncodingOptions { Width = 480, Height = 640 } }.Write("012345000031").Pixels, 480, 640, RGBLuminanceSource.BitmapFormat.BGRA32);
+                else if (((CameraScanViewRenderer)Platform.GetRenderer(popup.FindByName<CameraScanView>("camera"))).Control.Preview is Android.Hardware.Camera camera)
+                    camera.DeliverPreviewFrame(CameraScanTests.nv21WithCode128("012345000031", camera.GetParameters().PreviewSize.Width, camera.GetParameters().PreviewSize.Height));
+            }
+            console("back");
+
+            Assert.Equal(1, list.CurrentOrder.Items.Single(x => x.Number == "A200").Qty);
+        }
+
+        [Fact]
+        public async Task PageOfAnHtmlTileCallsTheTilesAction()
+        {
+            await items("RUSH");
+
+            console("tap SHOW");
+
+            Assert.Contains("something G100", screen.ToString());
+        }
+
+        [Fact]
+        public async Task MenuReportsAProblemFromTheSafePageAndShowsTheHelpTopicsPage()
+        {
+            Settings.Instance.Configuration.Help.Add(new Shared.Setup.Config.Properties.Help { Text = "ORDERING", Link = "/assets/help.html" });
+            await items("STD");
+
+            console("tap MENU", "tap REPORT A PROBLEM", "tap SUBMIT REPORT", "tap Okay", "tap BACK", "tap MENU", "tap HELP", "tap ORDERING");
+
+            Assert.Equal("safe", server.Backend.Reports.Single().Type);
+            Assert.Contains("Ordering help", screen.ToString());
+        }
+
+        /// <summary>
+        /// A stored order of the type for CORNER MARKET, opened by a tap on it in the header list.
+        /// </summary>
+        private async Task<CategoryItemListViewModel> items(string type)
+        {
+            Order order = new Order { Created = DateTime.Now };
+            order.Customers.Add(new Customer { Number = "C100", Name = "CORNER MARKET" });
+            order.Types.Add(new Shared.Ordering.Auxiliary.Type { Value = type });
+            order.Parameters = (await new WebApiOrderMeta(Settings.Instance).Parameters(Settings.Instance.User, order)).Parameters;
+            order.Save();
+            NavigationPage navigation = (NavigationPage)Application.Current.MainPage;
+            HeaderViewModel headers = new HeaderViewModel(navigation.Navigation);
+            headers.ViewAppearing(true);
+
+            headers.HeaderTappedCommand.Execute(headers.Headers.Single(x => x.Header.ID == order.ID));
+            await until(() => navigation.CurrentPage is CategoryItemListView);
+            return (CategoryItemListViewModel)navigation.CurrentPage.BindingContext;
+        }
+
+        private void console(params string[] commands)
+        {
+            new ConsoleScreenHost(new StringReader(string.Join("\n", commands.Append("quit"))), screen) { Popups = PopupNavigation.PopupStack, PopPopup = () => PopupNavigation.PopAsync() }.Run();
+        }
+
+        private static async Task until(Func<bool> condition)
+        {
+            for (int i = 0; i < 200 && !condition(); i++)
+                await Task.Delay(50);
+        }
+    }
+}

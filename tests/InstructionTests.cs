@@ -9,8 +9,10 @@ using Shared.Ordering.Headers;
 using Shared.ServiceInterfaces;
 using Shared.Setup;
 using Shared.Setup.Config;
-using Shared.ViewModels.Creation;
+using Shared.ViewModels.Headers;
+using Shared.ViewModels.Items;
 using Shared.Views.Instructions;
+using Shared.Views.Items;
 using WebApi;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -72,24 +74,22 @@ namespace Tests
         }
 
         [Fact]
-        public void NewOrderWalksItsTypeAndStartPromptsAndIsHandedOnWithTheAnswers()
+        public void NewOrderFromTheHeaderListWalksItsTypeAndStartPromptsToItsItems()
         {
-            Order order = new Order();
             INavigation navigation = Application.Current.MainPage.Navigation;
-            object created = null;
-            InstructionViewModel creator = new InstructionViewModel(navigation, order) { HeaderCreated = (header) => created = header };
-            creator.Next();
+            new HeaderViewModel(navigation).NewCommand.Execute(null);
 
             new ConsoleScreenHost(new StringReader("tap STANDARD ORDER\ntap CORNER MARKET\ntap COMPLETE\ntype 2 PO-7\npick 2 2030-01-02\ntap COMPLETE\ntap OKAY\nquit\n"), TextWriter.Null).Run();
 
-            Assert.Same(order, created);
+            CategoryItemListView items = Assert.IsType<CategoryItemListView>(navigation.NavigationStack.Last());
+            Order order = ((CategoryItemListViewModel)items.BindingContext).CurrentOrder;
             Assert.NotNull(order.ID);
             Assert.Equal("STD", order.Types.Single().Value);
             Assert.Equal("C100", order.Customers.Single().Number);
             Assert.Equal("PO-7", order.Instructions.Single(x => x.Key == "po").Value);
             Assert.Equal("2030-01-02", order.Instructions.Single(x => x.Key == "ship").Value);
             Assert.NotEmpty(order.Instructions.Single(x => x.Key == "terms").Value);
-            Assert.Single(navigation.NavigationStack);
+            Assert.Equal(2, navigation.NavigationStack.Count);
         }
 
         /// <summary>The Android activity that loads the application, as the app's own does.</summary>

@@ -4,9 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using Shared.Commands;
 using Shared.Controls.Buttons;
+using Shared.Data;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
 using Shared.Ordering.Elements.Auxiliary;
+using Shared.Ordering.Favorites;
 using Shared.Ordering.Headers;
 using Shared.Resources;
 using Shared.Serializers;
@@ -106,6 +108,12 @@ namespace Shared.ViewCellModels.Items
 
         public bool ShowMinusButton => IsQuantityVisible && IsOnOrder;
 
+        /// <summary>
+        /// Whether the item is a favourite of the order's first customer: as marked on this device,
+        /// else as its detail says.
+        /// </summary>
+        public bool IsFavorite => favorite()?.IsFavorite ?? Item.Details?.Favorite ?? false;
+
         public bool EnableQtyPassthrough => false;
 
         /// <summary>
@@ -141,12 +149,6 @@ namespace Shared.ViewCellModels.Items
             ItemTappedCommand = new TapCommand(() => OnActionTaken?.Invoke("tapped"));
             SwipeRightCommand = new TapCommand(() => SetQuantity(0));
 
-            // The tile has five button places; an empty action hides its place.
-            Actions = new TileActions();
-            foreach (string action in new ParameterReader(order.Parameters).TileActions.Concat(Enumerable.Repeat("", 5)).Take(5))
-            {
-                Actions.ActionModels.Add(new TileActionViewModel(item, action, onTileActionClicked, false));
-            }
             refresh();
         }
 
@@ -172,6 +174,49 @@ namespace Shared.ViewCellModels.Items
 
             refresh();
             OnActionTaken?.Invoke(Item.Deleted ? "deleted" : "changed");
+        }
+
+        /// <summary>
+        /// Moves the line to another unit the item allows.
+        /// </summary>
+        public bool SetUnit(int uom)
+        {
+            if (!IsQuantityVisible || Item.Details == null || !unitAllowed(uom))
+                return false;
+
+            Item.UOM = uom;
+            if (IsOnOrder)
+                save();
+            refresh();
+            OnActionTaken?.Invoke("changed");
+            return true;
+        }
+
+        /// <summary>
+        /// Gives one of the line's options a value, which the line's stored details carry.
+        /// </summary>
+        public void SetOption(Option option, string value)
+        {
+            if (!IsQuantityVisible)
+                return;
+
+            option.Value = value;
+            OptionHelper.Reblob(Item);
+            if (IsOnOrder)
+                save();
+            refresh();
+        }
+
+        /// <summary>
+        /// Marks the item as a favourite of the order's first customer, or no longer; the mark is
+        /// stored until it is sent.
+        /// </summary>
+        public void ToggleFavorite()
+        {
+            Favorite mark = favorite() ?? new Favorite { Customer = order.Customers.FirstOrDefault()?.Number, Item = Number };
+            mark.IsFavorite = !IsFavorite;
+            mark.Save();
+            refresh();
         }
 
         #endregion
@@ -228,16 +273,15 @@ namespace Shared.ViewCellModels.Items
             for (int next = Item.UOM % 3 + 1; next != Item.UOM; next = next % 3 + 1)
             {
                 if (unitAllowed(next))
-                {
-                    Item.UOM = next;
-                    if (IsOnOrder)
-                        save();
-                    refresh();
-                    OnActionTaken?.Invoke("changed");
-                    return true;
-                }
+                    return SetUnit(next);
             }
             return false;
+        }
+
+        private Favorite favorite()
+        {
+            string customer = order.Customers.FirstOrDefault()?.Number;
+            return Database.Instance.Table<Favorite>().Get().FirstOrDefault(x => x.Customer == customer && x.Item == Number);
         }
 
         private bool unitAllowed(int uom)
@@ -281,6 +325,14 @@ namespace Shared.ViewCellModels.Items
                 UnitColor = ResourceContainer.Get<Color>("colorUom" + Item.UOM),
             };
             Image = new TileImage { ThumbnailLink = thumbnail };
+
+            // The tile has five button places; an empty action hides its place. They are made
+            // again, so they show the line's unit however it changed.
+            Actions = new TileActions();
+            foreach (string action in new ParameterReader(order.Parameters).TileActions.Concat(Enumerable.Repeat("", 5)).Take(5))
+            {
+                Actions.ActionModels.Add(new TileActionViewModel(Item, action, onTileActionClicked, false));
+            }
 
             // A null name tells the bindings that every property changed.
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));

@@ -7,6 +7,7 @@ using Shared.Commands;
 using Shared.Data;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
+using Shared.Ordering.Favorites;
 using Shared.Ordering.Headers;
 using Shared.Ordering.Headers.Architects;
 using Shared.Ordering.Headers.Base;
@@ -27,8 +28,9 @@ namespace Shared.ViewModels.Headers
     /// <summary>
     /// The list of the stored headers, newest first. New creates an order through its prompts
     /// and opens its items, as a tap on an order does; a header's options show its prompts, the
-    /// dashboard of its customers or delete it; Send sends each order not sent yet and keeps its
-    /// confirmation number.
+    /// dashboard of its customers or delete it; Send sends each order not sent yet, has the server
+    /// check it (an error stops it, a warning asks) and keeps its confirmation number, and sends
+    /// the favourites marked since they were last sent.
     /// </summary>
     public class HeaderViewModel : BaseViewModel
     {
@@ -160,7 +162,8 @@ namespace Shared.ViewModels.Headers
         private async void sendMethod()
         {
             List<Order> unsent = Headers.Select(x => x.Header).OfType<Order>().Where(x => x.ConfirmationNumber == "").ToList();
-            if (unsent.Count == 0)
+            List<Favorite> favorites = Database.Instance.Table<Favorite>().Get().Where(x => x.Synced < x.Modified).ToList();
+            if (unsent.Count == 0 && favorites.Count == 0)
             {
                 await DisplayAlert("Send", "There is nothing to send.", "Okay");
                 return;
@@ -174,9 +177,14 @@ namespace Shared.ViewModels.Headers
                 List<Item> items = Database.Instance.Table<Item>().Get().Where(x => x.ParentID == order.ID && !x.Deleted).ToList();
                 SendOrderResponse sent = await api.Order(settings.User, order);
                 SendItemResponse sentItems = sent?.Status == 1 ? await api.Items(settings.User, order, items) : null;
+                string customer = order.Customers.FirstOrDefault()?.Name ?? order.Key;
+                if (sentItems?.Status == 1 && !await accepted(customer, (await api.CheckOrder(settings.User, order)).Alerts))
+                {
+                    results.Add(customer + ": not sent.");
+                    continue;
+                }
                 FinishOrderResponse finished = sentItems?.Status == 1 ? await api.Finish(settings.User, order) : new FinishOrderResponse { ConfirmationNumber = "" };
 
-                string customer = order.Customers.FirstOrDefault()?.Name ?? order.Key;
                 if (finished.ConfirmationNumber == "")
                 {
                     results.Add(customer + ": not sent. " + (finished.Message ?? sentItems?.Message ?? sent?.Message ?? ""));
@@ -188,8 +196,37 @@ namespace Shared.ViewModels.Headers
                 order.Save();
                 results.Add(customer + ": " + finished.ConfirmationNumber);
             }
+            if (favorites.Count > 0)
+            {
+                SendFavoriteResponse sentFavorites = await api.SendFavorites(settings.User, favorites);
+                results.Add("FAVORITES: " + (sentFavorites?.Message ?? "not sent."));
+                foreach (Favorite favorite in sentFavorites?.Status == 1 ? favorites : new List<Favorite>())
+                {
+                    favorite.Synced = favorite.Modified;
+                    Database.Instance.Table<Favorite>().Update(favorite);
+                }
+            }
             await HideWaitScreen();
             await DisplayAlert("Send", string.Join("\r\n", results), "Okay");
+        }
+
+        /// <summary>
+        /// The server's alerts on an order: an error stops it, a warning goes on if the user takes
+        /// its yes option.
+        /// </summary>
+        private async Task<bool> accepted(string customer, List<Alert> alerts)
+        {
+            foreach (Alert alert in alerts.Where(x => x.Active))
+            {
+                if (alert.Type == "error")
+                {
+                    await DisplayAlert(customer, alert.Message, alert.OptionYes);
+                    return false;
+                }
+                if (!await DisplayAlert(customer, alert.Message, alert.OptionYes, alert.OptionNo))
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ using Shared.Setup;
 using Shared.ViewCellModels.Items;
 using Shared.ViewCells.Items.Factories;
 using Shared.ViewModels.Base;
+using Shared.ViewPopups.Items;
 using Shared.ViewPopups.Scanners;
 using Shared.WebApi;
 using Shared.WebApi.Offline;
@@ -257,11 +258,12 @@ namespace Shared.ViewModels.Items
         }
 
         /// <summary>
-        /// A tapped tile is focused.
+        /// A tapped tile is focused and its item opened.
         /// </summary>
-        protected virtual void itemTapped(ItemViewCellModel vm)
+        protected virtual async void itemTapped(ItemViewCellModel vm)
         {
             OnItemFocused?.Invoke(vm);
+            await PopupNavigation.PushAsync(new ItemDetailPopup(vm), false);
         }
 
         #endregion
@@ -283,6 +285,9 @@ namespace Shared.ViewModels.Items
             helper.Apply();
             TotalModel = currentOrder.Totals.Where(x => string.Equals(x.Section, "base", System.StringComparison.OrdinalIgnoreCase)).OrderBy(x => x.Sequence).ToList();
             NotifyPropertyChanged("TotalModel");
+            // A stored order keeps its totals for the list of orders.
+            if (currentOrder.ID != null)
+                currentOrder.Save(false);
         }
 
         private void showMatchingItems()

@@ -4,7 +4,7 @@ using Shared.Legacy.Objects;
 namespace Shared.Ordering.Elements.Auxiliary
 {
     /// <summary>
-    /// One choice of an Option, tied to it by the option's id.
+    /// One choice of an Option, tied to it by the option's id; its value is what the option takes.
     /// </summary>
     public class OptionItem
     {
@@ -13,8 +13,10 @@ namespace Shared.Ordering.Elements.Auxiliary
         public OptionItem(Dictionary<string, object> row)
         {
             OptionOfflineId = Convert.ToString(row, "optionid");
+            Value = Convert.ToString(row, "value");
         }
 
         public string OptionOfflineId { get; set; }
+        public string Value { get; set; }
     }
 }

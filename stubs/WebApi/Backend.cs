@@ -89,6 +89,9 @@ namespace WebApi
                 case "/search/items": return search ( read<ItemSearchRequest> ( body ) );
                 case "/get/ordermeta": return orderMeta ( read<OrderMetaRequest> ( body ) );
                 case "/get/customers": return customers ( read<CustomerRequest> ( body ) );
+                case "/get/groups": return groups ( read<GroupRequest> ( body ) );
+                case "/get/orderparameters": return orderParameters ( read<OrderParameterRequest> ( body ) );
+                case "/get/ardetail": return arDetail ( read<ARDetailRequest> ( body ) );
                 case "/send/order": return sendOrder ( read<SendOrderRequest> ( body ) );
                 case "/delete/order": return deleteOrder ( read<SendOrderRequest> ( body ) );
                 case "/send/items": return items ( read<SendItemRequest> ( body ) , true );
@@ -284,6 +287,40 @@ namespace WebApi
             }
 
             return new CustomerResponseRev { Status = 1 , CustomerSet = set , Customers = found.OrderBy ( x => text ( x , "name" ) ).Select ( x => new Customer ( x ) ).ToList () };
+        }
+
+        /// <summary>The groups below the last group chosen, or the top ones; the set takes the chosen group's name.</summary>
+        private GroupResponseRev groups ( GroupRequest request )
+        {
+            if ( find ( request.User ) == null ) return refused ( new GroupResponseRev () );
+
+            string parent = request.Groups?.LastOrDefault ()?.ID.ToString () ?? "";
+            Row group = rows ( "groups" ).FirstOrDefault ( x => text ( x , "id" ) == parent );
+            List<Group> below = rows ( "groups" ).Where ( x => text ( x , "parentid" ) == parent ).OrderBy ( x => text ( x , "description" ) ).Select ( x => new Group ( x ) ).ToList ();
+            foreach ( Group child in below ) child.HasChildren = rows ( "groups" ).Any ( x => text ( x , "parentid" ) == child.ID.ToString () );
+
+            return new GroupResponseRev ( below ) { Status = 1 , GroupSet = new Shared.Legacy.Objects.GroupSet { ID = group == null ? 0 : Cell.ToInt32 ( group , "id" ) , Description = group == null ? "ALL GROUPS" : text ( group , "description" ) , AlwaysShowList = true } };
+        }
+
+        private OrderParameterResponseRev orderParameters ( OrderParameterRequest request )
+        {
+            if ( find ( request.User ) == null ) return refused ( new OrderParameterResponseRev () );
+
+            string type = request.OrderTypes?.FirstOrDefault ()?.Value;
+            return new OrderParameterResponseRev { Status = 1 , Parameters = rows ( "orderparameters" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Parameter { Key = text ( x , "key" ) , Value = text ( x , "value" ) } ).ToList () };
+        }
+
+        /// <summary>The header fields of the document's customers with their open balance, and their open invoices by date.</summary>
+        private ARDetailResponse arDetail ( ARDetailRequest request )
+        {
+            if ( find ( request.User ) == null ) return refused ( new ARDetailResponse () );
+
+            List<string> customers = ( request.Customers ?? new List<Customer>() ).Select ( x => x.Number ).ToList ();
+            List<Row> invoices = rows ( "arinvoices" ).Where ( x => customers.Contains ( text ( x , "customer" ) ) ).OrderBy ( x => text ( x , "date" ) ).ToList ();
+            List<ARHeader> headers = rows ( "arheaders" ).Where ( x => customers.Contains ( text ( x , "customer" ) ) ).Select ( x => new ARHeader ( x ) ).ToList ();
+            if ( invoices.Count > 0 ) headers.Add ( new ARHeader { Label = "OPEN BALANCE" , Value = invoices.Sum ( x => Cell.ToDouble ( x , "amount" ) ).ToString ( "0.00" ) } );
+
+            return new ARDetailResponse { Status = 1 , Headers = headers , Invoices = invoices.Select ( x => new ARInvoice ( x ) ).ToList () };
         }
 
         // ***********************************************************************

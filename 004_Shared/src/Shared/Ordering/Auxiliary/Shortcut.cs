@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace Shared.Ordering.Auxiliary
 {
     /// <summary>
@@ -9,5 +11,11 @@ namespace Shared.Ordering.Auxiliary
         public string Label { get; set; }
         public string Action { get; set; }
         public string Parameters { get; set; }
+
+        /// <summary>
+        /// An empty place (no label) hides its button.
+        /// </summary>
+        [JsonIgnore]
+        public bool IsVisible => !string.IsNullOrEmpty(Label);
     }
 }

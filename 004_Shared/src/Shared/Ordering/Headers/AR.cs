@@ -1,4 +1,9 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
 using Shared.Data;
+using Shared.Ordering.Auxiliary;
+using Shared.Serializers;
+using SQLite;
 
 namespace Shared.Ordering.Headers
 {
@@ -13,6 +18,15 @@ namespace Shared.Ordering.Headers
         public string CheckNumber { get; set; }
         public float Total { get; set; }
         public float Applied { get; set; }
+
+        /// <summary>
+        /// The payments applied to its invoices, one to an invoice.
+        /// </summary>
+        [Ignore]
+        public List<Payment> Payments { get; set; } = new List<Payment>();
+
+        [JsonIgnore]
+        public string PaymentBlob { get => JSON.Serialize(Payments); set => Payments = read<Payment>(value); }
 
         protected override void store() => store(Database.Instance.Table<AR>());
     }

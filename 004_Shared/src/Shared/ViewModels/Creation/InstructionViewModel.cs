@@ -6,6 +6,7 @@ using IxvoNix.DTO.Responses;
 using Shared.Commands;
 using Shared.Customization;
 using Shared.Ordering.Auxiliary;
+using Shared.Ordering.Enums;
 using Shared.Ordering.Headers;
 using Shared.Ordering.Headers.Base;
 using Shared.ViewModels.Base;
@@ -190,6 +191,9 @@ namespace Shared.ViewModels.Creation
                 chainPages.Clear();
             }
 
+            // A new order whose type's entry type is AR becomes that AR document.
+            if (header.ID == null && header is Order order && new ParameterReader(order.Parameters).TypeOfHeader == TypeOfHeader.AR)
+                header = new AR { Customers = order.Customers, Types = order.Types, Parameters = order.Parameters };
             if (header.ID == null)
                 header.Created = DateTime.Now;
             header.Save();
@@ -224,6 +228,7 @@ namespace Shared.ViewModels.Creation
                 header.Types = new List<Type> { new Type { Key = typeInstruction.Key, Value = typeInstruction.Value, Description = item?.Description } };
 
                 OrderMetaResponseRev response = await new WebApiOrderMeta(settings).Get(settings.User, header);
+                header.Parameters = (await new WebApiOrderParameter(settings).Get(settings.User, header)).Parameters;
                 if (header is Order order)
                     order.Instructions = response.Instructions;
             }

@@ -13,11 +13,13 @@ using Shared.Ordering.Headers.Base;
 using Shared.ViewCellModels.Headers;
 using Shared.ViewModels.Base;
 using Shared.ViewModels.Creation;
+using Shared.Views.AccountsReceivable;
 using Shared.Views.Dashboards;
 using Shared.Views.Development;
 using Shared.Views.Help;
 using Shared.Views.Instructions;
 using Shared.Views.Items;
+using Shared.Views.Offline;
 using Shared.WebApi;
 using Xamarin.Forms;
 using HamburgerMenuItem = Shared.Legacy.Objects.HamburgerMenuItem;
@@ -26,9 +28,10 @@ namespace Shared.ViewModels.Headers
 {
     /// <summary>
     /// The list of the stored headers, newest first. New creates an order through its prompts
-    /// and opens its items, as a tap on an order does; a header's options show its prompts, the
-    /// dashboard of its customers or delete it; Send sends each order not sent yet and keeps its
-    /// confirmation number.
+    /// and opens its items, as a tap on an order does (an AR document opens its AR menu); a
+    /// header's options show its prompts, the dashboard of its customers or delete it; Send sends
+    /// each order not sent yet and keeps its confirmation number. The menu leads to the offline
+    /// data, help and development pages.
     /// </summary>
     public class HeaderViewModel : BaseViewModel
     {
@@ -54,6 +57,7 @@ namespace Shared.ViewModels.Headers
 
         public List<HamburgerMenuItem> HamburgerMenuItems { get; } = new List<HamburgerMenuItem>
         {
+            new HamburgerMenuItem("OFFLINE") { Tag = "offline" },
             new HamburgerMenuItem("HELP") { Tag = "help" },
             new HamburgerMenuItem("DEVELOPMENT") { Tag = "development" },
         };
@@ -116,7 +120,10 @@ namespace Shared.ViewModels.Headers
 
         private async void created(object header)
         {
-            await openOrder((Order)header);
+            if (header is AR ar)
+                await navigation.PushAsync(new ARMenuView(ar), false);
+            else
+                await openOrder((Order)header);
         }
 
         /// <summary>
@@ -124,6 +131,8 @@ namespace Shared.ViewModels.Headers
         /// </summary>
         private async void headerTappedMethod(HeaderViewCellModel row)
         {
+            if (row.Header is AR ar && !(navigation.NavigationStack.LastOrDefault() is ARMenuView))
+                await navigation.PushAsync(new ARMenuView(ar), false);
             Order order = row.Header as Order;
             if (order == null || opening)
                 return;
@@ -217,6 +226,9 @@ namespace Shared.ViewModels.Headers
         {
             switch (item.Tag)
             {
+                case "offline":
+                    await navigation.PushAsync(new OfflineView(), false);
+                    break;
                 case "help":
                     await navigation.PushAsync(new SlideoutHelpView(), false);
                     break;

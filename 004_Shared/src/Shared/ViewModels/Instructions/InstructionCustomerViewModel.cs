@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using IxvoNix.DTO.Responses;
@@ -10,19 +11,23 @@ using Shared.WebApi;
 using ItemTappedEventArgs = Syncfusion.ListView.XForms.ItemTappedEventArgs;
 using Xamarin.Forms;
 using Customer = Shared.Ordering.Auxiliary.Customer;
+using Group = Shared.Ordering.Auxiliary.Group;
 
 namespace Shared.ViewModels.Instructions
 {
     /// <summary>
     /// A prompt answered by choosing the header's customers among the user's (one, or several when
     /// the customer set allows it). The chosen ones become the header's customers and their names
-    /// the answer.
+    /// the answer. The menu browses the customer groups: a group shows its customers and offers the
+    /// groups below it, ALL GROUPS goes back to all customers.
     /// </summary>
     public class InstructionCustomerViewModel : InstructionBaseViewModel
     {
         #region Class Variables
 
         private CustomerSet customerSet = new CustomerSet();
+        private List<Group> groups = new List<Group>();
+        private List<Group> offered = new List<Group>();
 
         #endregion
 
@@ -54,8 +59,10 @@ namespace Shared.ViewModels.Instructions
             CustomerTappedCommand = new Command<ItemTappedEventArgs>(customerTapped);
             SelectAllCommand = new TapCommand(selectAll);
             OkayCommand = new TapCommand(() => done(string.Join(", ", Customers.Where(x => x.Selected).Select(x => x.Customer.Name))));
+            SlideoutCommand = new Command<HamburgerMenuItem>(slideout);
 
             loadCustomers();
+            loadGroups();
         }
 
         #endregion
@@ -77,13 +84,44 @@ namespace Shared.ViewModels.Instructions
         /// </summary>
         private async void loadCustomers()
         {
-            CustomerResponseRev response = await new WebApiCustomer(settings).Get(settings.User, null);
+            CustomerResponseRev response = await new WebApiCustomer(settings).Get(settings.User, groups);
             customerSet = response.CustomerSet ?? customerSet;
+            Customers.Clear();
             foreach (Customer customer in response.Customers)
                 Customers.Add(new CustomerMetaViewCellModel(customer, customerSet, header.Customers.Any(x => x.Number == customer.Number)));
 
             if (Customers.Count == 0)
                 await DisplayAlert(instruction.Description, response.Message ?? "No customers were found.", "OKAY");
+        }
+
+        /// <summary>
+        /// The menu offers the groups below the chosen one after HOME.
+        /// </summary>
+        private async void loadGroups()
+        {
+            offered = (await new WebApiGroup(settings).Get(settings.User, groups)).Groups;
+            while (HamburgerMenuItems.Count > 1)
+                HamburgerMenuItems.RemoveAt(1);
+            if (groups.Count > 0)
+                HamburgerMenuItems.Add(new HamburgerMenuItem("ALL GROUPS"));
+            foreach (Group group in offered)
+                HamburgerMenuItems.Add(new HamburgerMenuItem(group.Description) { Tag = group.ID.ToString() });
+        }
+
+        private async void slideout(HamburgerMenuItem item)
+        {
+            if (item.Text == "HOME")
+            {
+                await navigation.PopToRootAsync(false);
+                return;
+            }
+            Group group = offered.FirstOrDefault(x => x.ID.ToString() == item.Tag);
+            if (group != null)
+                groups.Add(group);
+            else
+                groups.Clear();
+            loadCustomers();
+            loadGroups();
         }
 
         /// <summary>

@@ -516,6 +516,7 @@ namespace Shared.ViewModels.Offline
 
         private void reportPropertiesChanged()
         {
+            NotifyPropertyChanged(null);
             NotifyPropertyChanged("CurrentModeText");
             NotifyPropertyChanged("OppositeModeText");
             NotifyPropertyChanged("BackgroundColor");

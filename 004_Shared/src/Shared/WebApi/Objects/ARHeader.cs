@@ -8,14 +8,14 @@ namespace Shared.WebApi.Objects
     {
         public ARHeader () { }
 
-        /// <summary>Reads the lowercase "field" and "value" columns of the row.</summary>
+        /// <summary>Reads the lowercase "field" and "value" columns of the row; the field is shown as the label.</summary>
         public ARHeader ( Dictionary<string , object> row )
         {
-            Field = Change.ToString ( row , "field" );
+            Label = Change.ToString ( row , "field" );
             Value = Change.ToString ( row , "value" );
         }
 
-        public string Field { get; set; }
+        public string Label { get; set; }
 
         public string Value { get; set; }
     }

@@ -297,7 +297,6 @@ namespace WebApi
             string parent = request.Groups?.LastOrDefault ()?.ID.ToString () ?? "";
             Row group = rows ( "groups" ).FirstOrDefault ( x => text ( x , "id" ) == parent );
             List<Group> below = rows ( "groups" ).Where ( x => text ( x , "parentid" ) == parent ).OrderBy ( x => text ( x , "description" ) ).Select ( x => new Group ( x ) ).ToList ();
-            foreach ( Group child in below ) child.HasChildren = rows ( "groups" ).Any ( x => text ( x , "parentid" ) == child.ID.ToString () );
 
             return new GroupResponseRev ( below ) { Status = 1 , GroupSet = new Shared.Legacy.Objects.GroupSet { ID = group == null ? 0 : Cell.ToInt32 ( group , "id" ) , Description = group == null ? "ALL GROUPS" : text ( group , "description" ) , AlwaysShowList = true } };
         }

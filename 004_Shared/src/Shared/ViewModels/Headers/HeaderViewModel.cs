@@ -14,11 +14,13 @@ using Shared.Ordering.Headers.Base;
 using Shared.ViewCellModels.Headers;
 using Shared.ViewModels.Base;
 using Shared.ViewModels.Creation;
+using Shared.Views.AccountsReceivable;
 using Shared.Views.Dashboards;
 using Shared.Views.Development;
 using Shared.Views.Help;
 using Shared.Views.Instructions;
 using Shared.Views.Items;
+using Shared.Views.Offline;
 using Shared.WebApi;
 using Xamarin.Forms;
 using HamburgerMenuItem = Shared.Legacy.Objects.HamburgerMenuItem;
@@ -27,10 +29,11 @@ namespace Shared.ViewModels.Headers
 {
     /// <summary>
     /// The list of the stored headers, newest first. New creates an order through its prompts
-    /// and opens its items, as a tap on an order does; a header's options show its prompts, the
-    /// dashboard of its customers or delete it; Send sends each order not sent yet, has the server
-    /// check it (an error stops it, a warning asks) and keeps its confirmation number, and sends
-    /// the favourites marked since they were last sent.
+    /// and opens its items, as a tap on an order does (an AR document opens its AR menu); a
+    /// header's options show its prompts, the dashboard of its customers or delete it; Send sends
+    /// each order not sent yet, has the server check it (an error stops it, a warning asks) and
+    /// keeps its confirmation number, and sends the favourites marked since they were last sent.
+    /// The menu leads to the offline data, help and development pages.
     /// </summary>
     public class HeaderViewModel : BaseViewModel
     {
@@ -56,6 +59,7 @@ namespace Shared.ViewModels.Headers
 
         public List<HamburgerMenuItem> HamburgerMenuItems { get; } = new List<HamburgerMenuItem>
         {
+            new HamburgerMenuItem("OFFLINE") { Tag = "offline" },
             new HamburgerMenuItem("HELP") { Tag = "help" },
             new HamburgerMenuItem("DEVELOPMENT") { Tag = "development" },
         };
@@ -118,7 +122,10 @@ namespace Shared.ViewModels.Headers
 
         private async void created(object header)
         {
-            await openOrder((Order)header);
+            if (header is AR ar)
+                await navigation.PushAsync(new ARMenuView(ar), false);
+            else
+                await openOrder((Order)header);
         }
 
         /// <summary>
@@ -126,6 +133,8 @@ namespace Shared.ViewModels.Headers
         /// </summary>
         private async void headerTappedMethod(HeaderViewCellModel row)
         {
+            if (row.Header is AR ar && !(navigation.NavigationStack.LastOrDefault() is ARMenuView))
+                await navigation.PushAsync(new ARMenuView(ar), false);
             Order order = row.Header as Order;
             if (order == null || opening)
                 return;
@@ -254,6 +263,9 @@ namespace Shared.ViewModels.Headers
         {
             switch (item.Tag)
             {
+                case "offline":
+                    await navigation.PushAsync(new OfflineView(), false);
+                    break;
                 case "help":
                     await navigation.PushAsync(new SlideoutHelpView(), false);
                     break;

@@ -122,7 +122,7 @@ namespace Tests
             Order order = new Order { Created = DateTime.Now };
             order.Customers.Add(new Customer { Number = "C100", Name = "CORNER MARKET" });
             order.Types.Add(new Shared.Ordering.Auxiliary.Type { Value = type });
-            order.Parameters = (await new WebApiOrderMeta(Settings.Instance).Parameters(Settings.Instance.User, order)).Parameters;
+            order.Parameters = (await new WebApiOrderParameter(Settings.Instance).Get(Settings.Instance.User, order)).Parameters;
             order.Save();
             NavigationPage navigation = (NavigationPage)Application.Current.MainPage;
             HeaderViewModel headers = new HeaderViewModel(navigation.Navigation);

@@ -83,7 +83,7 @@ namespace Tests
             Assert.Contains("C100 | CORNER MARKET", screen);
             Assert.Contains("C200 | HILLTOP DELI | COLLECTED: | ALLOCATED: | 84.30 | 80.00 | NOT SENT", screen);
             Assert.IsType<InstructionListView>(((NavigationPage)app.MainPage).CurrentPage);
-            Assert.EndsWith("ORDER TYPE\n[2] AR COLLECTION\n[3] RUSH ORDER\n[4] STANDARD ORDER\n[5] BACK\n> ", screen);
+            Assert.EndsWith("ORDER TYPE\n[2] AR COLLECTION\n[3] CHECK-IN\n[4] RUSH ORDER\n[5] STANDARD ORDER\n[6] BACK\n> ", screen);
         }
 
         [Fact]

@@ -14,6 +14,7 @@ using Shared.Setup;
 using Shared.Setup.Config;
 using Shared.ViewModels.Headers;
 using Shared.ViewModels.Items;
+using Shared.Views.Dashboards;
 using Shared.Views.Items;
 using Shared.WebApi;
 using WebApi;
@@ -31,7 +32,7 @@ namespace Tests
     /// The item list of an order, opened from the header list of the app started through MainActivity,
     /// with the parameters of its order type from the backend replacement: an item's history, the
     /// camera scanners, the HTML tile's page and the help and safe pages of its menu, used as a person
-    /// does on the console screen.
+    /// does on the console screen; a check-in order's tiles and totals from its start.
     /// </summary>
     [Collection("DependencyService")]
     public class ItemJobsTests : IDisposable
@@ -112,6 +113,23 @@ namespace Tests
 
             Assert.Equal("safe", server.Backend.Reports.Single().Type);
             Assert.Contains("Ordering help", screen.ToString());
+        }
+
+        [Fact]
+        public void CheckInTilesShowEachLinesStateAndTheTotalsCountIt()
+        {
+            // COLA 12 OZ's quantity box three times (its shipped quantity 1, then 2 and 3 of 3 expected), GIFT BASKET's once.
+            Application.Current.MainPage = new NavigationPage(new DashboardView());
+            console("tap START", "tap CHECK-IN", "tap CORNER MARKET", "tap COMPLETE", "tap 9", "tap 10", "tap 10", "tap 23");
+            string shown = screen.ToString().Replace("\r", "");
+            string last = shown.Substring(shown.LastIndexOf("=="));
+
+            Assert.Contains("SHIPPED | COLA 12 OZ | EXPECTED 3", shown);
+            Assert.Contains("RIGHT ON | COLA 12 OZ | EXPECTED 3", last);
+            Assert.Contains("OFF-LIST | GIFT BASKET", last);
+            Assert.Contains("COMPLETED:\n2\nRIGHT ON:\n1\nUNDER:\n0\nOVER:\n0\nSHIPPED:\n1\nOFF-LIST:\n1", last);
+            ItemListViewModel list = (ItemListViewModel)((NavigationPage)Application.Current.MainPage).CurrentPage.BindingContext;
+            Assert.Equal(Color.FromHex("#C5E0B4"), list.ListItems.Single(x => x.Number == "A100").Watermark.BackColor);
         }
 
         /// <summary>

@@ -306,7 +306,12 @@ namespace WebApi
             if ( find ( request.User ) == null ) return refused ( new OrderParameterResponseRev () );
 
             string type = request.OrderTypes?.FirstOrDefault ()?.Value;
-            return new OrderParameterResponseRev { Status = 1 , Parameters = rows ( "orderparameters" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Parameter { Key = text ( x , "key" ) , Value = text ( x , "value" ) } ).ToList () };
+            return new OrderParameterResponseRev
+            {
+                Status = 1 ,
+                Parameters = rows ( "orderparameters" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Parameter { Key = text ( x , "key" ) , Value = text ( x , "value" ) } ).ToList () ,
+                Totals = rows ( "ordertotals" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Total { Section = text ( x , "section" ) , Sequence = Cell.ToInt32 ( x , "sequence" ) , Label = text ( x , "label" ) , Value = text ( x , "value" ) } ).ToList () ,
+            };
         }
 
         /// <summary>The header fields of the document's customers with their open balance, and their open invoices by date.</summary>

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Shared.Ordering.Elements.Enums;
 using Shared.Ordering.Enums;
+using Xamarin.Forms;
 
 namespace Shared.Ordering.Auxiliary
 {
@@ -58,6 +60,17 @@ namespace Shared.Ordering.Auxiliary
         /// "component" or a custom action's JSON), separated by "|"; "uom" when absent.
         /// </summary>
         public List<string> TileActions => read("tile actions", "uom").Split('|').Where(x => x.Trim() != "").ToList();
+
+        /// <summary>
+        /// The colour of a check-in state: "checkin offlist color", "checkin unscanned color"
+        /// (shipped), "checkin incomplete color" (under), "checkin complete color" (right on) or
+        /// "checkin exceeded color" (over); white when absent.
+        /// </summary>
+        public Color CheckInColor(CheckInStatus status)
+        {
+            string state = new[] { "", "offlist", "unscanned", "incomplete", "complete", "exceeded" }[(int)status];
+            return (Color)new ColorTypeConverter().ConvertFromInvariantString(read("checkin " + state + " color", "White"));
+        }
 
         string read(string key, string defaultValue)
         {

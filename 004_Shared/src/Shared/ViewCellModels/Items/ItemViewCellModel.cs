@@ -9,6 +9,8 @@ using Shared.Data;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
 using Shared.Ordering.Elements.Auxiliary;
+using Shared.Ordering.Elements.Enums;
+using Shared.Ordering.Enums;
 using Shared.Ordering.Favorites;
 using Shared.Ordering.Headers;
 using Shared.Resources;
@@ -79,16 +81,19 @@ namespace Shared.ViewCellModels.Items
         public string Description => Item.Details?.Description ?? Item.OriginalDescription;
 
         /// <summary>
-        /// The detail's display fields, one "FIELD value" line each in the field's colour.
+        /// The detail's display fields, one "FIELD value" line each in the field's colour; a line
+        /// expected in a check-in shows that quantity first.
         /// </summary>
         public string HtmlDetail
         {
             get
             {
-                if (Item.Details == null || string.IsNullOrEmpty(Item.Details.DisplayBlob))
+                if (Item.Details == null)
                     return "";
 
-                List<Dictionary<string, string>> fields = JSON.Deserialize<List<Dictionary<string, string>>>(Item.Details.DisplayBlob) ?? new List<Dictionary<string, string>>();
+                List<Dictionary<string, string>> fields = JSON.Deserialize<List<Dictionary<string, string>>>(Item.Details.DisplayBlob ?? "null") ?? new List<Dictionary<string, string>>();
+                if (checkInStatus() > CheckInStatus.OFFLIST)
+                    fields.Insert(0, new Dictionary<string, string> { { "Field", "EXPECTED" }, { "Value", Item.Details.CheckInQty.ToString() }, { "Color", "" } });
                 return string.Join("<br/>", fields.Where(x => !string.IsNullOrEmpty(x["Field"])).Select(x =>
                     string.IsNullOrEmpty(x["Color"]) ? "<b>" + x["Field"] + "</b> " + x["Value"] : "<font color=\"" + x["Color"] + "\"><b>" + x["Field"] + "</b> " + x["Value"] + "</font>"));
             }
@@ -308,6 +313,22 @@ namespace Shared.ViewCellModels.Items
             return (uom == 1 ? details.UOM1 : uom == 2 ? details.UOM2 : uom == 3 ? details.UOM3 : "") ?? "";
         }
 
+        /// <summary>
+        /// In a check-in order, tested in this order: off-list (a negative CheckInQty), shipped (the
+        /// default quantity), then under, right on or over the expected quantity; else UNKNOWN.
+        /// </summary>
+        private CheckInStatus checkInStatus()
+        {
+            ItemDetail details = Item.Details;
+            if (details == null || new ParameterReader(order.Parameters).TypeOfHeader != TypeOfHeader.CheckIn)
+                return CheckInStatus.UNKNOWN;
+            if (details.CheckInQty < 0)
+                return CheckInStatus.OFFLIST;
+            if (Item.Qty == details.DefaultQty)
+                return CheckInStatus.SHIPPED;
+            return Item.Qty < details.CheckInQty ? CheckInStatus.UNDER : Item.Qty == details.CheckInQty ? CheckInStatus.RIGHTON : CheckInStatus.OVER;
+        }
+
         private void refresh()
         {
             ItemDetail details = Item.Details;
@@ -318,11 +339,14 @@ namespace Shared.ViewCellModels.Items
             if (thumbnail.Contains("{local}"))
                 thumbnail = thumbnail.Replace("{local}", DependencyService.Get<IFileSystem>().Path);
 
+            // A check-in line shows its state (the detail's own watermark colour still wins) on the
+            // order's colour for that state.
+            CheckInStatus status = checkInStatus();
             Watermark = new TileWatermark
             {
-                Text = details?.WatermarkText,
-                FontColor = string.IsNullOrEmpty(details?.WatermarkColor) ? Color.LightGray : Color.FromHex(details.WatermarkColor),
-                BackColor = IsOnOrder ? ResourceContainer.Get<Color>("colorBackgroundLight") : Color.White,
+                Text = status == CheckInStatus.UNKNOWN ? details?.WatermarkText : new[] { "", "OFF-LIST", "SHIPPED", "UNDER", "RIGHT ON", "OVER" }[(int)status],
+                FontColor = string.IsNullOrEmpty(details?.WatermarkColor) ? status == CheckInStatus.UNKNOWN ? Color.LightGray : new Color(0, 0, 0, .35) : Color.FromHex(details.WatermarkColor),
+                BackColor = status != CheckInStatus.UNKNOWN ? new ParameterReader(order.Parameters).CheckInColor(status) : IsOnOrder ? ResourceContainer.Get<Color>("colorBackgroundLight") : Color.White,
             };
             Flag = new TileFlag
             {

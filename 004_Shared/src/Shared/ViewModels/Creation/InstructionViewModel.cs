@@ -218,7 +218,7 @@ namespace Shared.ViewModels.Creation
         #region Private Methods
 
         /// <summary>
-        /// A new order type replaces the header's type and brings its prompts.
+        /// A new order type replaces the header's type and brings its prompts, parameters and totals.
         /// </summary>
         private async void typeChosen()
         {
@@ -228,9 +228,13 @@ namespace Shared.ViewModels.Creation
                 header.Types = new List<Type> { new Type { Key = typeInstruction.Key, Value = typeInstruction.Value, Description = item?.Description } };
 
                 OrderMetaResponseRev response = await new WebApiOrderMeta(settings).Get(settings.User, header);
-                header.Parameters = (await new WebApiOrderParameter(settings).Get(settings.User, header)).Parameters;
+                OrderParameterResponseRev parameters = await new WebApiOrderParameter(settings).Get(settings.User, header);
+                header.Parameters = parameters.Parameters;
                 if (header is Order order)
+                {
                     order.Instructions = response.Instructions;
+                    order.Totals = parameters.Totals;
+                }
             }
 
             Next();

@@ -2,7 +2,6 @@ using System;
 using Evsanix.DataCapture.Barcode.Tracking.Capture.Unified.Shared;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture.Unified;
-using Evsanix.DataCapture.Core.Source.Unified;
 
 namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified
 {
@@ -30,13 +29,6 @@ namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified
         }
 
         public void AddListener(IBarcodeTrackingListener listener) => Current.AddListener(ArgumentValidation.RequireNotNull(listener, nameof(listener)));
-
-        public void RemoveListener(IBarcodeTrackingListener listener) => Current.RemoveListener(ArgumentValidation.RequireNotNull(listener, nameof(listener)));
-
-        /// <summary>
-        /// Throws when no platform has supplied a recommended camera settings provider.
-        /// </summary>
-        public static CameraSettings RecommendedCameraSettings => BarcodeTrackingAbstract.RecommendedCameraSettings?.Invoke() ?? throw ArgumentValidation.NotImplementedInReferenceAssembly();
 
         public event EventHandler<BarcodeTrackingEventArgs> SessionUpdated { add => Current.SessionUpdated += value; remove => Current.SessionUpdated -= value; }
 

@@ -35,7 +35,7 @@ namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified.Implementation
 
         public override void AddListener(IBarcodeTrackingListener listener)
         {
-            // One redirector per shared listener, so RemoveListener hands Java the object it got.
+            // One redirector per shared listener.
             if (!DependencyRegistry<BarcodeTrackingListenerRedirector>.TryGet(listener, out var result))
             {
                 result = new BarcodeTrackingListenerRedirector(listener);
@@ -43,14 +43,6 @@ namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified.Implementation
             }
 
             PlatformImpl.AddListener(result);
-        }
-
-        public override void RemoveListener(IBarcodeTrackingListener listener)
-        {
-            if (DependencyRegistry<BarcodeTrackingListenerRedirector>.TryGet(listener, out var result) && result != null)
-            {
-                PlatformImpl.RemoveListener(result);
-            }
         }
 
         public override event EventHandler<BarcodeTrackingEventArgs> SessionUpdated

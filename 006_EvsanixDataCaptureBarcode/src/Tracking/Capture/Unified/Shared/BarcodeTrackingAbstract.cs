@@ -12,7 +12,6 @@ namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified.Shared
         public static Func<CameraSettings> RecommendedCameraSettings { get; set; }
 
         public abstract void AddListener(IBarcodeTrackingListener listener);
-        public abstract void RemoveListener(IBarcodeTrackingListener listener);
         public abstract event EventHandler<BarcodeTrackingEventArgs> SessionUpdated;
     }
 }

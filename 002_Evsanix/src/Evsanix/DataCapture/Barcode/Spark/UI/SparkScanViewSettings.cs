@@ -59,8 +59,6 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
         /// </summary>
         public ISparkScanScanningMode DefaultScanningMode
         {
-            [Register("getDefaultScanningMode", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;", "")]
-            get => InvokeObjectGetter<SparkScanScanningModeInternal>("getDefaultScanningMode.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;").FromNative();
             [Register("setDefaultScanningMode", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;)V", "")]
             set => InvokeObjectSetter("setDefaultScanningMode.(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;)V", value?.ToNative());
         }

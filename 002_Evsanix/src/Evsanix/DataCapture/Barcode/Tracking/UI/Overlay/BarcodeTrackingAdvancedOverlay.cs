@@ -46,8 +46,6 @@ namespace Evsanix.DataCapture.Barcode.Tracking.UI.Overlay
 
         public IBarcodeTrackingAdvancedOverlayListener Listener
         {
-            [Register("getListener", "()Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingAdvancedOverlayListener;", "")]
-            get => InvokeObjectGetter<IBarcodeTrackingAdvancedOverlayListener>("getListener.()Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingAdvancedOverlayListener;");
             [Register("setListener", "(Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingAdvancedOverlayListener;)V", "")]
             set => InvokeObjectArguments("setListener.(Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingAdvancedOverlayListener;)V", value);
         }
@@ -102,12 +100,6 @@ namespace Evsanix.DataCapture.Barcode.Tracking.UI.Overlay
             {
                 GC.KeepAlive(values);
             }
-        }
-
-        private unsafe T InvokeObjectGetter<T>(string signature) where T : class, IJavaObject
-        {
-            JniObjectReference result = _members.InstanceMethods.InvokeNonvirtualObjectMethod(signature, this, null);
-            return GetObject<T>(result.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -77,8 +77,6 @@ namespace Evsanix.DataCapture.Barcode.Tracking.UI.Overlay
 
         public IBarcodeTrackingBasicOverlayListener Listener
         {
-            [Register("getListener", "()Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingBasicOverlayListener;", "")]
-            get => InvokeObjectGetter<IBarcodeTrackingBasicOverlayListener>("getListener.()Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingBasicOverlayListener;");
             [Register("setListener", "(Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingBasicOverlayListener;)V", "")]
             set => InvokeObjectArguments("setListener.(Lcom/evsanix/datacapture/barcode/tracking/ui/overlay/BarcodeTrackingBasicOverlayListener;)V", value);
         }

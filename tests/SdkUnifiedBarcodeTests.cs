@@ -13,6 +13,7 @@ using Evsanix.DataCapture.Core.Capture.Unified;
 using Evsanix.DataCapture.Core.Data.Unified;
 using Java.Interop;
 using Xunit;
+using static SdkJava;
 using PlatformCapture = Evsanix.DataCapture.Barcode.Capture.BarcodeCapture;
 using PlatformCaptureListener = Evsanix.DataCapture.Barcode.Capture.IBarcodeCaptureListener;
 using PlatformCaptureStyle = Evsanix.DataCapture.Barcode.UI.Overlay.BarcodeCaptureOverlayStyle;
@@ -47,17 +48,9 @@ public class SdkUnifiedBarcodeTests
     // and the one behind the events), through the connector the platform listener's method registers.
     static void CallJavaListeners(int from, Java.Lang.Object javaMode, Type platformListener, string method, params IntPtr[] arguments)
     {
-        var connector = platformListener.GetMethod(method).GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
-        var callback = (Delegate)Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        var callback = JavaCallback(platformListener.GetMethod(method).GetCustomAttribute<RegisterAttribute>());
         foreach (var added in JniCallLog.Calls.Skip(from).Where(c => c.Member == "addListener" && platformListener.IsInstanceOfType(c.Arguments.Single())))
             callback.DynamicInvoke(new object[] { IntPtr.Zero, ((Java.Lang.Object)added.Arguments.Single()).Handle, javaMode.Handle }.Concat(arguments.Cast<object>()).ToArray());
-    }
-
-    // The Java object a Unified object wraps.
-    static object PlatformOf(object unified)
-    {
-        var current = unified.GetType().GetProperty("Current", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(unified);
-        return current.GetType().GetProperty("PlatformImpl").GetValue(current);
     }
 
     [Fact]

@@ -44,9 +44,7 @@ public class SdkUnifiedCoreTests
         var javaListener = Assert.IsAssignableFrom<PlatformListener>(added.Arguments.Single());
 
         // Java reports a status on its context through the connector that onStatusChanged registers.
-        var register = typeof(PlatformListener).GetMethod(nameof(PlatformListener.OnStatusChanged)).GetCustomAttribute<RegisterAttribute>();
-        var connector = register.Connector.Split(':');
-        var onStatusChanged = (Delegate)Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        var onStatusChanged = SdkJava.JavaCallback(typeof(PlatformListener).GetMethod(nameof(PlatformListener.OnStatusChanged)).GetCustomAttribute<RegisterAttribute>());
         var javaContext = DependencyRegistry<PlatformContext>.Get(context);
         var status = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/common/ContextStatus", "()V");
         onStatusChanged.DynamicInvoke(IntPtr.Zero, javaListener.Handle, javaContext.Handle, status);

@@ -48,9 +48,7 @@ public class SdkUnifiedCountTests
     // Java calls method on a managed listener through the connector the platform listener's method registers.
     static void CallJava(Type platformListener, string method, params object[] handles)
     {
-        var connector = platformListener.GetMethod(method).GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
-        var callback = (Delegate)Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-        callback.DynamicInvoke(new object[] { IntPtr.Zero }.Concat(handles).ToArray());
+        SdkJava.JavaCallback(platformListener.GetMethod(method).GetCustomAttribute<RegisterAttribute>()).DynamicInvoke(new object[] { IntPtr.Zero }.Concat(handles).ToArray());
     }
 
     [Fact]
@@ -89,8 +87,7 @@ public class SdkUnifiedCountTests
         var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
         var javaListener = (Java.Lang.Object)calls.Single(c => c.Member == "addListener" && c.Arguments.Single() is PlatformCountListener).Arguments.Single();
         CallJava(typeof(PlatformCountListener), nameof(PlatformCountListener.OnScan), javaListener.Handle, javaCount.Handle, session, frame);
-        var current = typeof(BarcodeCountSession).GetProperty("Current", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(listener.Scanned);
-        Assert.Equal(session, ((Java.Lang.Object)current.GetType().GetProperty("PlatformImpl").GetValue(current)).Handle);
+        Assert.Equal(session, ((Java.Lang.Object)SdkJava.PlatformOf(listener.Scanned)).Handle);
 
         var uiListener = (Java.Lang.Object)JniCallLog.Calls.Skip(from).Single(c => c.Member == "setUiListener").Arguments.Single();
         CallJava(typeof(PlatformUiListener), nameof(PlatformUiListener.OnListButtonTapped), uiListener.Handle, javaView.Handle);

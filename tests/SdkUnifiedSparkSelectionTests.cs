@@ -18,6 +18,7 @@ using Java.Interop;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using static SdkJava;
 using Brush = Evsanix.DataCapture.Core.UI.Style.Unified.Brush;
 using PlatformContext = Evsanix.DataCapture.Core.Capture.DataCaptureContext;
 using PlatformSelection = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelection;
@@ -66,19 +67,12 @@ public class SdkUnifiedSparkSelectionTests
     static object CallJava(string javaMethod, string javaCallback, params IntPtr[] arguments)
     {
         var javaSide = (Java.Lang.Object)JniCallLog.Calls.Last(c => c.Member == javaMethod).Arguments.Single();
-        var connector = javaSide.GetType().GetInterfaces().SelectMany(i => i.GetMethods())
-            .Select(m => m.GetCustomAttribute<RegisterAttribute>()).Single(r => r?.Name == javaCallback).Connector.Split(':');
-        var callback = (Delegate)Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        var callback = JavaCallback(javaSide.GetType().GetInterfaces().SelectMany(i => i.GetMethods())
+            .Select(m => m.GetCustomAttribute<RegisterAttribute>()).Single(r => r?.Name == javaCallback));
         return callback.DynamicInvoke(new object[] { IntPtr.Zero, javaSide.Handle }.Concat(arguments.Cast<object>()).ToArray());
     }
 
-    // The platform object a Unified object wraps, and the handle of a Java object.
-    static object PlatformOf(object unified)
-    {
-        var current = unified.GetType().GetProperty("Current", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(unified);
-        return current.GetType().GetProperty("PlatformImpl").GetValue(current);
-    }
-
+    // The handle of a Java object.
     static IntPtr HandleOf(object javaObject) => ((Java.Lang.Object)javaObject).Handle;
 
     static IntPtr NewJava(string javaClass) => JNIEnv.StartCreateInstance(javaClass, "()V");

@@ -15,6 +15,7 @@ namespace WebApi
     public class Server : IDisposable
     {
         private HttpListener listener = new HttpListener();
+        private bool closed;
 
         private Server ( int port , string dataPath )
         {
@@ -49,6 +50,7 @@ namespace WebApi
 
         public void Dispose ()
         {
+            closed = true;
             listener.Close ();
         }
 
@@ -62,7 +64,7 @@ namespace WebApi
                 {
                     context = await listener.GetContextAsync ();
                 }
-                catch ( Exception ) when ( !listener.IsListening )
+                catch ( Exception ) when ( closed )
                 {
                     return;
                 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using IxvoNix.DTO.Requests;
 using Rg.Plugins.Popup.Services;
 using Shared.Commands;
 using Shared.Ordering.Auxiliary;
@@ -18,7 +17,6 @@ using Shared.ViewPopups.Items;
 using Shared.ViewPopups.Scanners;
 using Shared.Views.Help;
 using Shared.WebApi;
-using Shared.WebApi.Offline;
 using Xamarin.Forms;
 using static Shared.Delegates.Delegates;
 using HamburgerMenuItem = Shared.Legacy.Objects.HamburgerMenuItem;
@@ -320,12 +318,6 @@ namespace Shared.ViewModels.Items
         /// </summary>
         private async Task<List<ItemDetail>> search(string value, bool scan)
         {
-            if (settings.IsOffline)
-            {
-                ItemDetailRequest request = new ItemDetailRequest { User = settings.User, ActiveOrderKey = currentOrder.Key, Customers = currentOrder.Customers, OrderTypes = currentOrder.Types, Value = value };
-                return (await new OfflineProcedureLookup().Execute(request)).ItemDetails;
-            }
-
             Filter filter = new Filter(new List<Category>()) { Scan = scan };
             if (CurrentCategoryFilter != null)
                 filter.Categories.Add(CurrentCategoryFilter);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading.Tasks;
 using IxvoNix.DTO.Responses;
 using Shared.Commands;
 using Shared.Customization;
@@ -201,6 +202,23 @@ namespace Shared.ViewModels.Creation
             HeaderCreated?.Invoke(header);
         }
 
+        /// <summary>
+        /// A new order type replaces the header's type and brings its prompts, parameters and totals.
+        /// </summary>
+        public async Task SetType(Type type)
+        {
+            header.Types = new List<Type> { type };
+
+            OrderMetaResponseRev response = await new WebApiOrderMeta(settings).Get(settings.User, header);
+            OrderParameterResponseRev parameters = await new WebApiOrderParameter(settings).Get(settings.User, header);
+            header.Parameters = parameters.Parameters;
+            if (header is Order order)
+            {
+                order.Instructions = response.Instructions;
+                order.Totals = parameters.Totals;
+            }
+        }
+
         #endregion
 
         #region Protected Methods
@@ -217,24 +235,12 @@ namespace Shared.ViewModels.Creation
 
         #region Private Methods
 
-        /// <summary>
-        /// A new order type replaces the header's type and brings its prompts, parameters and totals.
-        /// </summary>
         private async void typeChosen()
         {
             if (header.Types.FirstOrDefault()?.Value != typeInstruction.Value)
             {
                 InstructionItem item = typeInstruction.Items?.FirstOrDefault(x => x.Abbrev == typeInstruction.Value);
-                header.Types = new List<Type> { new Type { Key = typeInstruction.Key, Value = typeInstruction.Value, Description = item?.Description } };
-
-                OrderMetaResponseRev response = await new WebApiOrderMeta(settings).Get(settings.User, header);
-                OrderParameterResponseRev parameters = await new WebApiOrderParameter(settings).Get(settings.User, header);
-                header.Parameters = parameters.Parameters;
-                if (header is Order order)
-                {
-                    order.Instructions = response.Instructions;
-                    order.Totals = parameters.Totals;
-                }
+                await SetType(new Type { Key = typeInstruction.Key, Value = typeInstruction.Value, Description = item?.Description });
             }
 
             Next();

@@ -107,7 +107,7 @@ namespace Shared.ViewModels.Dashboards
         #region Private Methods
 
         /// <summary>
-        /// The order has its type, so its prompts are those of the type. A carousel tile takes
+        /// The order takes the type with its prompts, parameters and totals. A carousel tile takes
         /// its tap twice (its own and the page's), so a tap while creating is ignored.
         /// </summary>
         private async void create(DashboardTypeViewCellModel model)
@@ -116,12 +116,11 @@ namespace Shared.ViewModels.Dashboards
                 return;
 
             creating = true;
-            Order order = new Order { Customers = customers.ToList(), Types = new List<Type> { types[model] } };
-            order.Instructions = (await new WebApiOrderMeta(settings).Get(settings.User, order)).Instructions;
-            InstructionViewModel creator = new InstructionViewModel(navigation, order)
+            InstructionViewModel creator = new InstructionViewModel(navigation, new Order { Customers = customers.ToList() })
             {
                 HeaderCreated = (header) => onHeaderCreated?.Invoke(header)
             };
+            await creator.SetType(types[model]);
             creator.Next();
             creating = false;
         }

@@ -253,16 +253,8 @@ namespace Shared.ViewModels.AccountsReceivable
                 await DisplayAlert("Send", "Not sent. " + (check?.Message ?? payments?.Message ?? stored?.Message ?? ""), "Okay");
                 return;
             }
-            foreach (Alert alert in check.Alerts ?? new List<Alert>())
-            {
-                if (alert.Type == "error")
-                {
-                    await DisplayAlert("Send", alert.Message, alert.OptionYes);
-                    return;
-                }
-                if (!await DisplayAlert("Send", alert.Message, alert.OptionYes, alert.OptionNo))
-                    return;
-            }
+            if (!await accepted("Send", check.Alerts))
+                return;
 
             await ShowWaitScreen("finishing...");
             FinishARResponse finished = await api.Finish(settings.User, ar);

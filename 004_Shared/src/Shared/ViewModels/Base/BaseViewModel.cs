@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Threading.Tasks;
 using Shared.Commands;
 using Shared.General;
+using Shared.Ordering.Auxiliary;
 using Shared.Setup;
 using Xamarin.Forms;
 
@@ -106,6 +109,25 @@ namespace Shared.ViewModels.Base
         public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
         {
             return Application.Current.MainPage.DisplayAlert(title, message, accept, cancel);
+        }
+
+        /// <summary>
+        /// The server's alerts on a header sent: an error stops it, a warning goes on if the user
+        /// takes its yes option.
+        /// </summary>
+        protected async Task<bool> accepted(string title, List<Alert> alerts)
+        {
+            foreach (Alert alert in (alerts ?? new List<Alert>()).Where(x => x.Active))
+            {
+                if (alert.Type == "error")
+                {
+                    await DisplayAlert(title, alert.Message, alert.OptionYes);
+                    return false;
+                }
+                if (!await DisplayAlert(title, alert.Message, alert.OptionYes, alert.OptionNo))
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>

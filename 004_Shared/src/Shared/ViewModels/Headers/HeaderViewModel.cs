@@ -220,25 +220,6 @@ namespace Shared.ViewModels.Headers
         }
 
         /// <summary>
-        /// The server's alerts on an order: an error stops it, a warning goes on if the user takes
-        /// its yes option.
-        /// </summary>
-        private async Task<bool> accepted(string customer, List<Alert> alerts)
-        {
-            foreach (Alert alert in alerts.Where(x => x.Active))
-            {
-                if (alert.Type == "error")
-                {
-                    await DisplayAlert(customer, alert.Message, alert.OptionYes);
-                    return false;
-                }
-                if (!await DisplayAlert(customer, alert.Message, alert.OptionYes, alert.OptionNo))
-                    return false;
-            }
-            return true;
-        }
-
-        /// <summary>
         /// A header's options: its prompts, the dashboard of its customers, or its deletion.
         /// </summary>
         private async void optionMethod(HeaderViewCellModel row)

@@ -192,13 +192,8 @@ namespace WebApi
             string category = filter.Categories?.LastOrDefault ()?.ID;
             if ( !string.IsNullOrEmpty ( category ) )
             {
-                HashSet<string> below = new HashSet<string> { category };
-                for ( int count = 0 ; count != below.Count ; )
-                {
-                    count = below.Count;
-                    below.UnionWith ( rows ( "categories" ).Where ( x => below.Contains ( text ( x , "parentid" ) ) ).Select ( x => text ( x , "id" ) ).ToList () );
-                }
-                found = found.Where ( x => below.Contains ( text ( x , "categoryid" ) ) );
+                HashSet<string> ids = below ( "categories" , category );
+                found = found.Where ( x => ids.Contains ( text ( x , "categoryid" ) ) );
             }
 
             if ( filter.Items?.Count > 0 ) found = found.Where ( x => filter.Items.Contains ( text ( x , "item" ) ) );
@@ -274,13 +269,8 @@ namespace WebApi
             Row group = rows ( "groups" ).FirstOrDefault ( x => request.Groups?.Count > 0 && text ( x , "id" ) == request.Groups.Last ().ID.ToString () );
             if ( group != null )
             {
-                HashSet<string> below = new HashSet<string> { text ( group , "id" ) };
-                for ( int count = 0 ; count != below.Count ; )
-                {
-                    count = below.Count;
-                    below.UnionWith ( rows ( "groups" ).Where ( x => below.Contains ( text ( x , "parentid" ) ) ).Select ( x => text ( x , "id" ) ).ToList () );
-                }
-                found = found.Where ( x => below.Contains ( text ( x , "groupid" ) ) );
+                HashSet<string> ids = below ( "groups" , text ( group , "id" ) );
+                found = found.Where ( x => ids.Contains ( text ( x , "groupid" ) ) );
                 set.ID = Cell.ToInt32 ( group , "id" );
                 set.Description = text ( group , "description" );
                 set.ActiveBackcolor = text ( group , "color" );
@@ -635,6 +625,18 @@ namespace WebApi
             response.Status = 0;
             response.Message = "This device is not activated; please activate it again.";
             return response;
+        }
+
+        /// <summary>The id with the ids of the rows below it, in a table whose rows name their parent's id.</summary>
+        private HashSet<string> below ( string table , string id )
+        {
+            HashSet<string> ids = new HashSet<string> { id };
+            for ( int count = 0 ; count != ids.Count ; )
+            {
+                count = ids.Count;
+                ids.UnionWith ( rows ( table ).Where ( x => ids.Contains ( text ( x , "parentid" ) ) ).Select ( x => text ( x , "id" ) ).ToList () );
+            }
+            return ids;
         }
 
         private List<Row> rows ( string table )

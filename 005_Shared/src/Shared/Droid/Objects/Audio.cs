@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Media;
 using Shared.ServiceInterfaces;
 
-[assembly: Xamarin.Forms.Dependency(typeof(Shared.Droid.Objects.Audio))]
 namespace Shared.Droid.Objects
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Shared.Converters;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Headers;
@@ -11,7 +9,6 @@ using Shared.Setup;
 using Shared.Setup.Config;
 using Shared.ViewModels.Headers;
 using Shared.ViewModels.Items;
-using Shared.Views.Instructions;
 using Shared.Views.Items;
 using WebApi;
 using Xamarin.Forms;
@@ -22,8 +19,8 @@ using Application = Xamarin.Forms.Application;
 namespace Tests
 {
     /// <summary>
-    /// An order's prompts answered on their pages as a person taps them on the console screen, against the
-    /// backend replacement's sample data.
+    /// A new order's prompts answered on their pages as a person taps them on the console screen, against
+    /// the backend replacement's sample data.
     /// </summary>
     [Collection("DependencyService")]
     public class InstructionTests : IDisposable
@@ -54,33 +51,16 @@ namespace Tests
         }
 
         [Fact]
-        public async Task ListAndCustomerPromptsTappedOnTheirPagesPutTheAnswersOnTheOrder()
-        {
-            Order order = new Order();
-            Instruction deliver = new Instruction { Key = "deliver", Type = "list", Description = "DELIVERY WINDOW", Items = new List<InstructionItem> { new InstructionItem { Abbrev = "AM", Description = "MORNING" }, new InstructionItem { Abbrev = "PM", Description = "AFTERNOON" } } };
-            Instruction customer = new Instruction { Key = "customer", Type = "customer", Description = "CUSTOMER", Required = true };
-            INavigation navigation = Application.Current.MainPage.Navigation;
-            await navigation.PushAsync(new InstructionListView(order, deliver, false), false);
-            await navigation.PushAsync(new InstructionCustomerView(order, customer, false), false);
-
-            StringWriter screen = new StringWriter();
-            new ConsoleScreenHost(new StringReader("tap COMPLETE\ntap OKAY\ntap HILLTOP DELI\ntap COMPLETE\ntap AFTERNOON\nquit\n"), screen).Run();
-
-            Assert.Contains("An answer is required.", screen.ToString());
-            Assert.Equal("C200", order.Customers.Single().Number);
-            Assert.Equal("HILLTOP DELI", customer.Value);
-            Assert.Equal("PM", deliver.Value);
-            Assert.Single(navigation.NavigationStack);
-        }
-
-        [Fact]
         public void NewOrderFromTheHeaderListWalksItsTypeAndStartPromptsToItsItems()
         {
             INavigation navigation = Application.Current.MainPage.Navigation;
             new HeaderViewModel(navigation).NewCommand.Execute(null);
 
-            new ConsoleScreenHost(new StringReader("tap STANDARD ORDER\ntap CORNER MARKET\ntap COMPLETE\ntype 2 PO-7\npick 2 2030-01-02\ntap COMPLETE\ntap OKAY\nquit\n"), TextWriter.Null).Run();
+            // The required customer prompt refuses an empty answer first.
+            StringWriter screen = new StringWriter();
+            new ConsoleScreenHost(new StringReader("tap STANDARD ORDER\ntap COMPLETE\ntap OKAY\ntap CORNER MARKET\ntap COMPLETE\ntype 2 PO-7\npick 2 2030-01-02\ntap COMPLETE\ntap OKAY\nquit\n"), screen).Run();
 
+            Assert.Contains("An answer is required.", screen.ToString());
             CategoryItemListView items = Assert.IsType<CategoryItemListView>(navigation.NavigationStack.Last());
             Order order = ((CategoryItemListViewModel)items.BindingContext).CurrentOrder;
             Assert.NotNull(order.ID);

@@ -1,25 +1,20 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using BELLABEX.Droid;
-using Rg.Plugins.Popup.Services;
 using Shared;
 using Shared.Data;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
 using Shared.Ordering.Favorites;
 using Shared.Ordering.Headers;
-using Shared.ServiceInterfaces;
 using Shared.Setup;
 using Shared.Setup.Config;
+using Shared.ViewModels.Headers;
 using Shared.ViewModels.Items;
 using Shared.Views.Dashboards;
 using Shared.Views.Headers;
 using Shared.Views.Instructions;
-using WebApi;
+using Shared.Views.Items;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 using Application = Xamarin.Forms.Application;
 
@@ -29,27 +24,15 @@ namespace Tests
     /// The app as the Android head starts it, its jobs run on the console screen against the backend
     /// replacement: the brand's factory builds App, whose splash page leads a fresh install to
     /// activation; the activated user's header list lists the stored orders and AR documents and
-    /// starts new orders, an order's items are browsed and ordered, and its orders are sent.
+    /// starts new orders through their prompts, an order's items are browsed and ordered, and its
+    /// orders are sent.
     /// </summary>
     [Collection("DependencyService")]
-    public class AppStartTests : IDisposable
+    public class AppStartTests : AppTest
     {
-        private readonly Server server = Server.Start(0);
-
-        public AppStartTests()
+        public AppStartTests() : base("app-")
         {
-            DependencyService.RegisterSingleton<IFileSystem>(new TempFileSystem("app-"));
-            // A fresh install: the settings and the database an earlier test loaded are dropped.
-            typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            typeof(Database).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", server.Url);
-        }
-
-        public void Dispose()
-        {
-            Application.Current = null;
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", null);
-            server.Dispose();
+            serve();
         }
 
         [Fact]
@@ -57,7 +40,7 @@ namespace Tests
         {
             start();
 
-            string screen = run("tap 1\ntap NEXT\ntap Okay\ntype 2 NOPE-1\ntap Okay\ntype 2 DEMO-1001\ntap NEXT\n");
+            string screen = console("tap 1", "tap NEXT", "tap Okay", "type 2 NOPE-1", "tap Okay", "type 2 DEMO-1001", "tap NEXT");
 
             Settings settings = Settings.Instance;
             Assert.Contains("== Activation ==\nENTER YOUR ACTIVATION ID", screen);
@@ -78,12 +61,36 @@ namespace Tests
             store(new AR { Total = 84.3f, Applied = 80 }, "C200", "HILLTOP DELI");
             app.MainPage = new NavigationPage(new DashboardView());
 
-            string screen = run("tap START\n");
+            string screen = console("tap START");
 
             Assert.Contains("C100 | CORNER MARKET", screen);
             Assert.Contains("C200 | HILLTOP DELI | COLLECTED: | ALLOCATED: | 84.30 | 80.00 | NOT SENT", screen);
             Assert.IsType<InstructionListView>(((NavigationPage)app.MainPage).CurrentPage);
             Assert.EndsWith("ORDER TYPE\n[2] AR COLLECTION\n[3] CHECK-IN\n[4] RUSH ORDER\n[5] STANDARD ORDER\n[6] BACK\n> ", screen);
+        }
+
+        [Fact]
+        public void NewOrderFromTheHeaderListWalksItsTypeAndStartPromptsToItsItems()
+        {
+            start();
+            Settings.Instance.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
+            INavigation navigation = Application.Current.MainPage.Navigation;
+            new HeaderViewModel(navigation).NewCommand.Execute(null);
+
+            // The required customer prompt refuses an empty answer first.
+            string screen = console("tap STANDARD ORDER", "tap COMPLETE", "tap OKAY", "tap CORNER MARKET", "tap COMPLETE", "type 2 PO-7", "pick 2 2030-01-02", "tap COMPLETE", "tap OKAY");
+
+            Assert.Contains("An answer is required.", screen);
+            CategoryItemListView items = Assert.IsType<CategoryItemListView>(navigation.NavigationStack.Last());
+            Order order = ((CategoryItemListViewModel)items.BindingContext).CurrentOrder;
+            Assert.NotNull(order.ID);
+            Assert.Equal("STD", order.Types.Single().Value);
+            Assert.Equal("C100", order.Customers.Single().Number);
+            Assert.Equal("PO-7", order.Instructions.Single(x => x.Key == "po").Value);
+            Assert.Equal("2030-01-02", order.Instructions.Single(x => x.Key == "ship").Value);
+            Assert.NotEmpty(order.Instructions.Single(x => x.Key == "terms").Value);
+            Assert.Equal("uom|history|prebook", order.Parameters.Single(x => x.Key == "tile actions").Value);
+            Assert.Equal(2, navigation.NavigationStack.Count);
         }
 
         [Fact]
@@ -97,8 +104,8 @@ namespace Tests
             // The list of orders opens the order; entry 4 and button 5 search, button 2 picks a
             // category. In an item's popup the keypad's keys 7 8 9 4 5 6 1 2 3 0, delete, dismiss and
             // okay follow its unit, option and favourite buttons.
-            string screen = run("tap CORNER MARKET\ntype 4 cola\ntap 5\ntap COLA 12 OZ\ntap EA\ntap 10\ntap 11\ntap 16\n"
-                + "type 4\ntap 2\ntap GIFTS\ntap OKAY\ntap GIFT BASKET\ntap RIBBON\ntap GOLD\ntap 12\ntap 17\n");
+            string screen = console("tap CORNER MARKET", "type 4 cola", "tap 5", "tap COLA 12 OZ", "tap EA", "tap 10", "tap 11", "tap 16",
+                "type 4", "tap 2", "tap GIFTS", "tap OKAY", "tap GIFT BASKET", "tap RIBBON", "tap GOLD", "tap 12", "tap 17");
 
             Assert.Contains("1 ITEM\n", screen);
             Assert.Contains("2 ITEMS\n", screen);
@@ -127,7 +134,7 @@ namespace Tests
             app.MainPage = new NavigationPage(new HeaderView());
 
             // Two of unit 2 are below the item's minimum: the server's check warns, and the user goes on.
-            string screen = run("tap SEND\ntap Continue\ntap Okay\n");
+            string screen = console("tap SEND", "tap Continue", "tap Okay");
 
             Order sent = Database.Instance.Table<Order>().Get(order.ID.Value);
             Assert.True(sent.Locked);
@@ -139,31 +146,12 @@ namespace Tests
             Assert.Equal(favorite.Modified, Database.Instance.Table<Favorite>().Get(favorite.ID).Synced);
         }
 
-        /// <summary>
-        /// The app as Android starts it: the main activity created, which loads the brand's App.
-        /// </summary>
-        private static App start()
-        {
-            new MainActivity().PerformCreate(null);
-            return (App)Application.Current;
-        }
-
         private static T store<T>(T header, string number, string name) where T : Shared.Ordering.Headers.Base.Header
         {
             header.Created = DateTime.Now;
             header.Customers.Add(new Customer { Number = number, Name = name });
             header.Save();
             return header;
-        }
-
-        /// <summary>
-        /// The console screen takes the commands, as a person types them, and gives back what it showed.
-        /// </summary>
-        private static string run(string commands)
-        {
-            StringWriter screen = new StringWriter();
-            new ConsoleScreenHost(new StringReader(commands + "quit\n"), screen) { Popups = PopupNavigation.PopupStack, PopPopup = () => PopupNavigation.PopAsync() }.Run();
-            return screen.ToString();
         }
     }
 }

@@ -1,14 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using BELLABEX.Droid;
-using Shared.ServiceInterfaces;
 using Shared.Setup;
 using Shared.Setup.Config;
 using Shared.Views.Startup;
-using WebApi;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
@@ -21,17 +17,16 @@ namespace Tests
     /// check asks the backend replacement for the device's status, which its data decides.
     /// </summary>
     [Collection("DependencyService")]
-    public class ConnectivityTests : IDisposable
+    public class ConnectivityTests : AppTest
     {
-        private readonly TempFileSystem fileSystem = new TempFileSystem("connectivity-");
-        private Server server;
+        public ConnectivityTests() : base("connectivity-")
+        {
+        }
 
-        public void Dispose()
+        public override void Dispose()
         {
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
-            Application.Current = null;
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", null);
-            server.Dispose();
+            base.Dispose();
         }
 
         [Fact]
@@ -64,30 +59,21 @@ namespace Tests
         /// </summary>
         private NavigationPage tapSplash(string data, string userName)
         {
-            string dataPath = Path.Combine(fileSystem.Path, "data.json");
+            string dataPath = Path.Combine(files.Path, "data.json");
             File.WriteAllText(dataPath, data);
-            server = Server.Start(0, dataPath);
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", server.Url);
-            DependencyService.RegisterSingleton<IFileSystem>(fileSystem);
-            typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            serve(dataPath);
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => args.SetResult(false));
-            new MainActivity().PerformCreate(null);
+            start();
             Settings settings = Settings.Instance;
             settings.IsFirstRun = false;
             settings.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
             settings.User.Properties.Add(new UserProperty { Key = "UserId", Value = "R1" });
             settings.User.Properties.Add(new UserProperty { Key = "UserName", Value = userName });
 
-            NavigationPage start = (NavigationPage)Application.Current.MainPage;
-            View splash = (View)((StartupSplashView)start.CurrentPage).Content;
+            NavigationPage shown = (NavigationPage)Application.Current.MainPage;
+            View splash = (View)((StartupSplashView)shown.CurrentPage).Content;
             splash.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(splash);
-            return start;
-        }
-
-        private static async Task until(Func<bool> condition)
-        {
-            for (int i = 0; i < 200 && !condition(); i++)
-                await Task.Delay(50);
+            return shown;
         }
     }
 }

@@ -1,15 +1,11 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using BELLABEX.Droid;
 using CameraScan;
 using CameraScan.Droid;
 using Rg.Plugins.Popup.Services;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Headers;
-using Shared.ServiceInterfaces;
 using Shared.Setup;
 using Shared.Setup.Config;
 using Shared.ViewModels.Headers;
@@ -17,7 +13,6 @@ using Shared.ViewModels.Items;
 using Shared.Views.Dashboards;
 using Shared.Views.Items;
 using Shared.WebApi;
-using WebApi;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -35,27 +30,13 @@ namespace Tests
     /// does on the console screen; a check-in order's tiles and totals from its start.
     /// </summary>
     [Collection("DependencyService")]
-    public class ItemJobsTests : IDisposable
+    public class ItemJobsTests : AppTest
     {
-        private readonly Server server = Server.Start(0);
-        private readonly StringWriter screen = new StringWriter();
-
-        public ItemJobsTests()
+        public ItemJobsTests() : base("item-jobs-")
         {
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", server.Url);
-            DependencyService.RegisterSingleton<IFileSystem>(new TempFileSystem("item-jobs-"));
-            typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            new MainActivity().PerformCreate(null);
+            serve();
+            start();
             Settings.Instance.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
-        }
-
-        public void Dispose()
-        {
-            while (PopupNavigation.PopupStack.Count > 0)
-                PopupNavigation.PopAsync().Wait();
-            Application.Current = null;
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", null);
-            server.Dispose();
         }
 
         [Fact]
@@ -64,9 +45,9 @@ namespace Tests
             CategoryItemListViewModel list = await items("STD");
 
             list.ListItems.Single(x => x.Number == "A100").Actions.ActionModels.Single(x => x.ActionType == "history").ActionCommand.Execute(null);
-            console();
+            string screen = console();
 
-            Assert.Contains("INV-5001 | 2024-04-02 | 3", screen.ToString());
+            Assert.Contains("INV-5001 | 2024-04-02 | 3", screen);
         }
 
         [Theory]
@@ -98,9 +79,9 @@ namespace Tests
         {
             await items("RUSH");
 
-            console("tap SHOW");
+            string screen = console("tap SHOW");
 
-            Assert.Contains("something G100", screen.ToString());
+            Assert.Contains("something G100", screen);
         }
 
         [Fact]
@@ -109,10 +90,10 @@ namespace Tests
             Settings.Instance.Configuration.Help.Add(new Shared.Setup.Config.Properties.Help { Text = "ORDERING", Link = "/assets/help.html" });
             await items("STD");
 
-            console("tap MENU", "tap REPORT A PROBLEM", "tap SUBMIT REPORT", "tap Okay", "tap BACK", "tap MENU", "tap HELP", "tap ORDERING");
+            string screen = console("tap MENU", "tap REPORT A PROBLEM", "tap SUBMIT REPORT", "tap Okay", "tap BACK", "tap MENU", "tap HELP", "tap ORDERING");
 
             Assert.Equal("safe", server.Backend.Reports.Single().Type);
-            Assert.Contains("Ordering help", screen.ToString());
+            Assert.Contains("Ordering help", screen);
         }
 
         [Fact]
@@ -120,8 +101,7 @@ namespace Tests
         {
             // COLA 12 OZ's quantity box three times (its shipped quantity 1, then 2 and 3 of 3 expected), GIFT BASKET's once.
             Application.Current.MainPage = new NavigationPage(new DashboardView());
-            console("tap START", "tap CHECK-IN", "tap CORNER MARKET", "tap COMPLETE", "tap 9", "tap 10", "tap 10", "tap 23");
-            string shown = screen.ToString().Replace("\r", "");
+            string shown = console("tap START", "tap CHECK-IN", "tap CORNER MARKET", "tap COMPLETE", "tap 9", "tap 10", "tap 10", "tap 23").Replace("\r", "");
             string last = shown.Substring(shown.LastIndexOf("=="));
 
             Assert.Contains("SHIPPED | COLA 12 OZ | EXPECTED 3", shown);
@@ -149,17 +129,6 @@ namespace Tests
             headers.HeaderTappedCommand.Execute(headers.Headers.Single(x => x.Header.ID == order.ID));
             await until(() => navigation.CurrentPage is CategoryItemListView);
             return (CategoryItemListViewModel)navigation.CurrentPage.BindingContext;
-        }
-
-        private void console(params string[] commands)
-        {
-            new ConsoleScreenHost(new StringReader(string.Join("\n", commands.Append("quit"))), screen) { Popups = PopupNavigation.PopupStack, PopPopup = () => PopupNavigation.PopAsync() }.Run();
-        }
-
-        private static async Task until(Func<bool> condition)
-        {
-            for (int i = 0; i < 200 && !condition(); i++)
-                await Task.Delay(50);
         }
     }
 }

@@ -1,19 +1,9 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading.Tasks;
-using Rg.Plugins.Popup.Services;
-using Shared;
 using Shared.Data;
 using Shared.Ordering.Headers;
-using Shared.ServiceInterfaces;
-using Shared.Setup;
 using WebApi;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
-using Application = Xamarin.Forms.Application;
 
 namespace Tests
 {
@@ -22,41 +12,18 @@ namespace Tests
     /// replacement's sample data: an AR document paid and sent, and an order created from offline data.
     /// </summary>
     [Collection("DependencyService")]
-    public class ReceivablesAndOfflineTests : IDisposable
+    public class ReceivablesAndOfflineTests : AppTest
     {
-        private readonly Server server = Server.Start(0);
-        private readonly TempFileSystem files = new TempFileSystem("jobs-");
-
-        public ReceivablesAndOfflineTests()
+        public ReceivablesAndOfflineTests() : base("jobs-")
         {
-            Host host = new Host();
-            Forms.Init(host, null);
-            DependencyService.RegisterSingleton<IFileSystem>(files);
-            // A fresh install: the settings and the store an earlier test opened are dropped.
-            fresh();
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", server.Url);
-            App app = DependencyService.Get<IApplicationFactory>().Create();
-            host.Load(app);
-        }
-
-        public void Dispose()
-        {
-            Application.Current = null;
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", null);
-            server.Dispose();
-            fresh();
-        }
-
-        private static void fresh()
-        {
-            typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            typeof(Database).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            serve();
+            start();
         }
 
         [Fact]
         public void ARDocumentTakesAFullAndAPartPaymentAndIsSentAndFinished()
         {
-            string screen = run("tap 1", "type 2 DEMO-1001", "tap NEXT", "tap START", "tap AR COLLECTION", "tap CORNER MARKET", "tap COMPLETE",
+            string screen = console("tap 1", "type 2 DEMO-1001", "tap NEXT", "tap START", "tap AR COLLECTION", "tap CORNER MARKET", "tap COMPLETE",
                 "tap 5", "type 2 150", "type 2 0", "tap 6", "tap INV-5001", "tap Pay In Full", "tap APPLY",
                 "tap 6", "tap INV-5007", "type 2 40", "tap APPLY", "tap SEND", "tap Continue", "tap Okay");
 
@@ -73,11 +40,11 @@ namespace Tests
         [Fact]
         public void OrderIsCreatedFromTheDownloadedDataWithTheReplacementStopped()
         {
-            run("tap 1", "type 2 DEMO-1001", "tap NEXT", "tap MENU", "tap OFFLINE", "tap REQUEST OFFLINE DATA", "tap Yes, Go Offline", "tap 2", "tap DOWNLOAD");
+            console("tap 1", "type 2 DEMO-1001", "tap NEXT", "tap MENU", "tap OFFLINE", "tap REQUEST OFFLINE DATA", "tap Yes, Go Offline", "tap 2", "tap DOWNLOAD");
             Assert.True(File.Exists(files.Path + "/offline.db") && File.Exists(files.Path + "/A100.png"));
             server.Dispose();
 
-            string screen = run("back", "tap START", "tap STANDARD ORDER", "tap MENU", "tap CITY ACCOUNTS", "tap MENU", "tap MARKETS",
+            string screen = console("back", "tap START", "tap STANDARD ORDER", "tap MENU", "tap CITY ACCOUNTS", "tap MENU", "tap MARKETS",
                 "tap CORNER MARKET", "tap COMPLETE", "type 2 PO-9", "tap COMPLETE", "tap OKAY", "tap 2", "tap BEVERAGES", "tap OKAY");
 
             Order order = Database.Instance.Table<Order>().Get().Single();
@@ -86,19 +53,6 @@ namespace Tests
             Assert.Contains("[3] MARKETS", screen);
             Assert.Contains("SPRING WATER 1 L", screen.Substring(screen.LastIndexOf("==")));
             Assert.Contains("3 ITEMS", screen.Substring(screen.LastIndexOf("==")));
-        }
-
-        private static string run(params string[] commands)
-        {
-            StringWriter screen = new StringWriter();
-            new ConsoleScreenHost(new StringReader(string.Join("\n", commands) + "\nquit\n"), screen) { Popups = PopupNavigation.PopupStack, PopPopup = () => PopupNavigation.PopAsync() }.Run();
-            return screen.ToString();
-        }
-
-        /// <summary>The Android activity that loads the application, as the app's own does.</summary>
-        private class Host : FormsAppCompatActivity
-        {
-            public void Load(Application app) => LoadApplication(app);
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
@@ -11,7 +9,6 @@ using Shared.Setup;
 using Shared.ViewModels.Activation;
 using Shared.Views.Activation;
 using Shared.Views.Startup;
-using WebApi;
 using Xamarin.Forms;
 using Xunit;
 using Application = Xamarin.Forms.Application;
@@ -23,23 +20,16 @@ namespace Tests
     /// with the platform services, and a DataWedge read reaches the page on top.
     /// </summary>
     [Collection("DependencyService")]
-    public class StartTests : IDisposable
+    public class StartTests : AppTest
     {
-        private readonly Server server = Server.Start(0);
-
-        public void Dispose()
+        public StartTests() : base("start-")
         {
-            Application.Current = null;
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", null);
-            server.Dispose();
         }
 
         [Fact]
         public async Task MainActivityLoadsTheAppAndAZebraReadFillsTheHookedEntry()
         {
-            Environment.SetEnvironmentVariable("BELLABEX_SERVICE_URL", server.Url);
-            DependencyService.RegisterSingleton<IFileSystem>(new TempFileSystem("start-"));
-            typeof(Settings).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            serve();
             Build.Manufacturer = "Zebra Technologies";
             Xamarin.Essentials.AppInfo.PackageName = "com.bellabex.starttest";
             MainActivity activity = new MainActivity();
@@ -59,8 +49,7 @@ namespace Tests
 
             Assert.Equal("DEMO-1001", view.FindByName<Entry>("entry").Text);
             ActivationUserViewModel activation = (ActivationUserViewModel)view.BindingContext;
-            for (int i = 0; i < 200 && activation.Users.Count == 0; i++)
-                await Task.Delay(50);
+            await until(() => activation.Users.Count > 0);
             Assert.Single(activation.Users);
         }
     }

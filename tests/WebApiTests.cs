@@ -6,7 +6,6 @@ using IxvoNix.DTO.Responses;
 using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Elements;
 using Shared.Ordering.Headers;
-using Shared.ServiceInterfaces;
 using Shared.Setup;
 using Shared.Setup.Config;
 using Shared.WebApi;
@@ -21,21 +20,16 @@ namespace Tests
     /// serving its sample data; the settings' service URL points at it.
     /// </summary>
     [Collection("DependencyService")]
-    public class WebApiTests : IDisposable
+    public class WebApiTests : AppTest
     {
-        private static readonly TempFileSystem FileSystem = new TempFileSystem("webapi-");
-        private readonly Server server = Server.Start(0);
         private readonly User user = new User { Properties = { new UserProperty { Key = "activation id", Value = "DEMO-1001" } } };
 
-        public WebApiTests()
+        public WebApiTests() : base("webapi-")
         {
             Forms.Init(null, null);
-            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
+            serve();
             Settings.Instance.Supplier.ServiceUrl = server.Url + "/";
-            Settings.Instance.IsOffline = false;
         }
-
-        public void Dispose() => server.Dispose();
 
         [Fact]
         public async Task OrderSentCheckedAndFinishedIsConfirmedAndStoredWithItsItems()

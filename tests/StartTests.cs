@@ -26,6 +26,15 @@ namespace Tests
         {
         }
 
+        /// <summary>
+        /// The tests after this one start on no Zebra device.
+        /// </summary>
+        public override void Dispose()
+        {
+            Build.Manufacturer = null;
+            base.Dispose();
+        }
+
         [Fact]
         public async Task MainActivityLoadsTheAppAndAZebraReadFillsTheHookedEntry()
         {

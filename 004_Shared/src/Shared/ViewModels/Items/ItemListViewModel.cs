@@ -333,15 +333,9 @@ namespace Shared.ViewModels.Items
         {
             View tileView = new ItemViewCellFactory(currentOrder).Create().View;
             if (settingsReader.CameraScannerVersion == 1)
-            {
-                CameraScannerV1 scannerV1 = new CameraScannerV1(tileView, settings, currentOrder);
-                scannerV1.OnItemScanned = itemScanned;
-                await PopupNavigation.PushAsync(scannerV1, false);
-                return;
-            }
-            CameraScannerV2 scanner = new CameraScannerV2(tileView, settings, currentOrder);
-            scanner.OnItemScanned = itemScanned;
-            await PopupNavigation.PushAsync(scanner, false);
+                await PopupNavigation.PushAsync(new CameraScannerV1(tileView, settings, currentOrder) { OnItemScanned = itemScanned }, false);
+            else
+                await PopupNavigation.PushAsync(new CameraScannerV2(tileView, settings, currentOrder) { OnItemScanned = itemScanned }, false);
         }
 
         /// <summary>

@@ -140,7 +140,7 @@ namespace Shared.ViewModels.AccountsReceivable
             return amount > 0 ? ResourceContainer.Get<Color>("fontDark") : Color.DimGray;
         }
 
-        private static float amount(string text)
+        internal static float amount(string text)
         {
             float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out float value);
             return value;

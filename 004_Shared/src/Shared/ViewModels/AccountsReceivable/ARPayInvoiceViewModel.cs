@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.Globalization;
 using System.Linq;
 using Shared.Commands;
 using Shared.Ordering.Auxiliary;
@@ -88,14 +87,7 @@ namespace Shared.ViewModels.AccountsReceivable
 
         #region Private Methods
 
-        private float amount
-        {
-            get
-            {
-                float.TryParse(paid, NumberStyles.Float, CultureInfo.InvariantCulture, out float value);
-                return value;
-            }
-        }
+        private float amount => ARMenuViewModel.amount(paid);
 
         private void amountsChanged()
         {

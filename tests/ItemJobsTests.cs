@@ -19,6 +19,7 @@ using Xunit;
 using ZXing;
 using ZXing.Common;
 using ZXing.Net.Mobile.Forms;
+using ZXing.OneD;
 using Application = Xamarin.Forms.Application;
 
 namespace Tests
@@ -26,7 +27,8 @@ namespace Tests
     /// <summary>
     /// The item list of an order, opened from the header list of the app started through MainActivity,
     /// with the parameters of its order type from the backend replacement: an item's history, the
-    /// camera scanners, the HTML tile's page and the help and safe pages of its menu, used as a person
+    /// camera scanners (the camera scan view decoding its preview frames), the HTML tile's page (its
+    /// jsBridge call reaching the tile's action) and the help and safe pages of its menu, used as a person
     /// does on the console screen; a check-in order's tiles and totals from its start.
     /// </summary>
     [Collection("DependencyService")]
@@ -67,7 +69,7 @@ namespace Tests
                 if (version == 1)
                     popup.FindByName<ZXingScannerView>("scanner").ProcessFrame(new BarcodeWriterPixelData { Format = BarcodeFormat.CODE_128, Options = new EncodingOptions { Width = 480, Height = 640 } }.Write("012345000031").Pixels, 480, 640, RGBLuminanceSource.BitmapFormat.BGRA32);
                 else if (((CameraScanViewRenderer)Platform.GetRenderer(popup.FindByName<CameraScanView>("camera"))).Control.Preview is Android.Hardware.Camera camera)
-                    camera.DeliverPreviewFrame(CameraScanTests.nv21WithCode128("012345000031", camera.GetParameters().PreviewSize.Width, camera.GetParameters().PreviewSize.Height));
+                    camera.DeliverPreviewFrame(nv21WithCode128("012345000031", camera.GetParameters().PreviewSize.Width, camera.GetParameters().PreviewSize.Height));
             }
             console("back");
 
@@ -110,6 +112,17 @@ namespace Tests
             Assert.Contains("COMPLETED:\n2\nRIGHT ON:\n1\nUNDER:\n0\nOVER:\n0\nSHIPPED:\n1\nOFF-LIST:\n1", last);
             ItemListViewModel list = (ItemListViewModel)((NavigationPage)Application.Current.MainPage).CurrentPage.BindingContext;
             Assert.Equal(Color.FromHex("#C5E0B4"), list.ListItems.Single(x => x.Number == "A100").Watermark.BackColor);
+        }
+
+        // The sensor is landscape and the app portrait, so the bars run along the frame's rows.
+        private static byte[] nv21WithCode128(string text, int width, int height)
+        {
+            BitMatrix bars = new Code128Writer().encode(text, BarcodeFormat.CODE_128, height, 1);
+            byte[] nv21 = new byte[width * height * 3 / 2];
+            Array.Fill(nv21, (byte)128, width * height, width * height / 2);
+            for (int y = 0; y < height; y++)
+                Array.Fill(nv21, bars[y, 0] ? (byte)0 : (byte)255, y * width, width);
+            return nv21;
         }
 
         /// <summary>

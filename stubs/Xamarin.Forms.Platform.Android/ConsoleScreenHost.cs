@@ -14,8 +14,8 @@ using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	// Prints the page on top (a popup, else the top modal page, else the main page through its navigation, flyout or tabbed
-	// page) with a number on each element that takes a command, and an alert or action sheet while one waits for its answer.
+	// Prints the page on top (a popup, else the top modal page, else the main page through its navigation page) with a number
+	// on each element that takes a command, and an alert or action sheet while one waits for its answer.
 	// Commands: tap <number|text> (an entry takes the focus), type <number> <text>, pick <number> <value>, back, scan <code>,
 	// camera <code>, quit.
 	public class ConsoleScreenHost
@@ -99,9 +99,6 @@ namespace Xamarin.Forms.Platform.Android
 					editor.Text = value;
 					editor.SendCompleted();
 					return null;
-				case "pick" when target.Element is Picker picker && picker.Items.Contains(value):
-					picker.SelectedIndex = picker.Items.IndexOf(value);
-					return null;
 				case "pick" when target.Element is DatePicker datePicker && DateTime.TryParse(value, out DateTime date):
 					datePicker.Date = date;
 					return null;
@@ -129,7 +126,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// As the hardware back button: an alert is cancelled; the top popup, else the top modal page, is asked and popped
-		// unless it handles the press; else the main page is asked (a navigation page pops its page, a flyout closes).
+		// unless it handles the press; else the main page is asked (a navigation page pops its page).
 		bool Back()
 		{
 			object alert;
@@ -220,12 +217,11 @@ namespace Xamarin.Forms.Platform.Android
 			else
 			{
 				// The page shown beneath the popups appears, and the one shown before disappears, as their renderers do.
-				var beneath = new StringBuilder();
 				Page page = Application.Current?.MainPage;
 				if (page != null)
 				{
 					IReadOnlyList<Page> modals = page.Navigation.ModalStack;
-					page = Shown(beneath, modals.Count > 0 ? modals[modals.Count - 1] : page);
+					page = Shown(modals.Count > 0 ? modals[modals.Count - 1] : page);
 				}
 				if (page != appeared)
 				{
@@ -244,36 +240,15 @@ namespace Xamarin.Forms.Platform.Android
 					rendered = popups;
 				}
 				if (popups.Count > 0)
-				{
 					page = popups[popups.Count - 1];
-					targets.Clear();
-				}
-				else
-					text.Append(beneath);
 				text.AppendLine("== " + (page == null ? "(no page)" : string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title) + " ==");
 				Walk(text, page, false);
 			}
 			return text.ToString();
 		}
 
-		// The page that a navigation, flyout (MasterDetailPage too) or tabbed page shows; its tabs and flyout button take taps.
-		Page Shown(StringBuilder text, Page page)
-		{
-			switch (page)
-			{
-				case NavigationPage navigation:
-					return Shown(text, navigation.CurrentPage);
-				case FlyoutPage flyout:
-					Add(text, "menu", flyout, () => flyout.IsPresented = !flyout.IsPresented);
-					return Shown(text, flyout.IsPresented ? flyout.Flyout : flyout.Detail);
-				case TabbedPage tabs:
-					foreach (Page tab in tabs.Children)
-						Add(text, "tab " + tab.Title + (tab == tabs.CurrentPage ? " *" : ""), tab, () => tabs.CurrentPage = tab);
-					return Shown(text, tabs.CurrentPage);
-				default:
-					return page;
-			}
-		}
+		// The page that a navigation page shows.
+		static Page Shown(Page page) => page is NavigationPage navigation ? Shown(navigation.CurrentPage) : page;
 
 		// The visible elements in visual-tree order; inside a tappable view or a list row the labels are its text already.
 		void Walk(StringBuilder text, Element element, bool inTappable)
@@ -295,23 +270,11 @@ namespace Xamarin.Forms.Platform.Android
 				case Button button:
 					Add(text, button.Text, button, button.SendClicked);
 					break;
-				case ImageButton imageButton:
-					Add(text, imageButton.Source?.ToString() ?? nameof(ImageButton), imageButton, imageButton.SendClicked);
-					break;
 				case Entry entry:
 					Add(text, "entry " + entry.Placeholder + ": " + entry.Text, entry, () => Focus(entry));
 					break;
 				case Editor editor:
 					Add(text, "editor " + editor.Placeholder + ": " + editor.Text, editor, null);
-					break;
-				case Switch toggle:
-					Add(text, "switch " + (toggle.IsToggled ? "on" : "off"), toggle, () => toggle.IsToggled = !toggle.IsToggled);
-					break;
-				case CheckBox check:
-					Add(text, (check.IsChecked ? "[x]" : "[ ]") + " check box", check, () => check.IsChecked = !check.IsChecked);
-					break;
-				case Picker picker:
-					Add(text, "picker " + picker.Title + ": " + (picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : ""), picker, null);
 					break;
 				case DatePicker datePicker:
 					Add(text, "date: " + datePicker.Date.ToString(datePicker.Format), datePicker, null);

@@ -279,16 +279,15 @@ namespace WebApi
             return new CustomerResponseRev { Status = 1 , CustomerSet = set , Customers = found.OrderBy ( x => text ( x , "name" ) ).Select ( x => new Customer ( x ) ).ToList () };
         }
 
-        /// <summary>The groups below the last group chosen, or the top ones; the set takes the chosen group's name.</summary>
+        /// <summary>The groups below the last group chosen, or the top ones.</summary>
         private GroupResponseRev groups ( GroupRequest request )
         {
             if ( find ( request.User ) == null ) return refused ( new GroupResponseRev () );
 
             string parent = request.Groups?.LastOrDefault ()?.ID.ToString () ?? "";
-            Row group = rows ( "groups" ).FirstOrDefault ( x => text ( x , "id" ) == parent );
             List<Group> below = rows ( "groups" ).Where ( x => text ( x , "parentid" ) == parent ).OrderBy ( x => text ( x , "description" ) ).Select ( x => new Group ( x ) ).ToList ();
 
-            return new GroupResponseRev ( below ) { Status = 1 , GroupSet = new Shared.Legacy.Objects.GroupSet { ID = group == null ? 0 : Cell.ToInt32 ( group , "id" ) , Description = group == null ? "ALL GROUPS" : text ( group , "description" ) , AlwaysShowList = true } };
+            return new GroupResponseRev ( below ) { Status = 1 };
         }
 
         private OrderParameterResponseRev orderParameters ( OrderParameterRequest request )

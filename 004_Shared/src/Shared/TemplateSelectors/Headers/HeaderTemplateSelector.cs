@@ -1,14 +1,13 @@
 using Shared.Ordering.Headers;
-using Shared.Ordering.Headers.Base;
+using Shared.ViewCellModels.Headers;
 using Shared.ViewCells.Headers;
 using Xamarin.Forms;
 
 namespace Shared.TemplateSelectors.Headers
 {
     /// <summary>
-    /// Shows an accounts-receivable header in an ARViewCell and any other header in an
-    /// OrderViewCell. The list's item is the header itself or a row model that exposes it as its
-    /// Header property.
+    /// Shows the header list's row of an accounts-receivable header in an ARViewCell and any other
+    /// row in an OrderViewCell.
     /// </summary>
     public class HeaderTemplateSelector : DataTemplateSelector
     {
@@ -17,8 +16,7 @@ namespace Shared.TemplateSelectors.Headers
 
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
-            Header header = item as Header ?? item?.GetType().GetProperty("Header")?.GetValue(item) as Header;
-            return header is AR ? arTemplate : orderTemplate;
+            return ((HeaderViewCellModel)item).Header is AR ? arTemplate : orderTemplate;
         }
     }
 }

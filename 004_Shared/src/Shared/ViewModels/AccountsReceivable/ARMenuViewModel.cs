@@ -140,7 +140,7 @@ namespace Shared.ViewModels.AccountsReceivable
             return amount > 0 ? ResourceContainer.Get<Color>("fontDark") : Color.DimGray;
         }
 
-        private static float amount(string text)
+        internal static float amount(string text)
         {
             float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out float value);
             return value;
@@ -253,16 +253,8 @@ namespace Shared.ViewModels.AccountsReceivable
                 await DisplayAlert("Send", "Not sent. " + (check?.Message ?? payments?.Message ?? stored?.Message ?? ""), "Okay");
                 return;
             }
-            foreach (Alert alert in check.Alerts ?? new List<Alert>())
-            {
-                if (alert.Type == "error")
-                {
-                    await DisplayAlert("Send", alert.Message, alert.OptionYes);
-                    return;
-                }
-                if (!await DisplayAlert("Send", alert.Message, alert.OptionYes, alert.OptionNo))
-                    return;
-            }
+            if (!await accepted("Send", check.Alerts))
+                return;
 
             await ShowWaitScreen("finishing...");
             FinishARResponse finished = await api.Finish(settings.User, ar);

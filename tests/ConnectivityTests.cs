@@ -42,16 +42,20 @@ namespace Tests
         }
 
         [Fact]
-        public async Task ConfigurationRefreshRestartsOnTheSplashPage()
+        public async Task NewerVersionIsOfferedAndConfigurationRefreshRestartsOnTheSplashPage()
         {
-            NavigationPage start = tapSplash(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json")), "Dana East");
+            Xamarin.Essentials.AppInfo.VersionString = "1.0.0";
+            NavigationPage start = tapSplash(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sample-data.json")).Replace("\"Version\": \"1.0.0\"", "\"Version\": \"1.1.0\""), "Dana East");
 
             await until(() => Application.Current.MainPage != start);
             await Task.Delay(500);
 
+            Assert.Equal("New Version", alerts.First());
             Assert.IsType<StartupSplashView>(((NavigationPage)Application.Current.MainPage).CurrentPage);
             Assert.Equal("Dana West", Settings.Instance.User.Properties.Single(x => x.Key == "UserName").Value);
         }
+
+        private readonly System.Collections.Generic.List<string> alerts = new System.Collections.Generic.List<string>();
 
         /// <summary>
         /// The backend serves the data; the device was activated for DEMO-1001 with the user name given.
@@ -62,13 +66,18 @@ namespace Tests
             string dataPath = Path.Combine(files.Path, "data.json");
             File.WriteAllText(dataPath, data);
             serve(dataPath);
-            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => args.SetResult(false));
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) =>
+            {
+                alerts.Add(args.Title);
+                args.SetResult(false);
+            });
             start();
             Settings settings = Settings.Instance;
             settings.IsFirstRun = false;
             settings.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
             settings.User.Properties.Add(new UserProperty { Key = "UserId", Value = "R1" });
             settings.User.Properties.Add(new UserProperty { Key = "UserName", Value = userName });
+            settings.Configuration.Parameters.Add(new Shared.Setup.Config.Properties.Parameter { Key = "version check method", Value = "procedure" });
 
             NavigationPage shown = (NavigationPage)Application.Current.MainPage;
             View splash = (View)((StartupSplashView)shown.CurrentPage).Content;

@@ -36,14 +36,15 @@ namespace Tests
         }
 
         [Fact]
-        public void ActivationRefusesAnEmptyOrUnknownIdAndTakesTheUsersConfiguration()
+        public void ActivationRefusesAnEmptyOrUnknownIdOrADeletedRowAndTakesTheUsersConfiguration()
         {
             start();
 
-            string screen = console("tap 1", "tap NEXT", "tap Okay", "type 2 NOPE-1", "tap Okay", "type 2 DEMO-1001", "tap NEXT");
+            string screen = console("tap 1", "tap NEXT", "tap Okay", "type 2 NOPE-1", "tap Okay", "type 2 DEMO-1001", "tap 4", "tap NEXT", "tap Okay",
+                "type 2 DEMO-1001", "tap NEXT");
 
             Settings settings = Settings.Instance;
-            Assert.Contains("== Activation ==\nENTER YOUR ACTIVATION ID", screen);
+            Assert.Equal(2, screen.Split("== Activation ==\nENTER YOUR ACTIVATION ID").Length - 1);
             Assert.Contains("The activation id NOPE-1 is not known.", screen);
             Assert.IsType<HeaderView>(((NavigationPage)Application.Current.MainPage).RootPage);
             Assert.False(settings.IsFirstRun);

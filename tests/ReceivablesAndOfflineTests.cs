@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using Shared.Data;
 using Shared.Ordering.Headers;
+using SQLite;
 using WebApi;
 using Xunit;
 
@@ -42,6 +43,8 @@ namespace Tests
         {
             console("tap 1", "type 2 DEMO-1001", "tap NEXT", "tap MENU", "tap OFFLINE", "tap REQUEST OFFLINE DATA", "tap Yes, Go Offline", "tap 2", "tap DOWNLOAD");
             Assert.True(File.Exists(files.Path + "/offline.db") && File.Exists(files.Path + "/A100.png"));
+            using (SQLiteConnection offline = new SQLiteConnection(files.Path + "/offline.db"))
+                Assert.Equal(new[] { "C100" }, offline.QueryScalars<string>("select number from customers"));
             server.Dispose();
 
             string screen = console("back", "tap START", "tap STANDARD ORDER", "tap MENU", "tap CITY ACCOUNTS", "tap MENU", "tap MARKETS",

@@ -9,8 +9,9 @@ namespace Shared.General
     public class DisableHelper
     {
         /// <summary>
-        /// The flag is saved, so the device stays disabled after a restart; the current screens
-        /// are replaced by a notice (on a navigation page, as the scanners expect of the main page).
+        /// The flag is saved (nothing reads it at the start: the server's answer at the next start
+        /// locks the device again); the current screens are replaced by a notice (on a navigation
+        /// page, as the scanners expect of the main page).
         /// </summary>
         public void DisableDevice()
         {

@@ -110,7 +110,7 @@ namespace Shared.ViewModels.Activation
             if (response.Result != null && response.Result.IsSuccessful)
             {
                 Users.Clear();
-                Users.Add(new ActivationUser { Id = value, Description = response.Description, Response = response });
+                Users.Add(new ActivationUser { Id = value, Description = response.Description, Response = response, DeleteRowCommand = DeleteRowCommand });
             }
             else if (response.Prompt != null)
             {

@@ -89,10 +89,12 @@ public class SdkUnifiedBarcodeTests
     }
 
     [Fact]
-    public void TrackingHandsJavasSessionToItsListenerAndEvent()
+    public void TrackingOfAnEnabledSymbologyHandsJavasSessionAndTrackedBarcodeToItsListenerAndEvent()
     {
         int from = JniCallLog.Calls.Count;
-        var tracking = BarcodeTracking.Create(DataCaptureContext.ForLicenseKey("demo-key"), BarcodeTrackingSettings.Create());
+        var settings = BarcodeTrackingSettings.Create();
+        settings.EnableSymbology(Symbology.Ean13Upca, true);
+        var tracking = BarcodeTracking.Create(DataCaptureContext.ForLicenseKey("demo-key"), settings);
         var listener = new TrackingListener();
         tracking.AddListener(listener);
         BarcodeTrackingSession updated = null;
@@ -100,13 +102,16 @@ public class SdkUnifiedBarcodeTests
         BarcodeTrackingBasicOverlay.Create(tracking, null, BarcodeTrackingBasicOverlayStyle.Dot);
 
         var calls = JniCallLog.Calls.Skip(from).ToList();
+        Assert.Equal(new object[] { PlatformSymbology.Ean13Upca, true }, calls.Single(c => c.Member == "enableSymbology").Arguments);
         var javaTracking = DependencyRegistry<PlatformTracking>.Get(tracking);
         Assert.Same(javaTracking, calls.Single(c => c.Member == "addMode").Arguments.Single());
         Assert.Equal(new object[] { javaTracking, null, PlatformTrackingStyle.Dot }, calls.Single(c => c.Member == "newInstance").Arguments);
-        var session = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/tracking/capture/BarcodeTrackingSession", "()V");
-        var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
-        CallJavaListeners(from, javaTracking, typeof(PlatformTrackingListener), nameof(PlatformTrackingListener.OnSessionUpdated), session, frame);
-        Assert.Equal(session, ((Java.Lang.Object)PlatformOf(listener.Updated)).Handle);
+        var barcode = NewJava("barcode/data/Barcode", "getData", "5901234123457", "getSymbology", PlatformSymbology.Ean13Upca.Handle);
+        var tracked = NewJava("barcode/tracking/data/TrackedBarcode", "getIdentifier", 7, "getBarcode", barcode);
+        var session = NewJava("barcode/tracking/capture/BarcodeTrackingSession", "getAddedTrackedBarcodes", new[] { tracked });
+        CallJavaListeners(from, javaTracking, typeof(PlatformTrackingListener), nameof(PlatformTrackingListener.OnSessionUpdated), session, NewJava("core/data/FrameData"));
         Assert.Equal(session, ((Java.Lang.Object)PlatformOf(updated)).Handle);
+        var added = Assert.Single(listener.Updated.AddedTrackedBarcodes);
+        Assert.Equal((7, "5901234123457", Symbology.Ean13Upca), (added.Identifier, added.Barcode.Data, added.Barcode.Symbology));
     }
 }

@@ -83,11 +83,13 @@ public class SdkUnifiedCountTests
         Assert.Equal(new object[] { activity, DependencyRegistry<Evsanix.DataCapture.Core.Capture.DataCaptureContext>.Get(context), javaCount },
             calls.Single(c => c.Member == "create" && c.JavaClass.EndsWith("/BarcodeCountView")).Arguments);
 
-        var session = JNIEnv.StartCreateInstance("com/evsanix/datacapture/barcode/count/capture/BarcodeCountSession", "()V");
-        var frame = JNIEnv.StartCreateInstance("com/evsanix/datacapture/core/data/FrameData", "()V");
+        var barcode = SdkJava.NewJava("barcode/data/Barcode", "getData", "4006381333931");
+        var tracked = SdkJava.NewJava("barcode/tracking/data/TrackedBarcode", "getIdentifier", 4, "getBarcode", barcode);
+        var session = SdkJava.NewJava("barcode/count/capture/BarcodeCountSession", "getRecognizedBarcodes", new Dictionary<int, IntPtr> { [4] = tracked });
         var javaListener = (Java.Lang.Object)calls.Single(c => c.Member == "addListener" && c.Arguments.Single() is PlatformCountListener).Arguments.Single();
-        CallJava(typeof(PlatformCountListener), nameof(PlatformCountListener.OnScan), javaListener.Handle, javaCount.Handle, session, frame);
-        Assert.Equal(session, ((Java.Lang.Object)SdkJava.PlatformOf(listener.Scanned)).Handle);
+        CallJava(typeof(PlatformCountListener), nameof(PlatformCountListener.OnScan), javaListener.Handle, javaCount.Handle, session, SdkJava.NewJava("core/data/FrameData"));
+        var recognized = Assert.Single(listener.Scanned.RecognizedBarcodes);
+        Assert.Equal((4, 4, "4006381333931"), (recognized.Key, recognized.Value.Identifier, recognized.Value.Barcode.Data));
 
         var uiListener = (Java.Lang.Object)JniCallLog.Calls.Skip(from).Single(c => c.Member == "setUiListener").Arguments.Single();
         CallJava(typeof(PlatformUiListener), nameof(PlatformUiListener.OnListButtonTapped), uiListener.Handle, javaView.Handle);

@@ -35,15 +35,11 @@ namespace Android.Runtime
 
 		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => CallBooleanMethod(jobject, jmethod, null);
 
-		public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms);
+		public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms, jobject);
 
-		public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms);
+		public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms, jobject);
 
-		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-		{
-			JniHandles.CallMethod(jmethod, (long*)parms);
-			return false;
-		}
+		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.CallMethod(jmethod, (long*)parms, jobject) != IntPtr.Zero;
 
 		public static unsafe IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] args)
 		{

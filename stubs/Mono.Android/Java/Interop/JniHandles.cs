@@ -1,5 +1,6 @@
 // Stand-in for the Java VM's object references: each handle names a Java class and holds its managed peer or a value.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
@@ -19,6 +20,7 @@ namespace Java.Interop
 		static readonly Dictionary<IntPtr, Entry> entries = new Dictionary<IntPtr, Entry>();
 		static readonly Dictionary<string, IntPtr> classes = new Dictionary<string, IntPtr>();
 		static readonly List<(string JavaClass, string Name, string Signature)> methods = new List<(string, string, string)>();
+		static readonly Dictionary<(IntPtr, string), object> results = new Dictionary<(IntPtr, string), object>();
 
 		public static IntPtr New(string javaClass, object value = null)
 		{
@@ -77,12 +79,18 @@ namespace Java.Interop
 			}
 		}
 
-		public static unsafe IntPtr CallMethod(IntPtr jmethod, long* args)
+		public static unsafe IntPtr CallMethod(IntPtr jmethod, long* args, IntPtr self)
 		{
 			(string JavaClass, string Name, string Signature) method;
 			lock (methods)
 				method = methods[(int)jmethod - 1];
-			return Call(method.JavaClass, method.Name, method.Signature, args);
+			return Call(method.JavaClass, method.Name, method.Signature, args, self);
+		}
+
+		public static void Returns(IntPtr instance, string method, object result)
+		{
+			lock (results)
+				results[(instance, method)] = result;
 		}
 
 		// Records the constructor call and returns the new object.
@@ -93,14 +101,15 @@ namespace Java.Interop
 		}
 
 		// encodedMember is "name.(signature)return", as the bindings write it.
-		public static unsafe IntPtr Call(string javaClass, string encodedMember, long* args)
+		public static unsafe IntPtr Call(string javaClass, string encodedMember, long* args, IntPtr self)
 		{
 			int dot = encodedMember.IndexOf('.');
-			return Call(javaClass, encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1), args);
+			return Call(javaClass, encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1), args, self);
 		}
 
-		// Records the call and returns a new object of the declared return type (zero for void and primitives).
-		public static unsafe IntPtr Call(string javaClass, string member, string signature, long* args)
+		// Records the call and returns what the host said the method of self returns, else a new object of the
+		// declared return type (zero for void and primitives).
+		public static unsafe IntPtr Call(string javaClass, string member, string signature, long* args, IntPtr self = default)
 		{
 			var types = new List<string>();
 			int i = 1;
@@ -116,8 +125,33 @@ namespace Java.Interop
 			for (int a = 0; a < arguments.Length; a++)
 				arguments[a] = Decode(types[a], args[a]);
 			JniCallLog.Add(new JniCall(javaClass, member, signature, arguments));
-			return NewOfType(signature.Substring(i + 1));
+			object result;
+			lock (results)
+				if (!results.TryGetValue((self, member), out result))
+					return NewOfType(signature.Substring(i + 1));
+			return Raw(result, signature.Substring(i + 1));
 		}
+
+		// The host's result as JNI returns it: an object by its handle (a string, list or map in a new one of the
+		// declared type), a number or boolean by its bits.
+		static IntPtr Raw(object result, string type)
+		{
+			switch (result) {
+			case IntPtr handle: return handle;
+			case IEnumerable value:
+				var holder = NewOfType(type);
+				SetValue(holder, value);
+				return holder;
+			case bool flag: return new IntPtr(flag ? 1 : 0);
+			case float number: return new IntPtr(BitConverter.SingleToInt32Bits(number));
+			case double number: return new IntPtr(BitConverter.DoubleToInt64Bits(number));
+			default: return new IntPtr(Convert.ToInt64(result));
+			}
+		}
+
+		// An item of a list or map the host gave, as the binding reads it: a handle wrapped as type, an int as an Integer.
+		public static object Item(object item, Type type) => item is IntPtr handle ? Java.Lang.Object.GetObject(handle, JniHandleOwnership.DoNotTransfer, type)
+			: item is int number && type == typeof(Java.Lang.Integer) ? new Java.Lang.Integer(number) : item;
 
 		public static IntPtr NewOfType(string type)
 		{

@@ -1,6 +1,7 @@
 // Stand-in for Java.Interop's JniPeerMembers: the JNI members of one Java class; every call lands in JniCallLog.
 using System;
 using System.Collections.Generic;
+using Android.Runtime;
 
 namespace Java.Interop
 {
@@ -23,8 +24,8 @@ namespace Java.Interop
 		public JniStaticMethods StaticMethods { get; }
 		public JniStaticFields StaticFields { get; }
 
-		unsafe JniObjectReference Call(string encodedMember, JniArgumentValue* parameters) =>
-			new JniObjectReference(JniHandles.Call(JniPeerTypeName, encodedMember, (long*)parameters));
+		unsafe JniObjectReference Call(string encodedMember, JniArgumentValue* parameters, IJavaPeerable self = null) =>
+			new JniObjectReference(JniHandles.Call(JniPeerTypeName, encodedMember, (long*)parameters, (self as IJavaObject)?.Handle ?? IntPtr.Zero));
 
 		public sealed class JniInstanceMethods
 		{
@@ -39,19 +40,19 @@ namespace Java.Interop
 			{
 			}
 
-			public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters);
-			public unsafe bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters);
-			public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters);
-			public unsafe bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Call(encodedMember, parameters); return default; }
-			public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters);
-			public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters);
+			public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self);
+			public unsafe bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self).Handle != IntPtr.Zero;
+			public unsafe int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (int)members.Call(encodedMember, parameters, self).Handle;
+			public unsafe long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (long)members.Call(encodedMember, parameters, self).Handle;
+			public unsafe float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => BitConverter.Int32BitsToSingle((int)members.Call(encodedMember, parameters, self).Handle);
+			public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self);
+			public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self);
+			public unsafe bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self).Handle != IntPtr.Zero;
+			public unsafe int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (int)members.Call(encodedMember, parameters, self).Handle;
+			public unsafe long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (long)members.Call(encodedMember, parameters, self).Handle;
+			public unsafe float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => BitConverter.Int32BitsToSingle((int)members.Call(encodedMember, parameters, self).Handle);
+			public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self);
+			public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call(encodedMember, parameters, self);
 		}
 
 		public sealed class JniStaticMethods

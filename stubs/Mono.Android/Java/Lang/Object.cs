@@ -47,17 +47,20 @@ namespace Java.Lang
 
 		// The peer of the handle if it is a T; else a new wrapper: T's own (IntPtr, JniHandleOwnership)
 		// constructor, or for an interface or abstract class its Invoker (T's full name + "Invoker", same assembly).
-		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
+			(T)GetObject(handle, transfer, typeof(T));
+
+		internal static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type)
 		{
 			if (handle == IntPtr.Zero)
 				return null;
-			if (JniHandles.PeerOf(handle) is T peer)
+			var peer = JniHandles.PeerOf(handle);
+			if (type.IsInstanceOfType(peer))
 				return peer;
-			var type = typeof(T);
 			if (type.IsInterface || type.IsAbstract)
 				type = type.Assembly.GetType(type.FullName + "Invoker")
 					?? throw new InvalidCastException($"No invoker {type.FullName}Invoker to wrap handle 0x{handle:x} of {JniHandles.ClassOf(handle)}.");
-			return (T)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, transfer }, null);
+			return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, transfer }, null);
 		}
 
 		public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>

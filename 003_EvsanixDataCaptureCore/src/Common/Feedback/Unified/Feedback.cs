@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Common.Feedback.Unified.Shared;
 
@@ -10,9 +12,24 @@ namespace Evsanix.DataCapture.Core.Common.Feedback.Unified
     {
         private readonly FeedbackAbstract implementation;
 
+        private static readonly Lazy<Feedback> defaultFeedback =
+            new Lazy<Feedback>(() => new Feedback(), LazyThreadSafetyMode.PublicationOnly);
+
         internal static FeedbackFactory Factory { get; set; } = new FeedbackFactory();
 
         public static bool IsSupported => Factory.IsSupported;
+
+        public static Feedback DefaultFeedback
+        {
+            get
+            {
+                if (!IsSupported)
+                {
+                    throw ArgumentValidation.NotImplementedInReferenceAssembly();
+                }
+                return defaultFeedback.Value;
+            }
+        }
 
         /// <summary>
         /// Either may be null: the feedback then gives no vibration or no sound.
@@ -20,6 +37,11 @@ namespace Evsanix.DataCapture.Core.Common.Feedback.Unified
         public Feedback(Vibration vibration, Sound sound)
         {
             implementation = Factory.Create(vibration, sound, this);
+        }
+
+        internal Feedback()
+        {
+            implementation = Factory.Create(this);
         }
 
         internal Feedback(FeedbackAbstract implementation)

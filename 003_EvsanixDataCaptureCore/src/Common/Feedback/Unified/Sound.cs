@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Common.Feedback.Unified.Shared;
 
@@ -7,7 +9,22 @@ namespace Evsanix.DataCapture.Core.Common.Feedback.Unified
     {
         private readonly SoundAbstract implementation;
 
+        private static readonly Lazy<Sound> defaultSound =
+            new Lazy<Sound>(() => new Sound(), LazyThreadSafetyMode.PublicationOnly);
+
         public static bool IsSupported => SoundFactory.IsSupported;
+
+        public static Sound DefaultSound
+        {
+            get
+            {
+                if (!IsSupported)
+                {
+                    throw ArgumentValidation.NotImplementedInReferenceAssembly();
+                }
+                return defaultSound.Value;
+            }
+        }
 
         /// <summary>
         /// A sound played from the given resource.
@@ -15,6 +32,11 @@ namespace Evsanix.DataCapture.Core.Common.Feedback.Unified
         public Sound(string resource)
         {
             implementation = SoundFactory.Create(this, resource);
+        }
+
+        internal Sound()
+        {
+            implementation = SoundFactory.Create(this);
         }
 
         internal Sound(SoundAbstract implementation)

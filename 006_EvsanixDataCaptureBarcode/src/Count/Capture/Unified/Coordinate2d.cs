@@ -14,10 +14,19 @@ namespace Evsanix.DataCapture.Barcode.Count.Capture.Unified
 
     private readonly Coordinate2dAbstract implementation;
 
+    public Coordinate2d(int x, int y)
+    {
+      implementation = Factory.Create(x, y);
+    }
+
     internal Coordinate2d(Coordinate2dAbstract implementation)
     {
       this.implementation = ArgumentValidation.RequireNotNull(implementation, nameof(implementation));
     }
+
+    public int X => Current.X;
+
+    public int Y => Current.Y;
 
     internal Coordinate2dAbstract Current => implementation ?? throw ArgumentValidation.NotImplementedInReferenceAssembly();
   }

@@ -22,6 +22,10 @@ namespace Evsanix.DataCapture.Barcode.Count.UI.Unified
 
         public static BarcodeCountStatusItem Create(TrackedBarcode barcode, BarcodeCountStatus status) => new BarcodeCountStatusItem(barcode, status);
 
+        public TrackedBarcode Barcode => Current.Barcode;
+
+        public BarcodeCountStatus Status => Current.Status;
+
         internal BarcodeCountStatusItemAbstract Current => implementation ?? throw ArgumentValidation.NotImplementedInReferenceAssembly();
     }
 }

@@ -3,6 +3,8 @@ using Evsanix.DataCapture.Barcode.Selection.UI.Unified.Shared;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.UI.Overlay.Unified;
 using Evsanix.DataCapture.Core.UI.Unified;
+using Evsanix.DataCapture.Core.UI.Viewfinder.Unified;
+using Xamarin.Forms;
 using Brush = Evsanix.DataCapture.Core.UI.Style.Unified.Brush;
 
 namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
@@ -22,10 +24,38 @@ namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
 
         private Brush trackedBrush, aimedBrush, selectedBrush, selectingBrush;
 
+        internal BarcodeSelectionBasicOverlay(BarcodeSelection barcodeSelection)
+        {
+            implementation = Factory.Create(barcodeSelection, this);
+        }
+
+        internal BarcodeSelectionBasicOverlay(BarcodeSelection barcodeSelection, DataCaptureView view)
+        {
+            implementation = Factory.Create(barcodeSelection, view, this);
+        }
+
         internal BarcodeSelectionBasicOverlay(BarcodeSelection barcodeSelection, DataCaptureView view, BarcodeSelectionBasicOverlayStyle style)
         {
             // The same style is given as current and previous, so every unset brush gets its default.
             implementation = Factory.Create(barcodeSelection, view, style, style, this);
+        }
+
+        public static BarcodeSelectionBasicOverlay Create(BarcodeSelection barcodeSelection)
+        {
+            if (!IsSupported)
+            {
+                throw ArgumentValidation.NotImplementedInReferenceAssembly();
+            }
+            return new BarcodeSelectionBasicOverlay(barcodeSelection.RequireNotNull(nameof(barcodeSelection)));
+        }
+
+        public static BarcodeSelectionBasicOverlay Create(BarcodeSelection barcodeSelection, DataCaptureView view)
+        {
+            if (!IsSupported)
+            {
+                throw ArgumentValidation.NotImplementedInReferenceAssembly();
+            }
+            return new BarcodeSelectionBasicOverlay(barcodeSelection.RequireNotNull(nameof(barcodeSelection)), view);
         }
 
         /// <summary>
@@ -39,6 +69,11 @@ namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
             }
             return new BarcodeSelectionBasicOverlay(barcodeSelection.RequireNotNull(nameof(barcodeSelection)), view, style);
         }
+
+        public static Brush DefaultTrackedBrushForStyle(BarcodeSelectionBasicOverlayStyle style) => DefaultBrush(BarcodeSelectionBasicOverlayAbstract.DefaultTrackedBrushForStyle, style);
+        public static Brush DefaultAimedBrushForStyle(BarcodeSelectionBasicOverlayStyle style) => DefaultBrush(BarcodeSelectionBasicOverlayAbstract.DefaultAimedBrushForStyle, style);
+        public static Brush DefaultSelectedBrushForStyle(BarcodeSelectionBasicOverlayStyle style) => DefaultBrush(BarcodeSelectionBasicOverlayAbstract.DefaultSelectedBrushForStyle, style);
+        public static Brush DefaultSelectingBrushForStyle(BarcodeSelectionBasicOverlayStyle style) => DefaultBrush(BarcodeSelectionBasicOverlayAbstract.DefaultSelectingBrushForStyle, style);
 
         /// <summary>
         /// Until the implementation exists a brush is only kept here; after that it is set on it too.
@@ -67,8 +102,35 @@ namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
             set { if (implementation != null) { implementation.SelectingBrush = value; } selectingBrush = value; }
         }
 
+        public bool ShouldShowScanAreaGuides { get => Current.ShouldShowScanAreaGuides; set => Current.ShouldShowScanAreaGuides = value; }
+
+        public bool ShouldShowHints { get => Current.ShouldShowHints; set => Current.ShouldShowHints = value; }
+
+        public IViewfinder Viewfinder => Current.Viewfinder;
+
+        public Color FrozenBackgroundColor { get => Current.FrozenBackgroundColor; set => Current.FrozenBackgroundColor = value; }
+
+        public void ClearSelectedBarcodeBrushes() => Current.ClearSelectedBarcodeBrushes();
+        public void SetTextForSelectOrDoubleTapToFreezeHint(string text) => Current.SetTextForSelectOrDoubleTapToFreezeHint(text);
+        public void SetTextForTapToSelectHint(string text) => Current.SetTextForTapToSelectHint(text);
+        public void SetTextForDoubleTapToUnfreezeHint(string text) => Current.SetTextForDoubleTapToUnfreezeHint(text);
+        public void SetTextForTapAnywhereToSelectHint(string text) => Current.SetTextForTapAnywhereToSelectHint(text);
+        public void SetTextForAimToSelectAutoHint(string text) => Current.SetTextForAimToSelectAutoHint(text);
+
+        public void SetAimedBarcodeBrushProvider(IBarcodeSelectionBrushProvider brushProvider)
+            => Current.SetAimedBarcodeBrushProvider(brushProvider);
+
         public void SetTrackedBarcodeBrushProvider(IBarcodeSelectionBrushProvider brushProvider)
             => Current.SetTrackedBarcodeBrushProvider(brushProvider);
+
+        private static Brush DefaultBrush(System.Func<BarcodeSelectionBasicOverlayStyle, Brush> defaultBrushForStyle, BarcodeSelectionBasicOverlayStyle style)
+        {
+            if (!IsSupported || defaultBrushForStyle == null)
+            {
+                throw ArgumentValidation.NotImplementedInReferenceAssembly();
+            }
+            return defaultBrushForStyle(style);
+        }
 
         internal BarcodeSelectionBasicOverlayAbstract Current => implementation ?? throw ArgumentValidation.NotImplementedInReferenceAssembly();
     }

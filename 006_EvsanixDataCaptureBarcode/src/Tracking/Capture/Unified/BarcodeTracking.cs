@@ -2,6 +2,7 @@ using System;
 using Evsanix.DataCapture.Barcode.Tracking.Capture.Unified.Shared;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture.Unified;
+using Evsanix.DataCapture.Core.Source.Unified;
 
 namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified
 {
@@ -29,6 +30,11 @@ namespace Evsanix.DataCapture.Barcode.Tracking.Capture.Unified
         }
 
         public void AddListener(IBarcodeTrackingListener listener) => Current.AddListener(ArgumentValidation.RequireNotNull(listener, nameof(listener)));
+
+        /// <summary>
+        /// Throws when no platform has supplied a recommended camera settings provider.
+        /// </summary>
+        public static CameraSettings RecommendedCameraSettings => BarcodeTrackingAbstract.RecommendedCameraSettings?.Invoke() ?? throw ArgumentValidation.NotImplementedInReferenceAssembly();
 
         public event EventHandler<BarcodeTrackingEventArgs> SessionUpdated { add => Current.SessionUpdated += value; remove => Current.SessionUpdated -= value; }
 

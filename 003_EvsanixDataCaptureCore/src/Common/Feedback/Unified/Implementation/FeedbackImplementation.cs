@@ -9,7 +9,7 @@ namespace Evsanix.DataCapture.Core.Common.Feedback.Unified.Implementation
         public PlatformFeedback PlatformImpl { get; private set; }
 
         /// <summary>
-        /// The platform's default feedback.
+        /// The platform's default feedback behind the shared default one.
         /// </summary>
         public FeedbackImplementation(Feedback feedback)
         {

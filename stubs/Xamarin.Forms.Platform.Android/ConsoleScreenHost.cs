@@ -16,11 +16,11 @@ namespace Xamarin.Forms.Platform.Android
 {
 	// Prints the page on top (a popup, else the top modal page, else the main page through its navigation page) with a number
 	// on each element that takes a command, and an alert or action sheet while one waits for its answer.
-	// Commands: tap <number|text> (an entry takes the focus), type <number> <text>, pick <number> <value>, back, scan <code>,
-	// camera <code>, quit.
+	// Commands: tap <number|text> (an entry takes the focus), type <number> <text>, pick <number> <value>, hold <number>
+	// (a long press), swipe <number> (a swipe to the right), back, scan <code>, camera <code>, quit.
 	public class ConsoleScreenHost
 	{
-		const string Help = "commands: tap <number|text>, type <number> <text>, pick <number> <value>, back, scan <code>, camera <code>, quit";
+		const string Help = "commands: tap <number|text>, type <number> <text>, pick <number> <value>, hold <number>, swipe <number>, back, scan <code>, camera <code>, quit";
 
 		readonly TextReader input;
 		readonly TextWriter output;
@@ -102,6 +102,17 @@ namespace Xamarin.Forms.Platform.Android
 				case "pick" when target.Element is DatePicker datePicker && DateTime.TryParse(value, out DateTime date):
 					datePicker.Date = date;
 					return null;
+				// As on Android, a long press goes to the native view that takes a long click, a swipe to the swipe gesture
+				// recognizers of its direction, of the element or of the first one inside it that has them.
+				case "hold" when target.Element != null:
+					return Gesture(target.Element, e => Platform.GetRenderer(e)?.View.PerformLongClick() == true) ? null : "nothing to hold: " + rest;
+				case "swipe" when target.Element != null:
+					return Gesture(target.Element, e =>
+					{
+						var swipes = (e as View)?.GestureRecognizers.OfType<SwipeGestureRecognizer>().Where(g => g.Direction.HasFlag(SwipeDirection.Right)).ToList();
+						swipes?.ForEach(g => g.SendSwiped((View)e, SwipeDirection.Right));
+						return swipes?.Count > 0;
+					}) ? null : "nothing to swipe: " + rest;
 				case "back":
 					return Back() ? null : "nothing to go back to";
 				case "scan" when Scan != null && rest.Length > 0:
@@ -114,6 +125,11 @@ namespace Xamarin.Forms.Platform.Android
 					return Help;
 			}
 		}
+
+		// Whether the element, else the first visible one inside it, took the gesture; a list row takes it through its view.
+		static bool Gesture(Element element, Func<VisualElement, bool> take) =>
+			element is ViewCell cell ? Gesture(cell.View, take)
+			: element is VisualElement visual && visual.IsVisible && (take(visual) || ((IElementController)element).LogicalChildren.Any(child => Gesture(child, take)));
 
 		(string Text, Element Element, Action Tap) Find(string key)
 		{
@@ -300,9 +316,14 @@ namespace Xamarin.Forms.Platform.Android
 						Cell cell = list.TemplatedItems[i];
 						if (cell is ViewCell row && row.View?.IsVisible == false)
 							continue;
-						Add(text, cell is TextCell textCell ? (textCell.Text + " " + textCell.Detail).Trim() : TextOf((cell as ViewCell)?.View), list, () => list.NotifyRowTapped(index, cell));
+						Add(text, cell is TextCell textCell ? (textCell.Text + " " + textCell.Detail).Trim() : TextOf((cell as ViewCell)?.View), cell, () => list.NotifyRowTapped(index, cell));
 						if (cell is ViewCell viewCell)
+						{
+							// As the list's adapter on Android, a row shown has the renderers of its view created.
+							if (viewCell.View != null && (Forms.Context as FormsAppCompatActivity)?.Root is ViewGroup root)
+								Platform.Render(viewCell.View, root, true);
 							Walk(text, viewCell.View, true);
+						}
 					}
 					break;
 			}
@@ -318,10 +339,10 @@ namespace Xamarin.Forms.Platform.Android
 			((IElementController)(focused = element)).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
 		}
 
-		// A disabled element is shown without a number.
+		// A disabled element (a row: its list) is shown without a number.
 		void Add(StringBuilder text, string label, Element element, Action tap)
 		{
-			if (element is VisualElement visual && !visual.IsEnabled)
+			if (((element as Cell)?.Parent ?? element) is VisualElement visual && !visual.IsEnabled)
 			{
 				text.AppendLine("[-] " + label);
 				return;

@@ -49,6 +49,8 @@ namespace Android.Views
 
 		public event EventHandler Click;
 
+		public event EventHandler<LongClickEventArgs> LongClick;
+
 		public virtual void SetBackgroundColor(Color color) => BackgroundColor = color;
 
 		public void SetPadding(int left, int top, int right, int bottom) => (PaddingLeft, PaddingTop, PaddingRight, PaddingBottom) = (left, top, right, bottom);
@@ -71,6 +73,13 @@ namespace Android.Views
 		{
 			Click?.Invoke(this, EventArgs.Empty);
 			return Click != null;
+		}
+
+		// A touch held: raises LongClick; true when a listener took it.
+		public bool PerformLongClick()
+		{
+			LongClick?.Invoke(this, new LongClickEventArgs());
+			return LongClick != null;
 		}
 
 		protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) => (MeasuredWidth, MeasuredHeight) = (measuredWidth, measuredHeight);
@@ -109,6 +118,8 @@ namespace Android.Views
 			var specSize = MeasureSpec.GetSize(measureSpec);
 			return mode == MeasureSpecMode.Exactly ? specSize : mode == MeasureSpecMode.AtMost ? Math.Min(size, specSize) : size;
 		}
+
+		public class LongClickEventArgs : EventArgs { }
 
 		public static class MeasureSpec
 		{

@@ -5,9 +5,8 @@ using Xamarin.Forms;
 namespace Shared.Controls.Frames
 {
     /// <summary>
-    /// A frame that reports a tap and a swipe to the right: Tapped is raised, and the commands run
-    /// with the frame's BindingContext as parameter. LongPress and LongPressCommand are what its
-    /// pages bind a long press to; no platform part here raises one.
+    /// A frame that reports a tap, a swipe to the right and a long press. Tapped and LongPress are
+    /// raised, and the commands run with the frame's BindingContext as parameter.
     /// </summary>
     public class GestureFrame : Frame
     {
@@ -54,6 +53,15 @@ namespace Shared.Controls.Frames
             var swipe = new SwipeGestureRecognizer { Direction = SwipeDirection.Right };
             swipe.Swiped += (sender, e) => run(SwipeRightCommand);
             GestureRecognizers.Add(swipe);
+        }
+
+        /// <summary>
+        /// Called by the platform once a touch has been held long enough (its renderer's long click).
+        /// </summary>
+        public void SendLongPress()
+        {
+            LongPress?.Invoke(this, EventArgs.Empty);
+            run(LongPressCommand);
         }
 
         private void run(ICommand command)

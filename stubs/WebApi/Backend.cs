@@ -10,6 +10,7 @@ namespace WebApi
     using IxvoNix.DTO.Responses;
     using IxvoNix.DTO.Responses.Base;
     using Newtonsoft.Json;
+    using Shared.Dashboard;
     using Shared.Ordering.Auxiliary;
     using Shared.Ordering.Elements.Auxiliary;
     using Shared.Ordering.Favorites;
@@ -300,6 +301,7 @@ namespace WebApi
                 Status = 1 ,
                 Parameters = rows ( "orderparameters" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Parameter { Key = text ( x , "key" ) , Value = text ( x , "value" ) } ).ToList () ,
                 Totals = rows ( "ordertotals" ).Where ( x => text ( x , "ordertype" ) == type ).Select ( x => new Total { Section = text ( x , "section" ) , Sequence = Cell.ToInt32 ( x , "sequence" ) , Label = text ( x , "label" ) , Value = text ( x , "value" ) } ).ToList () ,
+                DashboardItems = rows ( "ordertypes" ).Select ( x => new DashboardItem { Text = text ( x , "description" ) , HelpUrl = text ( x , "helpurl" ) } ).ToList () ,
             };
         }
 

@@ -22,8 +22,9 @@ namespace Shared.ViewModels.Dashboards
     /// <summary>
     /// The dashboard of a set of customers: a button for each order type they can take, showing
     /// how many of their orders of that type are stored, laid out two to a row in the page's grid
-    /// and shown in turn in the carousel. A tapped type creates a new order of it through its
-    /// prompts and hands it to onHeaderCreated.
+    /// and shown in turn in the carousel, each with the help page of the order parameters' dashboard
+    /// item of its text. A tapped type creates a new order of it through its prompts and hands it to
+    /// onHeaderCreated.
     /// </summary>
     public class CustomerDashboardViewModel : BaseViewModel
     {
@@ -82,10 +83,11 @@ namespace Shared.ViewModels.Dashboards
                 Order order = new Order { Customers = customers };
                 OrderMetaResponseRev response = await new WebApiOrderMeta(settings).Get(settings.User, order);
                 Instruction typePrompt = response.Instructions.FirstOrDefault();
+                OrderParameterResponseRev parameters = await new WebApiOrderParameter(settings).Get(settings.User, order);
                 Command<DashboardTypeViewCellModel> tapped = new Command<DashboardTypeViewCellModel>(create);
                 foreach (InstructionItem type in typePrompt?.Items ?? new List<InstructionItem>())
                 {
-                    var model = new DashboardTypeViewCellModel(new DashboardItem { Text = type.Description, Image = "Shared.Resources.Images.circle_plus.png" }, tapped);
+                    var model = new DashboardTypeViewCellModel(new DashboardItem { Text = type.Description, Image = "Shared.Resources.Images.circle_plus.png", HelpUrl = parameters.DashboardItems.FirstOrDefault(x => x.Text == type.Description)?.HelpUrl }, tapped);
                     types[model] = new Type { Key = typePrompt.Key, Value = type.Abbrev, Description = type.Description };
                     CarouselItems.Add(model);
 

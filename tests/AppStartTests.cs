@@ -25,7 +25,7 @@ namespace Tests
     /// replacement: the brand's factory builds App, whose splash page leads a fresh install to
     /// activation; the activated user's header list lists the stored orders and AR documents and
     /// starts new orders through their prompts, an order's items are browsed and ordered, and its
-    /// orders are sent.
+    /// orders are sent; swipes and long presses reach the rows and a dashboard's type button.
     /// </summary>
     [Collection("DependencyService")]
     public class AppStartTests : AppTest
@@ -67,6 +67,22 @@ namespace Tests
             Assert.Contains("C200 | HILLTOP DELI | COLLECTED: | ALLOCATED: | 84.30 | 80.00 | NOT SENT", screen);
             Assert.IsType<InstructionListView>(((NavigationPage)app.MainPage).CurrentPage);
             Assert.EndsWith("ORDER TYPE\n[2] AR COLLECTION\n[3] CHECK-IN\n[4] RUSH ORDER\n[5] STANDARD ORDER\n[6] BACK\n> ", screen);
+        }
+
+        [Fact]
+        public void SwipeClearsAnItemRowAndLongPressesOpenAnOrdersOptionsAndATypeButtonsHelp()
+        {
+            App app = start();
+            Settings.Instance.User.Properties.Add(new UserProperty { Key = "activation id", Value = "DEMO-1001" });
+            store(new Order(), "C100", "CORNER MARKET");
+            app.MainPage = new NavigationPage(new HeaderView());
+
+            // COLA's tile is row 6 of the items, 9 its quantity box; the dashboard's fourth type button (6) is STANDARD ORDER.
+            string screen = console("tap CORNER MARKET", "tap 9", "swipe 6", "tap DONE", "hold 3", "tap DASHBOARD", "hold 6");
+
+            Assert.True(Database.Instance.Table<Item>().Get().Single().Deleted);
+            Assert.Contains("== CORNER MARKET ==\n[1] PROMPTS\n[2] DASHBOARD", screen);
+            Assert.EndsWith("== ButtonHelpPopup ==\nHelp\n[1] X\n" + server.Url + "/assets/help.html\n> ", screen);
         }
 
         [Fact]

@@ -80,11 +80,11 @@ namespace Shared.Setup
         public double TileButtonCornerRadius => getDouble("tile button corner radius", 3);
 
         /// <summary>
-        /// Never null, so ComponentBordercolor can read .Value.
+        /// Never null, so ComponentBordercolor and the component button's text can read .Value.
         /// </summary>
         public Color? ComponentBackcolor => getColor("component backcolor") ?? Color.LightGray;
         public Color? ComponentBordercolor => darkenColor(ComponentBackcolor.Value);
-        public Color? ComponentForecolor => getColor("component forecolor");
+        public Color? ComponentForecolor => getColor("component forecolor") ?? Color.Black;
 
         public Color? PrebookBackcolor => getColor("prebook backcolor") ?? ResourceContainer.Get<Color>("colorBackgroundDark");
         public Color? PrebookBordercolor => darkenColor(PrebookBackcolor.Value);

@@ -18,6 +18,7 @@ using Shared.Serializers;
 using Shared.ServiceInterfaces;
 using Shared.ViewCells.History;
 using Shared.ViewCells.Prebooks;
+using Shared.ViewPopups.Components;
 using Shared.ViewPopups.Items;
 using Xamarin.Forms;
 
@@ -56,6 +57,12 @@ namespace Shared.ViewCellModels.Items
             public bool ShowUnit { get; set; }
             public string UnitText { get; set; }
             public Color UnitColor { get; set; }
+            public bool ShowHistory { get; set; }
+            public string HistoryText { get; set; }
+            public bool ShowPrebook { get; set; }
+            public string PrebookText { get; set; }
+            public bool ShowSubstitute { get; set; }
+            public string SubstituteText { get; set; }
         }
 
         public class TileImage
@@ -99,6 +106,13 @@ namespace Shared.ViewCellModels.Items
             }
         }
 
+        /// <summary>
+        /// The detail beside the thumbnail of a multiple-quantity tile, whose unit panels cover its
+        /// right side.
+        /// </summary>
+        public string HtmlPartialDetail => HtmlDetail;
+        public Rectangle DetailDisplayArea => new Rectangle(68, 18, 1, 1);
+
         public string HtmlComplexDetail => "<html><body><b>" + Number + "</b> " + Description + "<br/>" + HtmlDetail + "</body></html>";
 
         public double HtmlFontSize => 12;
@@ -108,7 +122,7 @@ namespace Shared.ViewCellModels.Items
         /// </summary>
         public string Quantity => IsOnOrder ? Item.Qty + " " + unitText(Item.UOM) : "";
 
-        public bool IsOnOrder => Item.Qty > 0 && !Item.Deleted && order.Items.Contains(Item);
+        public bool IsOnOrder => onOrder(Item);
 
         /// <summary>
         /// A quantity is taken while the order is open and the item orderable.
@@ -140,6 +154,32 @@ namespace Shared.ViewCellModels.Items
         public TapCommand MinusCommand { get; private set; }
         public TapCommand ItemTappedCommand { get; private set; }
         public TapCommand SwipeRightCommand { get; private set; }
+        public TapCommand HistoryCommand { get; private set; }
+        public TapCommand PrebookCommand { get; private set; }
+        public TapCommand ImageCommand { get; private set; }
+
+        #endregion
+
+        #region Unit Panels
+
+        /// <summary>
+        /// A multiple-quantity tile has a panel for each of the first two units. With the entry
+        /// type multipleqty a panel takes the quantity of the item's line in its unit (one line per
+        /// unit); with parmultipleqty it counts what is on hand in its unit, on the tile's line.
+        /// </summary>
+        public string UOM1 => unitText(1);
+        public string UOM2 => unitText(2);
+        public string UOM1Quantity => unitQuantity(1);
+        public string UOM2Quantity => unitQuantity(2);
+        public bool ShowUOM1MinusButton => IsQuantityVisible && unitCount(1) > 0;
+        public bool ShowUOM2MinusButton => IsQuantityVisible && unitCount(2) > 0;
+        public Color UOM1Backcolor => ResourceContainer.Get<Color>("colorUom1");
+        public Color UOM2Backcolor => ResourceContainer.Get<Color>("colorUom2");
+
+        public TapCommand UOM1Increment { get; private set; }
+        public TapCommand UOM1Decrement { get; private set; }
+        public TapCommand UOM2Increment { get; private set; }
+        public TapCommand UOM2Decrement { get; private set; }
 
         #endregion
 
@@ -153,10 +193,22 @@ namespace Shared.ViewCellModels.Items
             this.order = order;
             this.Item = item;
 
-            PlusCommand = new TapCommand(() => changeQuantity(1));
-            MinusCommand = new TapCommand(() => changeQuantity(-1));
+            PlusCommand = new TapCommand(() => changeQuantity(Item, 1));
+            MinusCommand = new TapCommand(() => changeQuantity(Item, -1));
             ItemTappedCommand = new TapCommand(() => OnActionTaken?.Invoke("tapped"));
             SwipeRightCommand = new TapCommand(() => SetQuantity(0));
+            HistoryCommand = new TapCommand(() => takeAction("history"), 1000);
+            PrebookCommand = new TapCommand(() => takeAction("prebook"), 1000);
+            // A tap on the thumbnail opens the picture it shows.
+            ImageCommand = new TapCommand(() =>
+            {
+                if (Uri.TryCreate(Image.ThumbnailLink, UriKind.Absolute, out Uri link))
+                    Device.OpenUri(link);
+            }, 1000);
+            UOM1Increment = new TapCommand(() => changeUnit(1, 1));
+            UOM1Decrement = new TapCommand(() => changeUnit(1, -1));
+            UOM2Increment = new TapCommand(() => changeUnit(2, 1));
+            UOM2Decrement = new TapCommand(() => changeUnit(2, -1));
 
             refresh();
         }
@@ -166,23 +218,17 @@ namespace Shared.ViewCellModels.Items
         #region Public Methods
 
         /// <summary>
-        /// Sets the line's quantity. Above 0 the line is on the order; at 0 it is deleted from it.
+        /// Sets the line's quantity. Above 0 the line is on the order; at 0 it is deleted from it,
+        /// and on a multiple-quantity tile so is the line of each unit its panels show.
         /// </summary>
         public void SetQuantity(double quantity)
         {
-            if (!IsQuantityVisible)
-                return;
-
-            bool wasOnOrder = IsOnOrder;
-            Item.Qty = quantity;
-            Item.Deleted = quantity <= 0;
-            if (!Item.Deleted && !order.Items.Contains(Item))
-                order.Add(Item);
-            if (!Item.Deleted || wasOnOrder)
-                save();
-
-            refresh();
-            OnActionTaken?.Invoke(Item.Deleted ? "deleted" : "changed");
+            if (quantity <= 0 && headerType() == TypeOfHeader.MultipleQty)
+            {
+                setQuantity(unitLine(1), 0);
+                setQuantity(unitLine(2), 0);
+            }
+            setQuantity(Item, quantity);
         }
 
         /// <summary>
@@ -195,7 +241,7 @@ namespace Shared.ViewCellModels.Items
 
             Item.UOM = uom;
             if (IsOnOrder)
-                save();
+                save(Item);
             refresh();
             OnActionTaken?.Invoke("changed");
             return true;
@@ -212,7 +258,20 @@ namespace Shared.ViewCellModels.Items
             option.Value = value;
             OptionHelper.Reblob(Item);
             if (IsOnOrder)
-                save();
+                save(Item);
+            refresh();
+        }
+
+        /// <summary>
+        /// Makes the line stand in for another item (it is that item's substitute), whose number
+        /// and description it keeps.
+        /// </summary>
+        public void StandIn(ItemViewCellModel original)
+        {
+            Item.OriginalItem = original.Number;
+            Item.OriginalDescription = original.Description;
+            if (IsOnOrder)
+                save(Item);
             refresh();
         }
 
@@ -232,23 +291,42 @@ namespace Shared.ViewCellModels.Items
 
         #region Private Methods
 
+        private void setQuantity(Item line, double quantity)
+        {
+            if (!IsQuantityVisible)
+                return;
+
+            bool wasOnOrder = onOrder(line);
+            line.Qty = quantity;
+            line.Deleted = quantity <= 0;
+            if (!line.Deleted && !order.Items.Contains(line))
+                order.Add(line);
+            if (!line.Deleted || wasOnOrder)
+                save(line);
+
+            refresh();
+            OnActionTaken?.Invoke(line.Deleted ? "deleted" : "changed");
+        }
+
+        private bool onOrder(Item line) => line.Qty > 0 && !line.Deleted && order.Items.Contains(line);
+
         /// <summary>
         /// The first tap puts the item on the order with its default quantity; below the unit's
         /// minimum the line leaves the order, and it never goes past the item's maximum.
         /// </summary>
-        private void changeQuantity(int step)
+        private void changeQuantity(Item line, int step)
         {
-            double quantity = IsOnOrder ? Item.Qty + step : step > 0 ? Math.Max(1, Item.Details?.DefaultQty ?? 1) : 0;
-            if (quantity < minimum())
-                quantity = step > 0 ? minimum() : 0;
-            SetQuantity(Math.Min(quantity, maximum()));
+            double quantity = onOrder(line) ? line.Qty + step : step > 0 ? Math.Max(1, Item.Details?.DefaultQty ?? 1) : 0;
+            if (quantity < minimum(line.UOM))
+                quantity = step > 0 ? minimum(line.UOM) : 0;
+            setQuantity(line, Math.Min(quantity, maximum()));
         }
 
-        private double minimum()
+        private double minimum(int uom)
         {
             if (Item.Details == null)
                 return 0;
-            return Item.UOM == 1 ? Item.Details.MinimumQty1 : Item.UOM == 2 ? Item.Details.MinimumQty2 : Item.UOM == 3 ? Item.Details.MinimumQty3 : 0;
+            return uom == 1 ? Item.Details.MinimumQty1 : uom == 2 ? Item.Details.MinimumQty2 : uom == 3 ? Item.Details.MinimumQty3 : 0;
         }
 
         /// <summary>
@@ -262,26 +340,94 @@ namespace Shared.ViewCellModels.Items
         /// <summary>
         /// A line is stored under its order, which is stored first when it is new.
         /// </summary>
-        private void save()
+        private void save(Item line)
         {
             if (order.ID == null)
                 order.Save();
-            Item.ParentID = order.ID.Value;
-            Item.Save();
+            line.ParentID = order.ID.Value;
+            line.Save();
+        }
+
+        private TypeOfHeader headerType() => new ParameterReader(order.Parameters).TypeOfHeader;
+
+        /// <summary>
+        /// The line of the item in a unit: the tile's own line when it is in that unit, else the
+        /// order's line of that unit (an undeleted one first), else a new one.
+        /// </summary>
+        private Item unitLine(int uom)
+        {
+            Item line = Item.UOM == uom ? Item : order.Items.Where(x => x.Number == Number && x.UOM == uom).OrderBy(x => x.Deleted).FirstOrDefault();
+            if (line == null)
+            {
+                line = new Item { Number = Number, UOM = uom, Created = DateTime.Now };
+                line.ItemDetails.AddRange(Item.ItemDetails);
+            }
+            return line;
         }
 
         /// <summary>
-        /// The unit button moves the line to the item's next allowed unit; the history and prebook
-        /// buttons show all of the item's entries.
+        /// What a unit's panel shows: the on-hand count of the unit (parmultipleqty), else the
+        /// quantity of the unit's line while it is on the order; -1 when there is none.
         /// </summary>
-        private bool onTileActionClicked(object sender)
+        private double unitCount(int uom)
         {
-            TileActionViewModel action = (TileActionViewModel)sender;
-            if (action.ActionType == "history")
+            if (headerType() == TypeOfHeader.ParMultipleQty)
+                return uom == 1 ? Item.UOM1OnHand : Item.UOM2OnHand;
+            Item line = unitLine(uom);
+            return onOrder(line) ? line.Qty : -1;
+        }
+
+        private string unitQuantity(int uom) => unitCount(uom) < 0 ? "" : unitCount(uom).ToString();
+
+        /// <summary>
+        /// A unit's plus and minus: the quantity of the unit's line changes as the tile's quantity
+        /// does; an on-hand count goes up or down by one (not below 0) and QtyOnHand becomes the
+        /// count of unit 2 with that of unit 1 folded in by the item's ParDivisor (halves rounded
+        /// away from zero), kept on the tile's line on the order.
+        /// </summary>
+        private void changeUnit(int uom, int step)
+        {
+            if (!IsQuantityVisible || Item.Details == null || !unitAllowed(uom))
+                return;
+            if (headerType() != TypeOfHeader.ParMultipleQty)
+            {
+                changeQuantity(unitLine(uom), step);
+                return;
+            }
+
+            double count = Math.Max(0, Math.Max(0, unitCount(uom)) + step);
+            if (uom == 1)
+                Item.UOM1OnHand = count;
+            else
+                Item.UOM2OnHand = count;
+            Item.QtyOnHand = (int)(Math.Max(0, Item.UOM2OnHand) + Math.Round(Math.Max(0, Item.UOM1OnHand) / Math.Max(1, Item.Details.ParDivisor), MidpointRounding.AwayFromZero));
+            if (!order.Items.Contains(Item))
+                order.Add(Item);
+            Item.Deleted = false;
+            save(Item);
+            refresh();
+            OnActionTaken?.Invoke("changed");
+        }
+
+        private bool onTileActionClicked(object sender) => takeAction(((TileActionViewModel)sender).ActionType);
+
+        /// <summary>
+        /// The unit button moves the line to the item's next allowed unit; the history and prebook
+        /// buttons show all of the item's entries, the component button its components; the
+        /// substitute button of an item that names a substitute reports "substitute", for the list
+        /// to bring that item up.
+        /// </summary>
+        private bool takeAction(string actionType)
+        {
+            if (actionType == "history")
                 PopupNavigation.PushAsync(new ItemInformationPopup(ResourceContainer.Get<string>("historyText"), Item.Details.HistoryList, typeof(HistoryViewCell)), false);
-            else if (action.ActionType == "prebook")
+            else if (actionType == "prebook")
                 PopupNavigation.PushAsync(new ItemInformationPopup(ResourceContainer.Get<string>("prebookText"), Item.Details.ForceOutList, typeof(PrebookViewCell)), false);
-            if (action.ActionType != "uom" || !IsQuantityVisible || Item.Details == null)
+            else if (actionType == "component")
+                PopupNavigation.PushAsync(new ItemComponentPopup(Item), false);
+            else if (actionType == "substitute" && !string.IsNullOrEmpty(Item.Details?.Substitute))
+                OnActionTaken?.Invoke("substitute");
+            if (actionType != "uom" || !IsQuantityVisible || Item.Details == null)
                 return false;
 
             for (int next = Item.UOM % 3 + 1; next != Item.UOM; next = next % 3 + 1)
@@ -342,6 +488,11 @@ namespace Shared.ViewCellModels.Items
             // A check-in line shows its state (the detail's own watermark colour still wins) on the
             // order's colour for that state.
             CheckInStatus status = checkInStatus();
+            // The flags of a multiple-quantity tile show what its history, prebook and substitute
+            // buttons would.
+            TileActionViewModel history = new TileActionViewModel(Item, "history", null, false);
+            TileActionViewModel prebook = new TileActionViewModel(Item, "prebook", null, false);
+            TileActionViewModel substitute = new TileActionViewModel(Item, "substitute", null, false);
             Watermark = new TileWatermark
             {
                 Text = status == CheckInStatus.UNKNOWN ? details?.WatermarkText : new[] { "", "OFF-LIST", "SHIPPED", "UNDER", "RIGHT ON", "OVER" }[(int)status],
@@ -356,6 +507,12 @@ namespace Shared.ViewCellModels.Items
                 ShowUnit = details != null && Item.UOM > 0,
                 UnitText = unitText(Item.UOM),
                 UnitColor = ResourceContainer.Get<Color>("colorUom" + Item.UOM),
+                ShowHistory = history.IsVisible,
+                HistoryText = history.Text,
+                ShowPrebook = prebook.IsVisible,
+                PrebookText = prebook.Text,
+                ShowSubstitute = substitute.IsVisible,
+                SubstituteText = substitute.Text,
             };
             Image = new TileImage { ThumbnailLink = thumbnail };
 

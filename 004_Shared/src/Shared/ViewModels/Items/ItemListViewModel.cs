@@ -32,6 +32,22 @@ namespace Shared.ViewModels.Items
     /// </summary>
     public class ItemListViewModel : BaseViewModel
     {
+        #region Nested Types
+
+        /// <summary>
+        /// A document shown above the items: a PDF or an image.
+        /// </summary>
+        public class ListDocument
+        {
+            public System.IO.Stream Stream { get; set; }
+            public ImageSource Source { get; set; }
+            public bool IsPDF => Stream != null;
+            public bool IsImage => Source != null;
+            public bool IsVisible => IsPDF || IsImage;
+        }
+
+        #endregion
+
         #region Variables
 
         protected Order currentOrder;
@@ -43,6 +59,8 @@ namespace Shared.ViewModels.Items
         private string searchText = "";
         private bool showTotals = true;
         private bool showSearch = true;
+        private int firstShown;
+        private double listHeight;
 
         #endregion
 
@@ -154,6 +172,32 @@ namespace Shared.ViewModels.Items
 
         public double ItemTileHeight => parameterReader.TileHeight;
 
+        /// <summary>
+        /// The height of the list on the page, which the view gives; a page of the list is the
+        /// tiles that fit in it.
+        /// </summary>
+        public double ListHeight
+        {
+            get { return listHeight; }
+            set
+            {
+                listHeight = value;
+                showArrows();
+            }
+        }
+
+        /// <summary>
+        /// The arrows at the list's sides show while tiles lie before or after those in sight.
+        /// </summary>
+        public bool IsMoreLeftVisible => firstShown > 0;
+        public bool IsMoreRightVisible => firstShown + tilesInSight() < ListItems.Count;
+
+        /// <summary>
+        /// No list names a document, so its row takes no room.
+        /// </summary>
+        public ListDocument Document { get; } = new ListDocument();
+        public GridLength DocumentRowHeight => Document.IsVisible ? GridLength.Star : new GridLength(0);
+
         public string ResultCountText => ListItems.Count + (ListItems.Count == 1 ? " ITEM" : " ITEMS");
 
         /// <summary>
@@ -172,6 +216,8 @@ namespace Shared.ViewModels.Items
         public TapCommand FilterCommand { get; private set; }
         public TapCommand SearchCommand { get; private set; }
         public TapCommand CameraCommand { get; private set; }
+        public TapCommand MoreLeftCommand { get; private set; }
+        public TapCommand MoreRightCommand { get; private set; }
         public Command<string> SearchTextChangedCommand { get; private set; }
         public Command<HamburgerMenuItem> SlideoutCommand { get; private set; }
 
@@ -190,6 +236,8 @@ namespace Shared.ViewModels.Items
             FilterCommand = new TapCommand(filterMethod, 1000);
             SearchCommand = new TapCommand(searchMethod, 1000);
             CameraCommand = new TapCommand(cameraMethod, 1000);
+            MoreLeftCommand = new TapCommand(() => scrollPage(-1));
+            MoreRightCommand = new TapCommand(() => scrollPage(1));
             SearchTextChangedCommand = new Command<string>((text) => SearchText = text);
             SlideoutCommand = new Command<HamburgerMenuItem>(slideoutMethod);
 
@@ -261,7 +309,7 @@ namespace Shared.ViewModels.Items
         /// </summary>
         protected virtual async void itemTapped(ItemViewCellModel vm)
         {
-            OnItemFocused?.Invoke(vm);
+            focus(vm);
             await PopupNavigation.PushAsync(new ItemDetailPopup(vm), false);
         }
 
@@ -273,6 +321,8 @@ namespace Shared.ViewModels.Items
         {
             if (action == "tapped")
                 itemTapped(vm);
+            else if (action == "substitute")
+                substitute(vm);
             else
                 calculateTotals();
         }
@@ -296,6 +346,40 @@ namespace Shared.ViewModels.Items
                 text == "" || (x.Number ?? "").ToLower().Contains(text) || (x.Description ?? "").ToLower().Contains(text) || isCode(x.Item.Details, text)));
             NotifyPropertyChanged("ListItems");
             NotifyPropertyChanged("ResultCountText");
+            firstShown = 0;
+            showArrows();
+        }
+
+        /// <summary>
+        /// All of the list is in sight until the view gives its height.
+        /// </summary>
+        private int tilesInSight() => listHeight > 0 ? System.Math.Max(1, (int)(listHeight / ItemTileHeight)) : ListItems.Count;
+
+        /// <summary>
+        /// Scrolls the list a page back or on, as far as it goes.
+        /// </summary>
+        private void scrollPage(int direction)
+        {
+            int index = System.Math.Max(0, System.Math.Min(firstShown + direction * tilesInSight(), ListItems.Count - tilesInSight()));
+            if (index < ListItems.Count)
+                focus(ListItems[index]);
+        }
+
+        /// <summary>
+        /// Tells OnItemFocused of a tile, which the view brings to the top of the list (as far as
+        /// the list goes).
+        /// </summary>
+        private void focus(ItemViewCellModel vm)
+        {
+            firstShown = System.Math.Max(0, System.Math.Min(ListItems.IndexOf(vm), ListItems.Count - tilesInSight()));
+            OnItemFocused?.Invoke(vm);
+            showArrows();
+        }
+
+        private void showArrows()
+        {
+            NotifyPropertyChanged("IsMoreLeftVisible");
+            NotifyPropertyChanged("IsMoreRightVisible");
         }
 
         /// <summary>
@@ -344,6 +428,20 @@ namespace Shared.ViewModels.Items
         /// </summary>
         private async Task<ItemViewCellModel> itemScanned(string code)
         {
+            ItemViewCellModel vm = await tileOf(code);
+            if (vm == null)
+                return null;
+            vm.PlusCommand.Execute(null);
+            focus(vm);
+            return vm;
+        }
+
+        /// <summary>
+        /// The tile of the item a number or UPC names: a listed one, else one of the item found by
+        /// it, which joins the list; null when nothing is found.
+        /// </summary>
+        private async Task<ItemViewCellModel> tileOf(string code)
+        {
             ItemViewCellModel vm = allItems.FirstOrDefault(x => isCode(x.Item.Details, code));
             if (vm == null)
             {
@@ -353,9 +451,20 @@ namespace Shared.ViewModels.Items
                 vm = addTile(detail);
                 showMatchingItems();
             }
-            vm.PlusCommand.Execute(null);
-            OnItemFocused?.Invoke(vm);
             return vm;
+        }
+
+        /// <summary>
+        /// The item a tile's item names as its substitute comes up as a scanned one does, standing
+        /// in for it, and is opened.
+        /// </summary>
+        private async void substitute(ItemViewCellModel original)
+        {
+            ItemViewCellModel vm = await tileOf(original.Item.Details.Substitute);
+            if (vm == null)
+                return;
+            vm.StandIn(original);
+            itemTapped(vm);
         }
 
         private static bool isCode(ItemDetail detail, string code)

@@ -18,6 +18,11 @@ namespace Shared.Views.Items
         public ItemListView(Order order, ItemSetDisplay itemSetDisplay, List<ItemDetail> itemDetails)
         {
             InitializeComponent();
+            lstItems.SizeChanged += (sender, e) =>
+            {
+                if (BindingContext is ItemListViewModel viewModel)
+                    viewModel.ListHeight = lstItems.Height;
+            };
         }
 
         protected override void OnAppearing()

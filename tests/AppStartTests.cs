@@ -66,7 +66,7 @@ namespace Tests
             Assert.Contains("C100 | CORNER MARKET", screen);
             Assert.Contains("C200 | HILLTOP DELI | COLLECTED: | ALLOCATED: | 84.30 | 80.00 | NOT SENT", screen);
             Assert.IsType<InstructionListView>(((NavigationPage)app.MainPage).CurrentPage);
-            Assert.EndsWith("ORDER TYPE\n[2] AR COLLECTION\n[3] CHECK-IN\n[4] RUSH ORDER\n[5] STANDARD ORDER\n[6] BACK\n> ", screen);
+            Assert.EndsWith("ORDER TYPE\n[2] AR COLLECTION\n[3] CHECK-IN\n[4] MULTI-UNIT\n[5] RUSH ORDER\n[6] STANDARD ORDER\n[7] BACK\n> ", screen);
         }
 
         [Fact]
@@ -89,7 +89,7 @@ namespace Tests
             Assert.Equal("PO-7", order.Instructions.Single(x => x.Key == "po").Value);
             Assert.Equal("2030-01-02", order.Instructions.Single(x => x.Key == "ship").Value);
             Assert.NotEmpty(order.Instructions.Single(x => x.Key == "terms").Value);
-            Assert.Equal("uom|history|prebook", order.Parameters.Single(x => x.Key == "tile actions").Value);
+            Assert.Equal("uom|history|prebook|component", order.Parameters.Single(x => x.Key == "tile actions").Value);
             Assert.Equal(2, navigation.NavigationStack.Count);
         }
 

@@ -8,6 +8,7 @@ using Shared.Ordering.Auxiliary;
 using Shared.Ordering.Headers;
 using Shared.Setup;
 using Shared.Setup.Config;
+using Shared.ViewCellModels.Items;
 using Shared.ViewModels.Headers;
 using Shared.ViewModels.Items;
 using Shared.Views.Dashboards;
@@ -74,6 +75,30 @@ namespace Tests
             console("back");
 
             Assert.Equal(1, list.CurrentOrder.Items.Single(x => x.Number == "A200").Qty);
+        }
+
+        [Fact]
+        public async Task UnitPanelsPutEachUnitOnTheOrderAndTheComponentButtonListsTheComponents()
+        {
+            CategoryItemListViewModel multi = await items("MULTI");
+            ItemViewCellModel cola = multi.ListItems.Single(x => x.Number == "A100");
+
+            cola.UOM1Increment.Execute(null);
+            cola.UOM2Increment.Execute(null);
+            cola.UOM2Increment.Execute(null);
+            string screen = console("tap BACK");
+
+            Assert.Contains("EA | 7", screen);
+            Assert.Contains("CS | 1", screen);
+            Assert.Equal(new[] { (1.0, 1), (7.0, 2) }, multi.CurrentOrder.Items.Where(x => !x.Deleted).Select(x => (x.Qty, x.UOM)).OrderBy(x => x.UOM));
+            Assert.Equal(new[] { "2", "12.75" }, multi.TotalModel.Take(2).Select(x => x.Value));
+
+            CategoryItemListViewModel standard = await items("STD");
+            standard.ListItems.Single(x => x.Number == "G100").Actions.ActionModels.Single(x => x.ActionType == "component").ActionCommand.Execute(null);
+            screen = console();
+
+            Assert.Contains("COLA 12 OZ | A100 | 6 | EA", screen);
+            Assert.Contains("SEA SALT CHIPS | B100 | 4 | BAG", screen);
         }
 
         [Fact]

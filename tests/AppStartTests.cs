@@ -78,8 +78,8 @@ namespace Tests
             store(new Order(), "C100", "CORNER MARKET");
             app.MainPage = new NavigationPage(new HeaderView());
 
-            // COLA's tile is row 6 of the items, 9 its quantity box; the dashboard's fourth type button (6) is STANDARD ORDER.
-            string screen = console("tap CORNER MARKET", "tap 9", "swipe 6", "tap DONE", "hold 3", "tap DASHBOARD", "hold 6");
+            // COLA's tile is row 6 of the items, 9 its quantity box; the dashboard's fifth type button (7) is STANDARD ORDER.
+            string screen = console("tap CORNER MARKET", "tap 9", "swipe 6", "tap DONE", "hold 3", "tap DASHBOARD", "hold 7");
 
             Assert.True(Database.Instance.Table<Item>().Get().Single().Deleted);
             Assert.Contains("== CORNER MARKET ==\n[1] PROMPTS\n[2] DASHBOARD", screen);

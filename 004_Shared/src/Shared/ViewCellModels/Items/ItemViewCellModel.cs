@@ -377,7 +377,11 @@ namespace Shared.ViewCellModels.Items
             return onOrder(line) ? line.Qty : -1;
         }
 
-        private string unitQuantity(int uom) => unitCount(uom) < 0 ? "" : unitCount(uom).ToString();
+        private string unitQuantity(int uom)
+        {
+            double count = unitCount(uom);
+            return count < 0 ? "" : count.ToString();
+        }
 
         /// <summary>
         /// A unit's plus and minus: the quantity of the unit's line changes as the tile's quantity
@@ -466,7 +470,7 @@ namespace Shared.ViewCellModels.Items
         private CheckInStatus checkInStatus()
         {
             ItemDetail details = Item.Details;
-            if (details == null || new ParameterReader(order.Parameters).TypeOfHeader != TypeOfHeader.CheckIn)
+            if (details == null || headerType() != TypeOfHeader.CheckIn)
                 return CheckInStatus.UNKNOWN;
             if (details.CheckInQty < 0)
                 return CheckInStatus.OFFLIST;

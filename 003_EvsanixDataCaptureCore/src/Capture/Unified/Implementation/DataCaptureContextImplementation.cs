@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.Capture.Unified.Shared;
@@ -18,6 +19,12 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
     internal class DataCaptureContextImplementation : DataCaptureContextAbstract
     {
         public Core.Capture.DataCaptureContext PlatformImpl { get; private set; }
+
+        private readonly Dictionary<EventHandler<ModeChangedEventArgs>, EventHandler<Core.Capture.ModeChangedEventArgs>> modeRemovedRedirectors =
+            new Dictionary<EventHandler<ModeChangedEventArgs>, EventHandler<Core.Capture.ModeChangedEventArgs>>();
+
+        private readonly Dictionary<EventHandler<FrameProcessingEventArgs>, EventHandler<Core.Capture.FrameProcessingEventArgs>> frameProcessingStartedRedirectors =
+            new Dictionary<EventHandler<FrameProcessingEventArgs>, EventHandler<Core.Capture.FrameProcessingEventArgs>>();
 
         public DataCaptureContextImplementation(in DataCaptureContext context, in Core.Capture.DataCaptureContext platformContext)
         {
@@ -247,14 +254,15 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
                         new Data.Unified.Implementation.FrameDataImplementation(args.FrameData));
                     value(ctx ?? sender, eventArgs);
                 };
-                DependencyRegistry<EventHandler<Core.Capture.FrameProcessingEventArgs>>.Add(value, redirector);
+                frameProcessingStartedRedirectors[value] = redirector;
                 PlatformImpl.FrameProcessingStarted += redirector;
             }
             remove
             {
-                if (DependencyRegistry<EventHandler<Core.Capture.FrameProcessingEventArgs>>.TryGet(value, out var redirector) && redirector != null)
+                if (frameProcessingStartedRedirectors.TryGetValue(value, out var redirector) && redirector != null)
                 {
                     PlatformImpl.FrameProcessingStarted -= redirector;
+                    frameProcessingStartedRedirectors.Remove(value);
                 }
             }
         }
@@ -320,14 +328,15 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
                         DependencyRegistry<IDataCaptureMode>.Get(args.Mode));
                     value(ctx ?? sender, eventArgs);
                 };
-                DependencyRegistry<EventHandler<Core.Capture.ModeChangedEventArgs>>.Add(value, redirector);
+                modeRemovedRedirectors[value] = redirector;
                 PlatformImpl.ModeRemoved += redirector;
             }
             remove
             {
-                if (DependencyRegistry<EventHandler<Core.Capture.ModeChangedEventArgs>>.TryGet(value, out var redirector) && redirector != null)
+                if (modeRemovedRedirectors.TryGetValue(value, out var redirector) && redirector != null)
                 {
                     PlatformImpl.ModeRemoved -= redirector;
+                    modeRemovedRedirectors.Remove(value);
                 }
             }
         }

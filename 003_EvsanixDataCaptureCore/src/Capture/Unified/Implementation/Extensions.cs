@@ -825,9 +825,9 @@ namespace Evsanix.DataCapture.Core.Capture.Unified.Implementation
             bitmapData.Seek(0, SeekOrigin.Begin);
 
             Image image = new Image();
-            // The factory returns the same MemoryStream instance on every call rather than
-            // creating a new one. Ownership of the stream passes to the image source.
-            image.Source = ImageSource.FromStream(() => { return bitmapData; });
+            // The factory returns a new MemoryStream over a copy of the encoded bytes on every
+            // call. Ownership of each returned stream passes to the image source.
+            image.Source = ImageSource.FromStream(() => { return new MemoryStream(bitmapData.ToArray()); });
             return image;
         }
 

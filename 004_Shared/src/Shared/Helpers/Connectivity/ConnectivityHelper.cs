@@ -32,7 +32,7 @@ namespace Shared.Helpers.Connectivity
 
         /// <summary>
         /// Returns true in offline mode without contacting the server. Returns false when the
-        /// device is disabled or, with displayAlert set, when there is no connection.
+        /// device is disabled or when there is no connection; displayAlert only controls the alert.
         /// </summary>
         public async Task<bool> AcceptableConnection(bool displayAlert = true)
         {
@@ -57,11 +57,12 @@ namespace Shared.Helpers.Connectivity
                 return false;
             }
 
-            // With displayAlert false and no connection, execution falls through and the method
-            // returns true.
-            if (!connected.HasConnection && displayAlert)
+            // With displayAlert false and no connection, no alert is shown but the method still
+            // returns false.
+            if (!connected.HasConnection)
             {
-                await parentViewModel.DisplayAlert("No Connection", "We are not able to see the Internet, can you please check your WiFi or 3/4/5g Data connection?", "Okay");
+                if (displayAlert)
+                    await parentViewModel.DisplayAlert("No Connection", "We are not able to see the Internet, can you please check your WiFi or 3/4/5g Data connection?", "Okay");
                 return false;
             }
 

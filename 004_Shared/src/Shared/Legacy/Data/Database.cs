@@ -453,50 +453,57 @@ namespace Shared.Legacy.Data
             lock (locker)
             {
                 connection.BeginTransaction();
-
-                foreach (Customer customer in order.Customers)
+                try
                 {
-                    Remove(customer);
-                }
+                    foreach (Customer customer in order.Customers)
+                    {
+                        Remove(customer);
+                    }
 
-                foreach (OrderType orderType in order.OrderTypes)
+                    foreach (OrderType orderType in order.OrderTypes)
+                    {
+                        Remove(orderType);
+                    }
+
+                    foreach (OrderPrompt orderPrompt in order.OrderMetaData)
+                    {
+                        Remove(orderPrompt);
+                    }
+
+                    foreach (OrderParameter orderParameter in order.OrderParameters)
+                    {
+                        Remove(orderParameter);
+                    }
+
+                    foreach (OrderTotal orderTotal in order.OrderTotals)
+                    {
+                        Remove(orderTotal);
+                    }
+
+                    foreach (OrderAlert orderAlert in order.OrderAlerts)
+                    {
+                        Remove(orderAlert);
+                    }
+
+                    foreach (OrderShortcut orderShortcut in order.OrderShortcuts)
+                    {
+                        Remove(orderShortcut);
+                    }
+
+                    foreach (Item item in order.Items)
+                    {
+                        Remove(item);
+                    }
+
+                    connection.Delete(order);
+
+                    connection.Commit();
+                }
+                catch
                 {
-                    Remove(orderType);
+                    connection.Rollback();
+                    throw;
                 }
-
-                foreach (OrderPrompt orderPrompt in order.OrderMetaData)
-                {
-                    Remove(orderPrompt);
-                }
-
-                foreach (OrderParameter orderParameter in order.OrderParameters)
-                {
-                    Remove(orderParameter);
-                }
-
-                foreach (OrderTotal orderTotal in order.OrderTotals)
-                {
-                    Remove(orderTotal);
-                }
-
-                foreach (OrderAlert orderAlert in order.OrderAlerts)
-                {
-                    Remove(orderAlert);
-                }
-
-                foreach (OrderShortcut orderShortcut in order.OrderShortcuts)
-                {
-                    Remove(orderShortcut);
-                }
-
-                foreach (Item item in order.Items)
-                {
-                    Remove(item);
-                }
-
-                connection.Delete(order);
-
-                connection.Commit();
             }
         }
 
@@ -831,45 +838,55 @@ namespace Shared.Legacy.Data
                 {
                     connection.BeginTransaction();
                 }
-
-                item.OrderId = item.Order.ID;
-                item.Modified = DateTime.Now;
-
-                if (item.ID <= 0)
+                try
                 {
-                    connection.Insert(item);
-                    // A newly inserted item goes to the front of the order's Items list, unless
-                    // the list already contains it.
-                    if (item.Order.Items.Contains(item) == false)
+                    item.OrderId = item.Order.ID;
+                    item.Modified = DateTime.Now;
+
+                    if (item.ID <= 0)
                     {
-                        item.Order.Items.Insert(0, item);
+                        connection.Insert(item);
+                        // A newly inserted item goes to the front of the order's Items list, unless
+                        // the list already contains it.
+                        if (item.Order.Items.Contains(item) == false)
+                        {
+                            item.Order.Items.Insert(0, item);
+                        }
                     }
-                }
-                else
-                {
-                    connection.Update(item);
-                }
-
-                // Both child lists are walked only when ItemDetails is non-null, and OptionResults
-                // must then be non-null as well.
-                if (item.ItemDetails != null)
-                {
-                    foreach (ItemDetail itemDetail in item.ItemDetails)
+                    else
                     {
-                        itemDetail.ItemId = item.ID;
-                        Save(itemDetail);
+                        connection.Update(item);
                     }
 
-                    foreach (OptionResult optionResult in item.OptionResults)
+                    // Both child lists are walked only when ItemDetails is non-null, and OptionResults
+                    // must then be non-null as well.
+                    if (item.ItemDetails != null)
                     {
-                        optionResult.ItemId = item.ID;
-                        Save(optionResult);
+                        foreach (ItemDetail itemDetail in item.ItemDetails)
+                        {
+                            itemDetail.ItemId = item.ID;
+                            Save(itemDetail);
+                        }
+
+                        foreach (OptionResult optionResult in item.OptionResults)
+                        {
+                            optionResult.ItemId = item.ID;
+                            Save(optionResult);
+                        }
+                    }
+
+                    if (asTransaction == true)
+                    {
+                        connection.Commit();
                     }
                 }
-
-                if (asTransaction == true)
+                catch
                 {
-                    connection.Commit();
+                    if (asTransaction == true)
+                    {
+                        connection.Rollback();
+                    }
+                    throw;
                 }
             }
         }
@@ -968,25 +985,32 @@ namespace Shared.Legacy.Data
             lock (locker)
             {
                 connection.BeginTransaction();
-
-                if (invoice.AR.ID <= 0)
+                try
                 {
-                    Save(invoice.AR, true);
+                    if (invoice.AR.ID <= 0)
+                    {
+                        Save(invoice.AR, true);
+                    }
+
+                    invoice.ArId = invoice.AR.ID;
+                    invoice.Modified = DateTime.Now;
+
+                    if (invoice.ID <= 0)
+                    {
+                        connection.Insert(invoice);
+                    }
+                    else
+                    {
+                        connection.Update(invoice);
+                    }
+
+                    connection.Commit();
                 }
-
-                invoice.ArId = invoice.AR.ID;
-                invoice.Modified = DateTime.Now;
-
-                if (invoice.ID <= 0)
+                catch
                 {
-                    connection.Insert(invoice);
+                    connection.Rollback();
+                    throw;
                 }
-                else
-                {
-                    connection.Update(invoice);
-                }
-
-                connection.Commit();
             }
         }
 

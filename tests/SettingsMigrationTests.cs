@@ -44,6 +44,7 @@ namespace Tests
             legacy.Offline.LastDownload = new DateTime(2024, 5, 1);
             legacy.Bluetooth.PrinterName = "P1";
             legacy.Bluetooth.LabelFormat = new LabelFormat { Name = "small", Format = "^XA" };
+            legacy.Library.Add("last customer", "C100");
             legacy.Save();
 
             SettingsUpdateMapper mapper = new SettingsUpdateMapper();

@@ -73,6 +73,8 @@ namespace Shared.Legacy.Data
             if (wasEmpty)
                 return;
 
+            reader.MoveToContent();
+            bool innerWasEmpty = reader.IsEmptyElement;
             reader.ReadStartElement("i");
 
             while (reader.NodeType != XmlNodeType.EndElement)
@@ -91,6 +93,8 @@ namespace Shared.Legacy.Data
                 reader.MoveToContent();
             }
             reader.ReadEndElement();
+            if (!innerWasEmpty)
+                reader.ReadEndElement();
         }
 
         /// <summary>

@@ -21,6 +21,7 @@ namespace Shared.Legacy.Objects
 
         public AR()
         {
+            invoicePayments.CollectionChanged += InvoicePayments_CollectionChanged;
 
         }
 
@@ -414,7 +415,9 @@ namespace Shared.Legacy.Objects
                 {
                     confirmationNumber = value;
                     NotifyPropertyChanged("ConfirmationNumber");
-                    NotifyPropertyChanged("IsSent");
+                    NotifyPropertyChanged("Sent");
+                    NotifyPropertyChanged("ReadOnly");
+                    NotifyPropertyChanged("Editable");
                     NotifyPropertyChanged("SentDateTimeString");
                 }
             }

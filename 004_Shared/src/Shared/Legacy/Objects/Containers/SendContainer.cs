@@ -174,7 +174,8 @@ namespace Shared.Legacy.Objects.Containers
 				if (successful != value)
 				{
 					successful = value;
-					NotifyPropertyChanged("Complete");
+					NotifyPropertyChanged();
+					NotifyPropertyChanged(nameof(SentDateTimeString));
 				}
 			}
 		}

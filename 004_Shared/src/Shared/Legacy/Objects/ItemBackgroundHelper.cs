@@ -70,7 +70,7 @@ namespace Shared.Legacy.Objects {
 						return (Color)converter.ConvertFromInvariantString(itemDetail.Color);
 					} else if (item.Orderable == false) {
 						return new Color(.55, .55, .55, 1);
-					} else if (item.Multiple == true && !item.Order.SuppressAlerts) {
+					} else if (item.Multiple == true && (item.Order == null || !item.Order.SuppressAlerts)) {
 						return new Color(.94, .00, .00, 1);
 					} else if (itemDetail.HasSubstitute) {
 						return new Color(0.94, .82, .15, 1);
@@ -119,7 +119,7 @@ namespace Shared.Legacy.Objects {
 				return itemDetail.WatermarkText;
 			} else if (item.Orderable == false) {
 				return "UNORDERABLE";
-			} else if (item.Multiple == true && !item.Order.SuppressAlerts) {
+			} else if (item.Multiple == true && (item.Order == null || !item.Order.SuppressAlerts)) {
 				return "MULTIPLE";
 			} else if (item.HasSubstitute) {
 				return "SUBSTITUTE";

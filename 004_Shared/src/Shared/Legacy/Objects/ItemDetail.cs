@@ -171,9 +171,8 @@ namespace Shared.Legacy.Objects {
 		[Ignore, JsonIgnore]
 		public bool ImageExists {
 			get {
-				// Checks the raw Images string but then counts the parsed list, which is null when
-				// Images is an empty string.
-				if(Images == null) {
+				// Checks the parsed list, which is null when Images is null or an empty string.
+				if(ImageList == null) {
 					return false;
 				} else if(ImageList.Count == 0) {
 					return false;
@@ -186,7 +185,7 @@ namespace Shared.Legacy.Objects {
 		[Ignore, JsonIgnore]
 		public string ImageLink {
 			get {
-				if(Images == null) {
+				if(ImageList == null) {
 					return "";
 				} else if(ImageList.Count == 0) {
 					return "";

@@ -266,7 +266,7 @@ namespace Shared.Legacy.Objects {
         [JsonIgnore]
         public bool AllowCategoryDelete {
             get {
-                return allowCategoryDelete = false;
+                return allowCategoryDelete;
             }
             set {
                 allowCategoryDelete = value;
@@ -1060,7 +1060,7 @@ namespace Shared.Legacy.Objects {
             original.Qty += q;
             if (string.IsNullOrEmpty(original.InputValues)) {
                 original.InputValues = merge.ItemNumber;
-            } else if (!original.InputValues.Contains(merge.InputValues)) {
+            } else if (!string.IsNullOrEmpty(merge.InputValues) && !original.InputValues.Contains(merge.InputValues)) {
                 original.InputValues = original.InputValues + "|" + merge.InputValues;
             }
             this.Items.Remove(merge);

@@ -8,7 +8,9 @@ using Shared.Ordering.Elements.Auxiliary;
 using Shared.Ordering.Headers;
 using Shared.ServiceInterfaces;
 using Shared.ViewCellModels.Items;
+using Rg.Plugins.Popup.Services;
 using Shared.ViewModels.Items;
+using Shared.ViewPopups.Filtering;
 using Shared.Views.Items;
 using Xamarin.Forms;
 using Xunit;
@@ -18,7 +20,7 @@ namespace Tests
 {
     /// <summary>
     /// The item list of an order: a tile's quantity and unit go onto the order, its line is stored
-    /// and the order's totals follow.
+    /// and the order's totals follow; its filter opens.
     /// </summary>
     [Collection("DependencyService")]
     public class ItemListTests
@@ -59,6 +61,28 @@ namespace Tests
 
                 Assert.True(line.Deleted);
                 Assert.Equal("1", order.Totals.Single(x => x.LabelTemplate == "ITEMS:").Value);
+            }
+            finally
+            {
+                Application.Current = null;
+            }
+        }
+
+        [Fact]
+        public void FilterOpensForAnItemSetWithoutSetParameters()
+        {
+            Forms.Init(null, null);
+            DependencyService.RegisterSingleton<IFileSystem>(FileSystem);
+            Application.Current = new Application { MainPage = new NavigationPage(new ContentPage()) };
+            Application.Current.Resources.Add("TextChangedConverter", new TextChangedConverter());
+            try
+            {
+                CategoryItemListView view = new CategoryItemListView(new Order(), new Category { ID = "11", Description = "SODA" }, new Filter(new List<Category>()), new ItemSetDisplay(), new List<ItemDetail>());
+
+                ((CategoryItemListViewModel)view.BindingContext).FilterCommand.Execute(null);
+
+                Assert.IsType<ItemFilterPopup>(PopupNavigation.PopupStack.Last());
+                PopupNavigation.PopAsync();
             }
             finally
             {

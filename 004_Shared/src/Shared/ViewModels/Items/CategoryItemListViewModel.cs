@@ -220,7 +220,7 @@ namespace Shared.ViewModels.Items
 
             // Categories are fetched only when the set enables them. Otherwise the popup receives
             // an empty list.
-            if (itemSetDisplay.SetParameters.EnableCategories)
+            if (itemSetDisplay.SetParameters != null && itemSetDisplay.SetParameters.EnableCategories)
             {
                 await ShowWaitScreen("preparing filter...");
 
@@ -231,7 +231,7 @@ namespace Shared.ViewModels.Items
                 await HideWaitScreen();
             }
 
-            await PopupNavigation.PushAsync(new ItemFilterPopup(categories, CurrentCategoryFilter, itemSetDisplay.SetParameters.Filters, CurrentFilter, itemSetDisplay.SetParameters.Sorts, CurrentSort, onFilterSelected), false);
+            await PopupNavigation.PushAsync(new ItemFilterPopup(categories, CurrentCategoryFilter, itemSetDisplay.SetParameters?.Filters, CurrentFilter, itemSetDisplay.SetParameters?.Sorts, CurrentSort, onFilterSelected), false);
         }
 
         /// <summary>

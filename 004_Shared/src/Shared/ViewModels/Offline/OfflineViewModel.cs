@@ -346,6 +346,7 @@ namespace Shared.ViewModels.Offline
                     customer.Selected = false;
                 }
             }
+            reportSelectableChanged();
         }
 
         private void reportSelectableChanged()

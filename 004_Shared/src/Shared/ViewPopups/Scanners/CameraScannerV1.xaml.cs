@@ -221,16 +221,18 @@ namespace Shared.ViewPopups.Scanners
 
                                         this.audioPlayer.CameraSound();
 
+                                        string reportedValue = this.currentScanData.Value;
+
                                         if (this.OnSimpleScanned != null)
                                         {
-                                            await this.OnSimpleScanned.Invoke(this.currentScanData.Value);
+                                            await this.OnSimpleScanned.Invoke(reportedValue);
                                         }
 
 
                                         if (this.OnItemScanned != null)
                                         {
                                             // Send out
-                                            ItemViewCellModel tile = await this.OnItemScanned.Invoke(this.currentScanData.Value);
+                                            ItemViewCellModel tile = await this.OnItemScanned.Invoke(reportedValue);
 
                                             if (tile != null)
                                             {

@@ -36,7 +36,7 @@ namespace Shared.WebApi.Offline
             if ( parts.Count > 0 && parts[0].Rows.Count > 0 )
             {
                 foreach ( Dictionary<string, object> row in parts[0].Rows ) headers.Add ( new ARHeader ( row ) );
-                foreach ( Dictionary<string, object> row in parts[1].Rows ) invoices.Add ( new ARInvoice ( row ) );
+                if ( parts.Count > 1 ) foreach ( Dictionary<string, object> row in parts[1].Rows ) invoices.Add ( new ARInvoice ( row ) );
             }
             else response.Status = 0;
 

@@ -1,6 +1,7 @@
 namespace Shared.WebApi.Offline
 {
     using System.Collections.Generic;
+    using System.Linq;
     using System.Threading.Tasks;
     using IxvoNix.DTO.Requests;
     using IxvoNix.DTO.Responses;
@@ -33,9 +34,9 @@ namespace Shared.WebApi.Offline
             // response.
             if ( parts.Count > 0 )
             {
-                response.CustomerSet = new CustomerSet ( parts[0].Rows[0] );
+                if ( parts[0].Rows.Any() ) response.CustomerSet = new CustomerSet ( parts[0].Rows[0] );
                 response.Customers = new List<Customer>();
-                foreach ( Dictionary<string, object> row in parts[1].Rows ) response.Customers.Add ( new Customer ( row ) );
+                if ( parts.Count > 1 ) foreach ( Dictionary<string, object> row in parts[1].Rows ) response.Customers.Add ( new Customer ( row ) );
             }
             else response.Status = 0;
 

@@ -1,6 +1,7 @@
 namespace Shared.WebApi.Offline
 {
     using System.Collections.Generic;
+    using System.Linq;
     using System.Threading.Tasks;
     using IxvoNix.DTO.Requests;
     using IxvoNix.DTO.Responses;
@@ -30,8 +31,8 @@ namespace Shared.WebApi.Offline
 
             List<SQLiteResult> parts = Execute ( properties );
             // The first row of part 0 describes the group set, and part 1 holds one row per group.
-            // With no parts, status is 0.
-            if ( parts.Count > 0 )
+            // With missing parts or no row in part 0, status is 0.
+            if ( parts.Count > 1 && parts[0].Rows.Any() )
             {
                 response.GroupSet = new GroupSet ( parts[0].Rows[0] );
                 response.Groups = new List<Group>();

@@ -182,7 +182,7 @@ namespace CameraScan.Droid
                         // Wait until the parameters variable is not null by sleeping for 0.1 seconds at a time, up to 2 seconds total.
                         int iterations = 0;
 
-                        while (parameters == null && !normalizedPositionFound && iterations++ < 20)
+                        while (parameters == null && iterations++ < 20)
                         {
                             await Task.Delay(100);
                         }
@@ -478,7 +478,13 @@ namespace CameraScan.Droid
 
             var matrix = new Matrix();
             matrix.PostRotate(90);
+            var sourceBitmap = bitmap;
             bitmap = Bitmap.CreateBitmap(bitmap, 0, 0, bitmap.Width, bitmap.Height, matrix, true);
+            if (sourceBitmap != bitmap)
+            {
+                sourceBitmap.Recycle();
+                sourceBitmap.Dispose();
+            }
 
             int captureLength2 = BitmapCompat.GetAllocationByteCount(bitmap);
             ByteBuffer captureBuffer2 = ByteBuffer.AllocateDirect(captureLength2);
@@ -487,11 +493,16 @@ namespace CameraScan.Droid
             byte[] bytes2 = new byte[captureBuffer2.Capacity()];
             Marshal.Copy(captureBuffer2.GetDirectBufferAddress(), bytes2, 0, captureLength2);
 
+            int outWidth = bitmap.Width;
+            int outHeight = bitmap.Height;
+            bitmap.Recycle();
+            bitmap.Dispose();
+
             return new CaptureResult()
             {
                 bytes = bytes2,
-                width = bitmap.Width,
-                height = bitmap.Height
+                width = outWidth,
+                height = outHeight
             };
         }
 

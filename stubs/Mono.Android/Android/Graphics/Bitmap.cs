@@ -11,7 +11,7 @@ namespace Android.Graphics
 	{
 		static readonly byte[] Magic = Encoding.ASCII.GetBytes("RAWARGB1");
 
-		readonly int[] pixels;
+		int[] pixels;
 
 		internal Bitmap(int width, int height, int[] pixels) => (Width, Height, this.pixels) = (width, height, pixels);
 
@@ -20,6 +20,9 @@ namespace Android.Graphics
 		public int AllocationByteCount => Width * Height * 4;
 
 		public int GetPixel(int x, int y) => pixels[y * Width + x];
+
+		// Frees the pixels; the bitmap can't be read after.
+		public void Recycle() => pixels = null;
 
 		public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => CreateBitmap(source, x, y, width, height, null, false);
 

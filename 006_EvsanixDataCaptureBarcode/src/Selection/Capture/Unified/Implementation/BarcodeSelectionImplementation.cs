@@ -30,6 +30,9 @@ namespace Evsanix.DataCapture.Barcode.Selection.Capture.Unified.Implementation
     {
         public Native PlatformImpl { get; private set; }
 
+        private readonly Dictionary<EventHandler<BarcodeSelectionEventArgs>, EventHandler<Native.BarcodeSelectionEventArgs>> selectionUpdatedHandlers =
+            new Dictionary<EventHandler<BarcodeSelectionEventArgs>, EventHandler<Native.BarcodeSelectionEventArgs>>();
+
         public BarcodeSelectionImplementation(DataCaptureContext context, BarcodeSelectionSettings settings, BarcodeSelection barcodeSelection) {
             // The native mode is created without a context. It is attached only if the unified
             // context already has a registered native counterpart, and otherwise stays detached.
@@ -151,9 +154,9 @@ namespace Evsanix.DataCapture.Barcode.Selection.Capture.Unified.Implementation
         {
             add
             {
-                // Same wrapping as SessionUpdated. Both events share one delegate map, keyed by
-                // the caller's handler.
-                DependencyRegistry<EventHandler<Native.BarcodeSelectionEventArgs>>.Add(value,
+                // Same wrapping as SessionUpdated, kept in a separate map keyed by the caller's
+                // handler so one handler can be attached to both events.
+                selectionUpdatedHandlers[value] =
                     (sender, args) =>
                     {
                         DependencyRegistry<BarcodeSelection>.TryGet(sender, out BarcodeSelection listenerSender);
@@ -163,14 +166,12 @@ namespace Evsanix.DataCapture.Barcode.Selection.Capture.Unified.Implementation
                             new BarcodeSelectionSession(new BarcodeSelectionSessionImplementation(args.Session)),
                             FrameDataFactory.Create(args.FrameData));
                         value(listenerSender ?? sender, eventArgs);
-                    });
-                PlatformImpl.SelectionUpdated += DependencyRegistry<EventHandler<Native.BarcodeSelectionEventArgs>>
-                    .Get(value);
+                    };
+                PlatformImpl.SelectionUpdated += selectionUpdatedHandlers[value];
             }
             remove
             {
-                if (DependencyRegistry<EventHandler<Native.BarcodeSelectionEventArgs>>
-                    .TryGet(value, out var nativeValue) && nativeValue != null)
+                if (selectionUpdatedHandlers.TryGetValue(value, out var nativeValue) && nativeValue != null)
                 {
                     PlatformImpl.SelectionUpdated -= nativeValue;
                 }

@@ -36,7 +36,7 @@ namespace Evsanix.DataCapture.Barcode.Tracking.UI.Unified
             BarcodeTrackingBasicOverlayStyle.Legacy, BindingMode.OneWay, null, HandleStyleChanged);
 
         public static readonly BindableProperty ShouldShowScanAreaGuidesProperty = BindableProperty.Create(
-            nameof(ShouldShowScanAreaGuides), typeof(bool), typeof(BarcodeTrackingBasicOverlay), null,
+            nameof(ShouldShowScanAreaGuides), typeof(bool), typeof(BarcodeTrackingBasicOverlay), true,
             BindingMode.OneWay, null,
             HandleShouldShowScanAreaGuidesChanged);
 

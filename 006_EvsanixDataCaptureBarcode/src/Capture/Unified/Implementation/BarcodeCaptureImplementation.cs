@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Evsanix.DataCapture.Barcode.Capture.Unified.Implementation;
 using Evsanix.DataCapture.Barcode.Capture.Unified.Shared;
 using Evsanix.DataCapture.Barcode.Data.Unified.Implementation;
@@ -22,6 +23,9 @@ namespace Evsanix.DataCapture.Barcode.Capture.Unified.Implementation
     internal class BarcodeCaptureImplementation : BarcodeCaptureAbstract
     {
         public Barcode.Capture.BarcodeCapture PlatformImpl { get; private set; }
+
+        private readonly Dictionary<EventHandler<BarcodeCaptureEventArgs>, EventHandler<Barcode.Capture.BarcodeCaptureEventArgs>> sessionUpdatedHandlers =
+            new Dictionary<EventHandler<BarcodeCaptureEventArgs>, EventHandler<Barcode.Capture.BarcodeCaptureEventArgs>>();
 
         public BarcodeCaptureImplementation(DataCaptureContext context, BarcodeCaptureSettings settings, 
             BarcodeCapture barcodeCapture)
@@ -180,8 +184,9 @@ namespace Evsanix.DataCapture.Barcode.Capture.Unified.Implementation
         {
             add
             {
-                // Same wrapping and lookup pattern as BarcodeScanned.
-                DependencyRegistry<EventHandler<Barcode.Capture.BarcodeCaptureEventArgs>>.Add(value, ConvertEvent);
+                // Same wrapping and lookup pattern as BarcodeScanned, kept in a separate map so
+                // one handler can be attached to both events.
+                sessionUpdatedHandlers[value] = ConvertEvent;
                 void ConvertEvent(object sender, Barcode.Capture.BarcodeCaptureEventArgs args)
                 {
                     DependencyRegistry<BarcodeCapture>.TryGet(sender, out var sourceCapture);
@@ -197,9 +202,7 @@ namespace Evsanix.DataCapture.Barcode.Capture.Unified.Implementation
             }
             remove
             {
-                if (DependencyRegistry<EventHandler<Barcode.Capture.BarcodeCaptureEventArgs>>
-                        .TryGet(value, out var convertedEvent)
-                    && convertedEvent != null)
+                if (sessionUpdatedHandlers.TryGetValue(value, out var convertedEvent) && convertedEvent != null)
                 {
                     PlatformImpl.SessionUpdated -= convertedEvent;
                 }

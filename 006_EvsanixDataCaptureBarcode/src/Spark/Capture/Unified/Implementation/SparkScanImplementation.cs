@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Evsanix.DataCapture.Barcode.Spark.Capture.Unified.Shared;
 using Evsanix.DataCapture.Barcode.Spark.Feedback.Unified;
 using Evsanix.DataCapture.Barcode.Spark.Feedback.Unified.Implementation;
@@ -21,6 +22,9 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Unified.Implementation
   class SparkScanImplementation : SparkScanAbstract
   {
     public PlatformSparkScan PlatformImpl { get; private set; }
+
+    private readonly Dictionary<EventHandler<SparkScanEventArgs>, EventHandler<Barcode.Spark.Capture.SparkScanEventArgs>> barcodeScannedHandlers =
+      new Dictionary<EventHandler<SparkScanEventArgs>, EventHandler<Barcode.Spark.Capture.SparkScanEventArgs>>();
     
     public SparkScanImplementation(Core.Capture.Unified.DataCaptureContext context, SparkScanSettings settings, SparkScan sparkScan)
     {
@@ -162,13 +166,14 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Unified.Implementation
           value(sparkScan ?? sender, eventArgs);
         };
         
-        // Stored by the shared handler so remove can find this native delegate.
-        DependencyRegistry<EventHandler<Barcode.Spark.Capture.SparkScanEventArgs>>.Add(value, platformHandler);
+        // Stored by the shared handler so remove can find this native delegate, in a map of its
+        // own so one handler can be attached to both events.
+        barcodeScannedHandlers[value] = platformHandler;
         PlatformImpl.BarcodeScanned += platformHandler;
       }
       remove
       {
-        DependencyRegistry<EventHandler<Barcode.Spark.Capture.SparkScanEventArgs>>.TryGet(value, out var current);
+        barcodeScannedHandlers.TryGetValue(value, out var current);
         
         if (current != null) {
           PlatformImpl.BarcodeScanned -= current;

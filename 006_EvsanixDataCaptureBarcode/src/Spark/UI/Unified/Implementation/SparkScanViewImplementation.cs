@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Android.Views;
 using Evsanix.DataCapture.Barcode.Spark.Capture.Unified.Implementation;
 using Evsanix.DataCapture.Core.Additions;
@@ -23,6 +24,11 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified.Implementation
         
         private SparkScanViewSettings viewSettings;
         private ISparkScanFeedbackDelegate feedbackDelegate;
+
+        private readonly Dictionary<EventHandler<SparkScanViewEventArgs>, EventHandler<SparkCapture.SparkScanViewEventArgs>> fastFindButtonTappedHandlers =
+            new Dictionary<EventHandler<SparkScanViewEventArgs>, EventHandler<SparkCapture.SparkScanViewEventArgs>>();
+        private readonly Dictionary<EventHandler<SparkScanViewEventArgs>, EventHandler<SparkCapture.SparkScanViewEventArgs>> barcodeFindButtonTappedHandlers =
+            new Dictionary<EventHandler<SparkScanViewEventArgs>, EventHandler<SparkCapture.SparkScanViewEventArgs>>();
 
         public SparkScanViewImplementation(View parentView, 
             CoreUnified.DataCaptureContext dataCaptureContext, 
@@ -134,14 +140,14 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified.Implementation
                     var sparkScanViewEventArgs = new SparkScanViewEventArgs(sparkScanView);
                     value(sparkScanView ?? sender, sparkScanViewEventArgs);
                 };
-                // This follows the same wrap-and-register pattern as BarcodeCountButtonTapped. All
-                // three events share one registry, keyed only by the caller's delegate.
-                DependencyRegistry<EventHandler<SparkCapture.SparkScanViewEventArgs>>.Add(value, handler);
+                // This follows the same wrap-and-register pattern as BarcodeCountButtonTapped, with
+                // a map of its own so one delegate can be attached to several of these events.
+                fastFindButtonTappedHandlers[value] = handler;
                 PlatformImpl.FastFindButtonTapped += handler;
             }
             remove
             {
-                if (DependencyRegistry<EventHandler<SparkCapture.SparkScanViewEventArgs>>.TryGet(value, out var eventHandler) && eventHandler != null)
+                if (fastFindButtonTappedHandlers.TryGetValue(value, out var eventHandler) && eventHandler != null)
                 {
                     PlatformImpl.FastFindButtonTapped -= eventHandler;
                 }
@@ -158,14 +164,13 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Unified.Implementation
                     var sparkScanViewEventArgs = new SparkScanViewEventArgs(sparkScanView);
                     value(sparkScanView ?? sender, sparkScanViewEventArgs);
                 };
-                // This follows the same wrap-and-register pattern. If the same delegate is
-                // attached to several of these events, they share one registry key.
-                DependencyRegistry<EventHandler<SparkCapture.SparkScanViewEventArgs>>.Add(value, handler);
+                // This follows the same wrap-and-register pattern, with a map of its own.
+                barcodeFindButtonTappedHandlers[value] = handler;
                 PlatformImpl.BarcodeFindButtonTapped += handler;
             }
             remove
             {
-                if (DependencyRegistry<EventHandler<SparkCapture.SparkScanViewEventArgs>>.TryGet(value, out var eventHandler) && eventHandler != null)
+                if (barcodeFindButtonTappedHandlers.TryGetValue(value, out var eventHandler) && eventHandler != null)
                 {
                     PlatformImpl.BarcodeFindButtonTapped -= eventHandler;
                 }

@@ -162,13 +162,10 @@ namespace Evsanix.DataCapture.Barcode.Tracking.UI.Unified
             }
         }
         
-        /// <summary>
-        /// The default value passed here is null, even though the property type is bool.
-        /// </summary>
         public static readonly BindableProperty ShouldShowScanAreaGuidesProperty =
             BindableProperty.Create(nameof(ShouldShowScanAreaGuides), typeof(bool),
                 typeof(BarcodeTrackingAdvancedOverlay),
-                null,
+                true,
                 BindingMode.OneWay,
                 null, HandleShouldShowScanAreaGuidesChanged);
 

@@ -38,7 +38,7 @@ namespace Shared.WebApi.Offline
             // unlike the empty lists from the AR procedure.
             if ( parts.Count > 1 && parts[1].Rows.Count > 0 )
             {
-                categorySet = new CategorySet ( parts[0].Rows[0] );
+                if ( parts[0].Rows.Count > 0 ) categorySet = new CategorySet ( parts[0].Rows[0] );
                 categories = new List<Category>();
                 foreach ( Dictionary<string, object> row in parts[1].Rows ) categories.Add ( new Category ( row ) );
             }

@@ -41,7 +41,7 @@ namespace Shared.WebApi.Offline
                     instructionDictionary.Add(instruction.Key, instruction);
                 }
 
-                foreach ( Dictionary<string , object> row in parts[1].Rows )
+                if ( parts.Count > 1 ) foreach ( Dictionary<string , object> row in parts[1].Rows )
                 {
                     InstructionItem instructionItem = new InstructionItem ( row );
                     // Every item's ParentKey must name an instruction from part 0. Otherwise the

@@ -833,7 +833,9 @@ namespace Shared.Legacy.Objects {
                 if (confirmationNumber != value) {
                     confirmationNumber = value;
                     notifyPropertyChanged("ConfirmationNumber");
-                    notifyPropertyChanged("IsSent");
+                    notifyPropertyChanged("Sent");
+                    notifyPropertyChanged("ReadOnly");
+                    notifyPropertyChanged("Editable");
                     notifyPropertyChanged("SentDateTimeString");
                     notifyPropertyChanged("ConfirmationActionString");
                 }

@@ -6,7 +6,6 @@ using Java.Interop;
 
 namespace Evsanix.DataCapture.Barcode.Spark.Feedback
 {
-    // SparkScanFeedback.cs beside this file holds the delegate and barcode feedback bindings, not this class.
     [Register("com/evsanix/datacapture/barcode/spark/feedback/SparkScanFeedback", DoNotGenerateAcw = true)]
     public sealed class SparkScanFeedback : Java.Lang.Object
     {

@@ -10,7 +10,7 @@ using FormsPlatform = Xamarin.Forms.Platform.Android.Platform;
 namespace Tests
 {
     /// <summary>
-    /// The expander (part 001) on a page shown through the platform stand-in, its header tapped.
+    /// The expander on a page shown through the platform stand-in, its header tapped.
     /// </summary>
     [Collection("DependencyService")]
     public class ExpanderTests

@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion's Forms-side SfExpander, the element that part 001's renderer draws.
+// Stand-in for Syncfusion's Forms-side SfExpander, the element that the expander's Android renderer draws.
 // It holds a header and a content view, raises Expanding/Collapsing (a handler may cancel) and Expanded/Collapsed when the
 // renderer asks, shows the content again whenever it expands (the renderer hides it after a collapse), and raises Header
 // and Content again once the platform has set the element's renderer (the renderer maps those two only on a change).

@@ -115,7 +115,7 @@ namespace CameraScan.Droid
                     Preview.SetPreviewDisplay(holder);
                 }
 
-                // Dirty FIX IOS-1707 Shaking/Hard to focus.
+                // Dirty fix for shaking and hard focusing.
                 camera.SetAutoFocusMoveCallback(this);
                 camera.SetPreviewCallback(this);
             }
@@ -158,7 +158,7 @@ namespace CameraScan.Droid
 
                 this.parameters = parameters;
 
-                // Dirty FIX IOS-1707 Shaking/Hard to focus.
+                // Dirty fix for shaking and hard focusing.
                 camera.SetPreviewCallback(this);
                 camera.SetAutoFocusMoveCallback(this);
             }
@@ -206,7 +206,7 @@ namespace CameraScan.Droid
 
                     Preview.StartPreview();
 
-                    // Dirty FIX IOS-1707 Shaking/Hard to focus.
+                    // Dirty fix for shaking and hard focusing.
                     camera.SetAutoFocusMoveCallback(this);
                     camera.SetPreviewCallback(this);
                     if (configuration.FocusMode > 0)
@@ -309,8 +309,6 @@ namespace CameraScan.Droid
 
             if (optimalSizes.Count > 1)
             {
-                // IOS-4990
-                // 
                 // on devices which support different capture sizes,
                 // we want to test various sizes to find one that works with this device
                 // here are some thoughts about how to find the correct index into the optimalSizes sorted list of capture sizes

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using CameraScan;
 using CameraScan.Droid;
 using Rg.Plugins.Popup.Services;
 using Shared.Ordering.Auxiliary;
+using Shared.Ordering.Elements.Auxiliary;
 using Shared.Ordering.Headers;
 using Shared.Setup;
 using Shared.Setup.Config;
@@ -51,6 +53,21 @@ namespace Tests
             string screen = console();
 
             Assert.Contains("INV-5001 | 2024-04-02 | 3", screen);
+        }
+
+        [Fact]
+        public async Task FilterWithoutACategoryTagsTheItemsWithTheListsCategory()
+        {
+            Order order = new Order();
+            order.Customers.Add(new Customer { Number = "C100", Name = "CORNER MARKET" });
+            CategoryItemListViewModel list = (CategoryItemListViewModel)new CategoryItemListView(order, new Category { ID = "11", Description = "SODA" }, new Filter(new List<Category>()), new ItemSetDisplay(), new List<ItemDetail>()).BindingContext;
+
+            list.FilterCommand.Execute(null);
+            console("tap OKAY");
+            await until(() => list.ListItems.Count > 0);
+
+            Assert.NotEmpty(list.ListItems);
+            Assert.All(list.ListItems, x => Assert.Equal("11", x.Item.ListId));
         }
 
         [Theory]

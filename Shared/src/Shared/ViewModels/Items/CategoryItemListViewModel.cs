@@ -287,12 +287,12 @@ namespace Shared.ViewModels.Items
             }
 
             // Here category is the parameter, which shadows the field. Items are tagged with the
-            // category just picked, and left as they are when none was picked.
-            if (category != null)
+            // category just picked, and with the list's own category when none was picked.
+            if ((category ?? this.category) != null)
             {
                 foreach (ItemViewCellModel vm in allItems)
                 {
-                    vm.Item.ListId = category.ID;
+                    vm.Item.ListId = (category ?? this.category).ID;
                 }
             }
 
